@@ -201,9 +201,9 @@ namespace thermograph
                 { 
                     // Only folders named like yyyyMMdd starting with "20" are read. A name that
                     // does not parse throws, and the catch skips the folder.
-                    if (saPart[Sub_loop].ToString().Substring(0, 2) == "20")
+                    if (saPart[Sub_loop].Name.Substring(0, 2) == "20")
                     {
-                        Int32 DirDt = Convert.ToInt32(saPart[Sub_loop].ToString());
+                        Int32 DirDt = Convert.ToInt32(saPart[Sub_loop].Name);
 
                         //기준날짜
                         if (zStart_Dt <= DirDt && !(DirDt > zEnd_Dt))
