@@ -264,7 +264,7 @@ namespace thermograph
         }
         private void EventMsg()
         {
-            Form_Msg f = new Form_Msg();
+            EventForm f = new EventForm();
             f.ShowDialog();
         }
         #endregion
@@ -349,7 +349,7 @@ namespace thermograph
         }
         private void FormDataAnalysis()
         {
-            Form_DataCollect FrmDataAnalysis = new Form_DataCollect();
+            Form_DataCollectNew FrmDataAnalysis = new Form_DataCollectNew();
 
             FrmDataAnalysis.MdiParent = this;
             FrmDataAnalysis.Show();
@@ -367,7 +367,7 @@ namespace thermograph
         }
         private void FormSetSerVer()
         {
-            Form_SetupServer frmSetup = new Form_SetupServer();
+            Form_SelSERVER frmSetup = new Form_SelSERVER();
             frmSetup.ShowDialog();
         }
        
@@ -725,7 +725,7 @@ namespace thermograph
         private void FormCleaner()
         { 
             
-            Form_Cleaner Frm = new Form_Cleaner();
+            Form_FileDelete Frm = new Form_FileDelete();
             Frm.ShowDialog();
         
         }
