@@ -899,7 +899,7 @@ namespace thermograph
             string dirDiskDate = dt.ToString("yyyyMMdd"); 
             string strPath = Application.StartupPath;
             strPath += "\\..\\DAILY";
-            DirectoryInfo diDirectory = new DirectoryInfo(strPath);
+            DirectoryInfo diDirectory = Directory.CreateDirectory(strPath);
             FileInfo[] fi = diDirectory.GetFiles("*.*");
             bool blTureChk = false;
             // With one file or none, no age check is made and blTureChk stays false.
@@ -938,7 +938,7 @@ namespace thermograph
             else
             {
                 strPath = Application.StartupPath + "\\..\\DATA";
-                diDirectory = new DirectoryInfo(strPath);
+                diDirectory = Directory.CreateDirectory(strPath);
                 // Counts every file under DATA, subfolders included. The prompt appears only above
                 // 3000 files.
                 fi = diDirectory.GetFiles("*.*", SearchOption.AllDirectories);
