@@ -195,5 +195,41 @@ namespace thermograph
 
             return userName;
         }
+
+        /// <summary> 
+        /// Config.G3C / User.G3C 파일저장 함수 
+        /// 네 레코드 [길이][문자열]을 0번지부터 기록 (1024바이트, 0x3e 암호화). null 인 레코드는 파일에 있던 값을 유지
+        ///</summary> 
+        public void FileSaveG3C(String startPath, String fileName, string[] records)
+        {
+            String AbsPathName = startPath + "\\" + fileName;
+
+            byte[] old = new byte[2048];     //파일의 레코드 (네 레코드는 1024바이트를 넘지 않음)
+            if (File.Exists(AbsPathName))
+            {
+                Byte[] lstrm = File.ReadAllBytes(AbsPathName);
+                for (int k = 0; k < lstrm.Length && k < 1024; k++)
+                {
+                    old[k] = (byte)(lstrm[k] ^ (byte)0x3e);      //데이터 복호화
+                }
+            }
+
+            Array.Clear(this._BTBytes, 0, this._BTBytes.Length);
+            int i = 0, o = 0;
+            for (int k = 0; k < 4; k++)
+            {
+                byte[] cName = new byte[old[i]];
+                Array.Copy(old, i + 1, cName, 0, cName.Length);
+                i += cName.Length + 1;
+
+                if (records[k] != null) cName = en.GetBytes(records[k]);
+                this._BTBytes[o++] = (byte)cName.Length;
+                cName.CopyTo(this._BTBytes, o);
+                o += cName.Length;
+            }
+
+            this.EncData();      //데이터 암호화
+            File.WriteAllBytes(AbsPathName, this._BTBytes);
+        }
     }
 }
