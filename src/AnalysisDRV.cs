@@ -24,27 +24,27 @@ namespace thermograph
         string _strIdle = string.Empty;
         string _strDrving = string.Empty;
         string _strTrip = string.Empty;
-        string _strApplstatrupPah = string.Empty;
+        protected string _strApplstatrupPah = string.Empty;
         string _strGetFilePath = string.Empty;
-        int _intOverSpeedLimit = 0;
-        int _intQuickSpdLimit = 0;
-        int _intQuickStpLimit = 0;
-        int _intLongOvrSpdLmt = 0;
-        int _intIdleLimit = 0;
+        protected int _intOverSpeedLimit = 0;
+        protected int _intQuickSpdLimit = 0;
+        protected int _intQuickStpLimit = 0;
+        protected int _intLongOvrSpdLmt = 0;
+        protected int _intIdleLimit = 0;
         byte[] _BTBytes2K = new byte[2048];
         byte[] _BTBytes = new Byte[512] ;
         byte[] _btHeader = new byte[79];
         System.Text.Encoding en = System.Text.Encoding.Default;
-        int _iSaveCnt = 0 ;
+        protected int _iSaveCnt = 0 ;
         /// <summary>
         /// Holds one day's kept records in order. The size is the number of seconds in a day (24 ×
         /// 3600 = 86400), one record per second.
         /// </summary>
-        string[] _ArySaveData = new string[86400];
-        string _StrFileHeader = "";
+        protected string[] _ArySaveData = new string[86400];
+        protected string _StrFileHeader = "";
         string[] _AryDelFile = new string[10000];
         int _IDelFileCnt = 0 ;
-        string _StrSaveFileName = "";
+        protected string _StrSaveFileName = "";
         string[] _AryFolderResearch = new string[5000];
         int _ItAryFileSavePathCnt = 0;
         string[] _AryFileSavePath = new string[50000];
@@ -59,6 +59,23 @@ namespace thermograph
         /// returns true.
         /// </summary>
         public Boolean TalrimexFiledDRV(string _filePath, string _strStartPoint, string _strExtention, string _strSetInfData, Boolean _strData)
+        {
+            string tmpFileName = _strExtention;
+            string _strDATFileSearching = "*." + tmpFileName;
+
+            DirectoryInfo dir = new DirectoryInfo(_filePath);
+            // Creates the folder when it is missing, so an empty search returns no files instead
+            // of throwing.
+            if (!Directory.Exists(_filePath)) Directory.CreateDirectory(_filePath);
+            FileInfo[] f = dir.GetFiles((_strDATFileSearching.ToString()), SearchOption.AllDirectories);
+            return TalrimexFilesDRV(f, _filePath, _strStartPoint, _strSetInfData);
+        }
+
+        /// <summary>
+        /// Converts the given DRV-block files in order (TalrimexFiledDRV's folder, or the one file
+        /// of AnalysisUENC.TalrimexFiledivisionFTPiece). Always returns true.
+        /// </summary>
+        protected Boolean TalrimexFilesDRV(FileInfo[] f, string _filePath, string _strStartPoint, string _strSetInfData)
         {
             double _Timetmp = 0;
             String _SetInfDataTm;
@@ -91,14 +108,6 @@ namespace thermograph
             string _Get11 = string.Empty, _Get14 = string.Empty, _Get15 = string.Empty, _Get16 = string.Empty;
             string _LonLat = string.Empty, _LonLong = string.Empty;
 
-            string tmpFileName = _strExtention;
-            string _strDATFileSearching = "*." + tmpFileName;
-
-            DirectoryInfo dir = new DirectoryInfo(_filePath);
-            // Creates the folder when it is missing, so an empty search returns no files instead
-            // of throwing.
-            if (!Directory.Exists(_filePath)) Directory.CreateDirectory(_filePath);
-            FileInfo[] f = dir.GetFiles((_strDATFileSearching.ToString()), SearchOption.AllDirectories);
             for (int _intI = 0; _intI < f.Length; _intI++)
             {
                 try
@@ -363,34 +372,7 @@ namespace thermograph
                                                         "+99.9+99.905.7+000099.9110000");
 
                                                     _getDrv = _Get29;
-                                                    // A record whose time is earlier than the last kept
-                                                    // record is dropped, so the kept records run forward
-                                                    // in time. _Timetmp is reset to 0 when a day is
-                                                    // flushed.
-                                                    if (_Timetmp > Convert.ToInt32(_Get4))
-                                                    {
-                                                    }
-                                                    else
-                                                    {
-                                                        // Records without a position are not kept:
-                                                        // coordinates of all zeros, or the listed negative
-                                                        // value.
-                                                        if ((_Get14 != "0" && _Get15 != "0" && _LonLat != "000000000" && _LonLong != "000000000" && _LonLat != "-10444442") &&
-                                                               _LonLong != "-10444442")
-                                                        {
-                                                            // Only records of exactly 101 characters are stored.
-                                                            // Any other length would shift the offsets used
-                                                            // later.
-                                                            if (_getDrv.Length == 101)
-                                                            {
-                                                                _ArySaveData[_iSaveCnt] = _getDrv;
-                                                                _iSaveCnt = _iSaveCnt + 1;
-                                                            }
-                                                            // Updated even when the length check fails, so a
-                                                            // later record needs a time at least this large.
-                                                            _Timetmp = Convert.ToInt32(_Get4);
-                                                        }
-                                                    }
+                                                    KeepRecord(_getDrv, _Get4, _Get14, _Get15, _LonLat, _LonLong, ref _Timetmp);
                                                 }
                                             }
                                         }
@@ -447,7 +429,6 @@ namespace thermograph
                     {
                         if (fs != null) ((IDisposable)fs).Dispose();
                     }
-                    dir = null;
 
                     // Flushes what is left of the last day in this file. This runs only after the
                     // file has been read without an exception.
@@ -481,20 +462,54 @@ namespace thermograph
             _Get27 = null;
             _SetInfDataTm = null;
             _getCK = null;
-            _strDATFileSearching = null;
             _getDrv = null;
             _Get28 = null;
             _Get21 = null;
             _Get22 = null;
-            dir = null;
             f = null;
             stArr = null;
             return true;
         }
         /// <summary>
+        /// Keeps one 101-char record in _ArySaveData. _strTime is the 8-digit HHmmsscc time,
+        /// _LonLat and _LonLong the 9-char GPS fields.
+        /// </summary>
+        protected void KeepRecord(string _Rec, string _strTime, string _strSpeed, string _strRpm, string _LonLat, string _LonLong, ref double _Timetmp)
+        {
+            // A record whose time is earlier than the last kept
+            // record is dropped, so the kept records run forward
+            // in time. _Timetmp is reset to 0 when a day is
+            // flushed.
+            if (_Timetmp > Convert.ToInt32(_strTime))
+            {
+            }
+            else
+            {
+                // Records without a position are not kept:
+                // coordinates of all zeros, or the listed negative
+                // value.
+                if ((_strSpeed != "0" && _strRpm != "0" && _LonLat != "000000000" && _LonLong != "000000000" && _LonLat != "-10444442") &&
+                       _LonLong != "-10444442")
+                {
+                    // Only records of exactly 101 characters are stored.
+                    // Any other length would shift the offsets used
+                    // later.
+                    if (_Rec.Length == 101)
+                    {
+                        _ArySaveData[_iSaveCnt] = _Rec;
+                        _iSaveCnt = _iSaveCnt + 1;
+                    }
+                    // Updated even when the length check fails, so a
+                    // later record needs a time at least this large.
+                    _Timetmp = Convert.ToInt32(_strTime);
+                }
+            }
+        }
+
+        /// <summary>
         /// Replaces each character that Windows does not allow in a file name with '_'.
         /// </summary>
-        private static string ToFileNamePart(string name)
+        protected static string ToFileNamePart(string name)
         {
             foreach (char c in Path.GetInvalidFileNameChars()) name = name.Replace(c, '_');
             return name;
@@ -505,7 +520,7 @@ namespace thermograph
         /// start folder, then rebuilds DAILY\20yymmdd.DAT. _strtmp is the 6-character date.
         /// _iSaveCnt is reset to 0 on every path.
         /// </summary>
-        private void USBFileTXTFileSavingProcess(string _strtmp, string _strSetInfData)
+        protected void USBFileTXTFileSavingProcess(string _strtmp, string _strSetInfData)
         {
             // A day with fewer than 10 records is discarded without output, as is this fill date.
             if (_iSaveCnt < 10) { _iSaveCnt = 0; }
@@ -519,8 +534,6 @@ namespace thermograph
                 // The folder and file names start with "20", so the 6-digit date becomes an
                 // 8-digit year-month-day.
                 string strPath1 = _strAppPath + "\\..\\DATA\\" + _getCmp + "\\" + _StrSaveFileName.ToString();
-                string _strFNTmpFol = _strAppPath + "\\..\\LOG\\" + _getCmp;
-                string _strFpath =  _strFNTmpFol + "\\" + _StrSaveFileName.ToString() + ".LOG";
 
                 try
                 {
@@ -547,6 +560,21 @@ namespace thermograph
                 {
                         
                 }
+                LogFileSavingProcess(_getCmp, _strSetInfData);
+            }
+        }
+
+        /// <summary>
+        /// The event analysis of the day's records in _ArySaveData (_iSaveCnt of them): writes
+        /// LOG\&lt;_getCmp&gt;\&lt;_StrSaveFileName&gt;.LOG with the header _StrFileHeader, then
+        /// rebuilds DAILY\&lt;_getCmp&gt;.DAT. _getCmp is the 8-digit date.
+        /// </summary>
+        protected void LogFileSavingProcess(string _getCmp, string _strSetInfData)
+        {
+            {
+                string _strAppPath = _strApplstatrupPah ;
+                string _strFNTmpFol = _strAppPath + "\\..\\LOG\\" + _getCmp;
+                string _strFpath =  _strFNTmpFol + "\\" + _StrSaveFileName.ToString() + ".LOG";
 
                 int _intOspd = 0;
                 int _intQOspd = 0;

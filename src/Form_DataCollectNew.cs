@@ -255,7 +255,7 @@ namespace thermograph
                     {
                         for (int i_uen = 0; i_uen < rgFiles.Length; i_uen++)
                         {
-                            if (_rt2001.YuraFiledivision201804(rgFiles[i_uen].FullName.ToString(), _strLoadPath, strBin, _InfoLoadingFileName, true))
+                            if (_rt2001.TalrimexFiledivisionFTPiece(rgFiles[i_uen].FullName.ToString(), _strLoadPath, strBin, _InfoLoadingFileName, true))
                             {
                                 // The percentage is index / count × 100 and is taken before the
                                 // file counts as done. With 4 files it reports 0, 25, 50 and 75,
@@ -299,7 +299,7 @@ namespace thermograph
                         {
                             // This call gets the whole folder, not one file. It runs once when at
                             // least one .DRV file exists.
-                            if (_rt2003.YuraFiledDRV(_modiFilePath, _strLoadPath, strBin, _InfoLoadingFileName, true))
+                            if (_rt2003.TalrimexFiledDRV(_modiFilePath, _strLoadPath, strBin, _InfoLoadingFileName, true))
                             {
 
                             }

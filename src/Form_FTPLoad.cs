@@ -405,7 +405,7 @@ namespace thermograph
                                 }
                                 else if ((_strFileName.ToUpper().IndexOf(".GRV") > 0) || (_strFileName.ToUpper().IndexOf(".GRX") > 0))
                                 {
-                                    if (_AnalysisUENC.YuraFiledivisionFTPiece(_strLoadBinPath, _strSetStartPathInf, "BIN", _strSetDataInf,true))
+                                    if (_AnalysisUENC.TalrimexFiledivisionFTPiece(_strLoadBinPath, _strSetStartPathInf, "BIN", _strSetDataInf,true))
                                     {
                                         File.Delete(_strLoadBinPath);
                                     }
@@ -577,7 +577,7 @@ namespace thermograph
                     }
                     else if (fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3) == "GRV")
                     {
-                        if (_rt2001.YuraFiledivisionFTPiece(fiGetFiles[ii].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
+                        if (_rt2001.TalrimexFiledivisionFTPiece(fiGetFiles[ii].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
                             if (bkReader != null)
                                 bkReader.ReportProgress((int)((double)ii / (double)(fiGetFiles.Length) * 100), "분석중," + _strRegDate);
