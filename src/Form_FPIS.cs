@@ -19,7 +19,7 @@ namespace thermograph
         private void Btn_Search_Click(object sender, EventArgs e)
         {
             Lv_List.Items.Clear();
-            foreach (string[] f in DailyReader.Read(dtp_Start.Value, dtp_End.Value))
+            foreach (string[] f in DailyReader.Read(Application.StartupPath, dtp_Start.Value, dtp_End.Value))
             {
                 Lv_List.Items.Add(new ListViewItem(new string[] { f[0], f[2], f[3], f[4], f[5], f[6], f[7] }));
             }

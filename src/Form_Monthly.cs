@@ -41,7 +41,7 @@ namespace thermograph
         private void MonthLoad()
         {
             lb_Month.Text = _dtMonth.ToString("yyyy년 MM월");
-            _lines = DailyReader.Read(_dtMonth, _dtMonth.AddMonths(1).AddDays(-1));
+            _lines = DailyReader.Read(Application.StartupPath, _dtMonth, _dtMonth.AddMonths(1).AddDays(-1));
             Lv_Days.Items.Clear();
             Lv_Total.Items.Clear();
 
