@@ -531,7 +531,7 @@ namespace thermograph
                 if (CheckIsNum(Loop_subdir[p].Name.ToString()))
                 {
 
-                    int chknum = Convert.ToInt32(Loop_subdir[p].ToString());
+                    int chknum = Convert.ToInt32(Loop_subdir[p].Name);
 
                     if (minday <= chknum && chknum <= maxday)
                     {
@@ -606,10 +606,10 @@ namespace thermograph
                             {
                                 string[] strSearchData = strData[l].ToString().Split('|');
 
-                                // A source row merges into a stored record when its fields 0 and 1
-                                // equal the record's first two fields. Distance and counts are
-                                // added, and the trip count goes up by one.
-                                if ((AryData[i][0] == strSearchData[0]) && (AryData[i][1] == strSearchData[1]))
+                                // A source row merges into a stored record when its field 0 and its
+                                // 7-char driver copy equal the record's first two fields. Distance
+                                // and counts are added, and the trip count goes up by one.
+                                if ((AryData[i][0] == strSearchData[0]) && (strDateTotal == strSearchData[1]))
                                 {
                                     isAdd = true;
 
