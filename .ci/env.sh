@@ -6,7 +6,7 @@ command -v Xvfb >/dev/null || need+=(xvfb)
 command -v xauth >/dev/null || need+=(xauth)
 command -v locale-gen >/dev/null || need+=(locales)
 [ -d /usr/share/fonts/truetype/nanum ] || need+=(fonts-nanum)
-python3 -c 'import pyftpdlib' 2>/dev/null || need+=(python3-pyftpdlib)
+dpkg -s python3-pyftpdlib >/dev/null 2>&1 || need+=(python3-pyftpdlib)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
