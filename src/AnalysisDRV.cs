@@ -156,9 +156,9 @@ namespace thermograph
                                                         _BTBytes2K[2002], _BTBytes2K[2003], _BTBytes2K[2004],_BTBytes2K[2005]} ;
                         string _getFileHeaderTmp = (en.GetString(_btHName));
 
-                        // Integer division, so a trailing part shorter than 512 bytes never forms
-                        // a block.
-                        int _intts = (int)_intFileSize / _intSizeBytes;
+                        // The blocks after the 2048-byte head; integer division, so a trailing part
+                        // shorter than 512 bytes never forms a block.
+                        int _intts = (int)(_intFileSize - 2048) / _intSizeBytes;
                         for (int _inFSI = 0; _inFSI < _intts; _inFSI++)
                         {
                             _BTBytes = br.ReadBytes(_intSizeBytes); // 앞에 byte 읽음
