@@ -318,6 +318,7 @@ namespace thermograph
             // 
             // bDWorker
             // 
+            this.bDWorker.WorkerReportsProgress = true;
             this.bDWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bDWorker_DoWork);
             this.bDWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bDWorker_ProgressChanged);
             this.bDWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bDWorker_RunWorkerCompleted);

@@ -384,7 +384,7 @@ namespace thermograph
         /// </summary>
         private void tsb_FileDel_Click(object sender, EventArgs e)
         {
-            // These buttons are turned back on in bDWorker_RunWorkerCompleted.
+            // These buttons are turned back on in bDWorker_RunWorkerCompleted (also called when nothing was checked).
             tsb_SelAll.Enabled = false;
             tsb_NonSelAll.Enabled = false;
             tsb_FileDel.Enabled = false;
@@ -431,7 +431,8 @@ namespace thermograph
             }
 
             //파일 목록
-            foreach (ListViewItem item in Lv_List.Items)
+            // A copy: Mono's Items enumerator skips the row after a removed one.
+            foreach (ListViewItem item in new System.Collections.ArrayList(Lv_List.Items))
             {
                 if (item.Checked)
                 {
@@ -451,7 +452,10 @@ namespace thermograph
                 MessageBox.Show(Convert.ToString(deletbit) + "개의 파일이 삭제되었습니다.", "정보", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
+            {
                 MessageBox.Show("선택한 파일이 없어 삭제되지 않았습니다.", "정보", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                bDWorker_RunWorkerCompleted(null, null);
+            }
 
             Application.DoEvents();
         }
