@@ -349,7 +349,7 @@ namespace thermograph
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             this.tableLayoutPanel2.TabIndex = 0;
             this.tableLayoutPanel2.ColumnCount = 2;
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 470F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 490F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel2.RowCount = 1;
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -367,7 +367,7 @@ namespace thermograph
             // 
             // btnUpdate
             // 
-            this.btnUpdate.Location = new System.Drawing.Point(254, 6);
+            this.btnUpdate.Location = new System.Drawing.Point(274, 6);
             this.btnUpdate.Name = "btnUpdate";
             this.btnUpdate.Size = new System.Drawing.Size(100, 25);
             this.btnUpdate.TabIndex = 3;
@@ -379,13 +379,13 @@ namespace thermograph
             // 
             this.dtpDays.Location = new System.Drawing.Point(6, 8);
             this.dtpDays.Name = "dtpDays";
-            this.dtpDays.Size = new System.Drawing.Size(130, 21);
+            this.dtpDays.Size = new System.Drawing.Size(150, 21);
             this.dtpDays.TabIndex = 0;
             this.dtpDays.ValueChanged += new System.EventHandler(this.dtpDays_ValueChanged);
             // 
             // btnPrev
             // 
-            this.btnPrev.Location = new System.Drawing.Point(142, 6);
+            this.btnPrev.Location = new System.Drawing.Point(162, 6);
             this.btnPrev.Name = "btnPrev";
             this.btnPrev.Size = new System.Drawing.Size(50, 25);
             this.btnPrev.TabIndex = 1;
@@ -395,7 +395,7 @@ namespace thermograph
             // 
             // btnNext
             // 
-            this.btnNext.Location = new System.Drawing.Point(196, 6);
+            this.btnNext.Location = new System.Drawing.Point(216, 6);
             this.btnNext.Name = "btnNext";
             this.btnNext.Size = new System.Drawing.Size(50, 25);
             this.btnNext.TabIndex = 2;
@@ -1458,7 +1458,7 @@ namespace thermograph
             this.tbLyOutPanel.TabIndex = 0;
             this.tbLyOutPanel.ColumnCount = 3;
             this.tbLyOutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 200F));
-            this.tbLyOutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 440F));
+            this.tbLyOutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 480F));
             this.tbLyOutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tbLyOutPanel.RowCount = 1;
             this.tbLyOutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -1496,7 +1496,7 @@ namespace thermograph
             this.tableLayoutPanel15.ColumnCount = 1;
             this.tableLayoutPanel15.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel15.RowCount = 4;
-            this.tableLayoutPanel15.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 150F));
+            this.tableLayoutPanel15.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 185F));
             this.tableLayoutPanel15.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel15.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 36F));
             this.tableLayoutPanel15.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 36F));
@@ -1740,7 +1740,7 @@ namespace thermograph
             // RB_500M
             // 
             this.RB_500M.AutoSize = true;
-            this.RB_500M.Location = new System.Drawing.Point(516, 10);
+            this.RB_500M.Location = new System.Drawing.Point(556, 10);
             this.RB_500M.Name = "RB_500M";
             this.RB_500M.TabIndex = 5;
             this.RB_500M.Text = "시차분석";
@@ -1751,7 +1751,7 @@ namespace thermograph
             // 
             this.RB_100M.AutoSize = true;
             this.RB_100M.Checked = true;
-            this.RB_100M.Location = new System.Drawing.Point(436, 10);
+            this.RB_100M.Location = new System.Drawing.Point(456, 10);
             this.RB_100M.Name = "RB_100M";
             this.RB_100M.TabIndex = 4;
             this.RB_100M.TabStop = true;
@@ -1771,7 +1771,7 @@ namespace thermograph
             // 
             // BTN_AlysisHelpMsg
             // 
-            this.BTN_AlysisHelpMsg.Location = new System.Drawing.Point(600, 6);
+            this.BTN_AlysisHelpMsg.Location = new System.Drawing.Point(660, 6);
             this.BTN_AlysisHelpMsg.Name = "BTN_AlysisHelpMsg";
             this.BTN_AlysisHelpMsg.Size = new System.Drawing.Size(80, 25);
             this.BTN_AlysisHelpMsg.TabIndex = 6;
@@ -2009,7 +2009,7 @@ namespace thermograph
             // 
             // BTN_EXPORT_EXCEL
             // 
-            this.BTN_EXPORT_EXCEL.Location = new System.Drawing.Point(360, 6);
+            this.BTN_EXPORT_EXCEL.Location = new System.Drawing.Point(380, 6);
             this.BTN_EXPORT_EXCEL.Name = "BTN_EXPORT_EXCEL";
             this.BTN_EXPORT_EXCEL.Size = new System.Drawing.Size(100, 25);
             this.BTN_EXPORT_EXCEL.TabIndex = 4;
