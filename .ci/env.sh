@@ -6,6 +6,7 @@ command -v Xvfb >/dev/null || need+=(xvfb)
 command -v xauth >/dev/null || need+=(xauth)
 command -v locale-gen >/dev/null || need+=(locales)
 [ -d /usr/share/fonts/truetype/nanum ] || need+=(fonts-nanum)
+command -v matchbox-window-manager >/dev/null || need+=(matchbox-window-manager)
 dpkg -s python3-pyftpdlib >/dev/null 2>&1 || need+=(python3-pyftpdlib)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
@@ -24,5 +25,7 @@ if [ ! -f "$shell/values.xml" ]; then
 fi
 if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:77
-  pgrep -f "Xvfb :77" >/dev/null || { Xvfb :77 -screen 0 1280x1024x24 >/dev/null 2>&1 & sleep 1; }
+  # A window manager activates new windows, as the Windows desktop does (Form.Activated).
+  pgrep -f "Xvfb :77" >/dev/null || { Xvfb :77 -screen 0 1280x1024x24 >/dev/null 2>&1 & sleep 1;
+    matchbox-window-manager -use_titlebar no >/dev/null 2>&1 & }
 fi

@@ -250,7 +250,7 @@ namespace thermograph
 
             for (int i = 0; i < info.Length; i++)
             {
-                String _file = info[i].ToString();
+                String _file = info[i].Name;
                 // Log names are "yyyyMMdd-plate.LOG". The plate is the second '-' part with ".LOG"
                 // cut off. Any text after a further '-' is dropped, and a name without '-' is
                 // skipped.
@@ -883,7 +883,7 @@ namespace thermograph
                     GPSUser_LoadGpsInfo();
                     this.chartView(strStartTime, strEndTime);
                     _blLoadChkDrvDetailMap = true;
-                    _blLoadChkDrvDetailMap = true;
+                    _blLoadChkDrvDetailChart = true;
                     _blAnalChrCrzDataMatch = true;
                     AnalysisCrzDataMatching();
 

@@ -423,10 +423,8 @@ namespace thermograph
                         DateTime datetime = DateTime.Today;
                         dt = dt.AddSeconds(10);
                         string timeValue = dt.ToString("HH:mm:ss").ToString();
-                        // This formats eight digits (HHmmss plus "00"), but RTime values are six
-                        // digits, so an exact match here finds no row and the point is plotted as
-                        // 0.
-                        string Rtime = dt.ToString("HHmmss00").ToString();
+                        // RTime values are six digits (HHmmss).
+                        string Rtime = dt.ToString("HHmmss").ToString();
                         
                         // Each lookup scans the whole table with Select, so this mode runs 8640
                         // full scans.

@@ -36,7 +36,9 @@ namespace thermograph.Tests
                 Ui.Get<TextBox>(f, "edFilePath").Text = target;
             });
             Ui.Click(f, "btnExport");
-            Ui.WaitFor(() => Ui.Get<Label>(f, "label7").Text == "완료");
+            var msgs = new System.Collections.Generic.List<string>();
+            Ui.WaitFor(() => { msgs.AddRange(Ui.TakeMessages()); return msgs.Contains("Msg|데이터 변환이 완료되었습니다."); });
+            Assert.Equal("완료", Ui.Run(() => Ui.Get<Label>(f, "label7").Text));
             Ui.Run(() => f.Close());
 
             var tail = TestData.Header("11AB1111").Substring(72);
@@ -53,7 +55,6 @@ namespace thermograph.Tests
             Assert.Single(File.ReadAllLines(Path.Combine(target, "Export", files[1])).Skip(1));
             Assert.Equal(2, File.ReadAllLines(Path.Combine(target, "Export", files[2])).Skip(1).Count());
             Assert.Equal(3, File.ReadAllLines(Path.Combine(target, "Export", files[3])).Skip(1).Count());
-            Assert.Contains("Msg|데이터 변환이 완료되었습니다.", Ui.TakeMessages());
         }
 
         [Fact]
