@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Steema.TeeChart;
+using Xunit;
+
+namespace thermograph.Tests
+{
+    public class DayTests
+    {
+        static readonly DateTime Day = new DateTime(2024, 1, 5, 10, 0, 0);
+
+        /// <summary>A DATA file of the day and its LOG, as the collection jobs leave them.</summary>
+        static void Drive(string vehicle, string model, int seconds)
+        {
+            var recs = Enumerable.Range(0, seconds).Select(i => TestData.Record(Day.AddSeconds(i), i < 10 ? i * 5 : 50, rpm: 1000 + i, odo: 1000 + i / 10));
+            var txt = TestData.WriteDataFile(vehicle, Day, recs, TestData.Header(vehicle, model: model));
+            new AnalysisG3T().DataProCess(txt, new AnalysisUENC().SetInfLoading(Tree.SP), Tree.SP, "20240105\\20240105-" + vehicle + ".TXT");
+        }
+
+        static Form_Day OpenDay(out Form_Parent p)
+        {
+            Ui.CloseForm = f => f is EventForm || f is Form_Cupon;
+            var parent = p = Ui.Show(() => new Form_Parent("ACC001"));
+            Ui.WaitFor(() => Ui.Seen.Any(f => f is EventForm) && Ui.Seen.OfType<EventForm>().All(f => !f.Visible), 10);
+            var day = Ui.Run(() => { Ui.Call(parent, "User_NewTabWindows", "DAY", ""); return parent.MdiChildren.OfType<Form_Day>().Single(); });
+            Ui.Run(() => Ui.Get<DateTimePicker>(day, "dtpDays").Value = Day.Date);
+            return day;
+        }
+
+        static void Pick(Form_Day day, string vehicle)
+        {
+            Ui.Run(() =>
+            {
+                var lv = Ui.Get<ListView>(day, "Lv_List");
+                foreach (ListViewItem i in lv.Items) i.Selected = i.Text == vehicle;
+                Ui.Call(day, "Lv_List_Click", lv, EventArgs.Empty);
+            });
+        }
+
+        [Fact]
+        public void Day_lists_vehicles_and_shows_a_vehicles_header_lists_grid_and_chart_with_cursor()
+        {
+            Tree.Reset();
+            Drive("11AB1111", "#########SVMS-01-150", 120);
+            Drive("22CD2222", "#############GR-1000", 30);
+            Form_Parent p;
+            var day = OpenDay(out p);
+            Assert.Equal(new[] { "11AB1111", "22CD2222" }, Ui.Run(() => Ui.Get<ListView>(day, "Lv_List").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray()));
+
+            Pick(day, "11AB1111");
+            Assert.Equal("11AB1111", Ui.Run(() => Ui.Get<Label>(day, "lb_CarName").Text));
+            Assert.Equal("DRV00000000000001", Ui.Run(() => Ui.Get<Label>(day, "lb_DrvNum").Text));
+            var drv = Ui.Run(() => Ui.Get<ListView>(day, "LV_DrvList").Items.Cast<ListViewItem>().ToDictionary(i => i.Text.Trim(), i => i.SubItems[1].Text));
+            Assert.StartsWith("1", drv["운행횟수"]);
+            Assert.Equal(new[] { "10:00:00", "10:01:59" }, Ui.Run(() => new[] { Ui.Get<ListView>(day, "Lv_ListDetail").Items[0].SubItems[0].Text, Ui.Get<ListView>(day, "Lv_ListDetail").Items[0].SubItems[1].Text }));
+            var grid = Ui.Run(() => (DataTable)Ui.Get<DataGridView>(day, "dgvLoadDrive").DataSource);
+            Assert.True(grid.Rows.Count >= 119);
+            Assert.Equal("015", grid.Rows[3]["SPEED"].ToString());
+
+            // the trip detail tab: map posted, speed and RPM chart drawn
+            Ui.Run(() => Ui.Get<TabControl>(day, "tabDetail").SelectedIndex = 1);
+            var chart = Ui.Get<TChart>(day, "tChart1");
+            Assert.Equal(grid.Rows.Count, Ui.Run(() => chart[0].Count));
+            Assert.Equal(new[] { 0.0, 5, 10, 15 }, Ui.Run(() => Enumerable.Range(0, 4).Select(i => chart[0].YValues[i]).ToArray()));
+            Assert.Equal(1003.0, Ui.Run(() => chart[1].YValues[3]));
+
+            // the cursor over the chart writes the values under it into the header
+            Ui.Run(() => { Ui.Get<TabControl>(day, "tabDriveDetail").SelectedIndex = 1; chart.Refresh(); });
+            Action<int> move = x => typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.None, 0, x, chart.Height / 2, 0) });
+            Ui.Run(() => { move(0); move(chart.Axes.Bottom.CalcXPosValue(3)); });
+            Assert.Equal("차량번호 : 11AB1111        속도 : 015km/h      RPM : 1003rpm", Ui.Run(() => ((TextShape)chart.Header).Text));
+
+            // previous day: no vehicles
+            Ui.Run(() => Ui.Call(day, "btnPrev_Click", null, EventArgs.Empty));
+            Assert.Equal(0, Ui.Run(() => Ui.Get<ListView>(day, "Lv_List").Items.Count));
+            Ui.Run(() => p.Dispose());
+        }
+
+        [Fact]
+        public void Driving_only_recorder_gets_the_coupon_notice_instead_of_grid_map_and_chart()
+        {
+            Tree.Reset();
+            Drive("22CD2222", "#############GR-1000", 30);
+            Form_Parent p;
+            var day = OpenDay(out p);
+            Pick(day, "22CD2222");
+            Assert.Contains(Ui.Seen, f => f is Form_Cupon);
+            Assert.Null(Ui.Run(() => Ui.Get<DataGridView>(day, "dgvLoadDrive").DataSource));
+            Ui.Run(() => p.Dispose());
+        }
+    }
+}
