@@ -55,7 +55,7 @@ namespace thermograph
         private string StrSVPath = @"\";
         private string StrSVPort = string.Empty;
         private string StrSVPW = string.Empty;
-        private string strRootPath = @"C:\TACHO_DATA";
+        private string strRootPath = Path.GetFullPath(@"C:\TACHO_DATA");
         private TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Timer timer1;
         private TrackBar trackBar1;

@@ -23,7 +23,7 @@ namespace thermograph
         string StrSVPW = string.Empty;
         string StrSVPath = @"\";
         string _CorpNO = "1234567890"; // 사업자 번호
-        string strRootPath = @"C:\TACHO_DATA";
+        string strRootPath = Path.GetFullPath(@"C:\TACHO_DATA");
         AnalysisDaily _rt2003 = new AnalysisDaily();
         string _strSetDataInf = string.Empty;
         string _strSetStartPathInf = string.Empty;
@@ -894,8 +894,8 @@ namespace thermograph
         private void btnCollect_Click(object sender, EventArgs e)
         {
             _BLChkFTPLoad = true;
-            _dtStart = dtpStart.Value;
-            _dtEnd = dtpEnd.Value;
+            _dtStart = dtpStart.Value.Date;
+            _dtEnd = dtpEnd.Value.Date;
 
             if (Math.Abs((_dtStart - _dtEnd).Days) > 30)
             {
@@ -932,7 +932,6 @@ namespace thermograph
             }
             else
             {
-                StrSVAddress = StrSVAddress = "203.0.113.21";
                 _strTypepath = StrSVPath + @"/" + _strType;
             }
 
@@ -954,13 +953,6 @@ namespace thermograph
                     ftpReq.UsePassive = true;
                     ftpReq.Method = WebRequestMethods.Ftp.ListDirectory;
 
-                    if (StrSVAddress == "203.0.113.10")
-                        strRead = new StreamReader(ftpReq.GetResponse().GetResponseStream());
-                    else
-                        strRead = new StreamReader(ftpReq.GetResponse().GetResponseStream(), System.Text.Encoding.GetEncoding("ks_c_5601-1987"));
-
-                    ftpReq = null;
-
                     string strFolder = string.Empty;
 
                     bool _bFlag = false;
@@ -968,6 +960,13 @@ namespace thermograph
                     //remote site에 해당 folder가 없을 y 다음으로 skip
                     try
                     {
+                        if (StrSVAddress == "203.0.113.10")
+                            strRead = new StreamReader(ftpReq.GetResponse().GetResponseStream());
+                        else
+                            strRead = new StreamReader(ftpReq.GetResponse().GetResponseStream(), System.Text.Encoding.GetEncoding("ks_c_5601-1987"));
+
+                        ftpReq = null;
+
                         strFolder = strRead.ReadToEnd();
 
                         _bFlag = false;

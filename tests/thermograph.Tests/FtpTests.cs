@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace thermograph.Tests
+{
+    /// <summary>
+    /// Debian's pyftpdlib on 127.0.0.1, read-only, one user rooted in a folder. The server picks a
+    /// free port and prints it once it listens; it ends when killed or when this process goes.
+    /// </summary>
+    sealed class FtpServer : IDisposable
+    {
+        const string Script = "import sys,os,threading\n"
+            + "from pyftpdlib.authorizers import DummyAuthorizer\n"
+            + "from pyftpdlib.handlers import FTPHandler\n"
+            + "from pyftpdlib.servers import FTPServer\n"
+            + "a=DummyAuthorizer(); a.add_user(sys.argv[1],sys.argv[2],sys.argv[3],perm='elr')\n"
+            + "FTPHandler.authorizer=a; FTPHandler.auth_failed_timeout=0\n"
+            + "s=FTPServer(('127.0.0.1',0),FTPHandler); print(s.address[1],flush=True)\n"
+            + "threading.Thread(target=lambda:(sys.stdin.read(),os._exit(0)),daemon=True).start()\n"
+            + "s.serve_forever()\n";
+
+        readonly Process p;
+        public readonly int Port;
+
+        public FtpServer(string root, string user, string password)
+        {
+            var si = new ProcessStartInfo("/usr/bin/python3")
+            {
+                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
+            };
+            var script = Path.Combine(Tree.Work("ftpserver"), "ftpd.py");
+            File.WriteAllText(script, Script);
+            si.Arguments = "\"" + script + "\" " + user + " " + password + " \"" + root + "\"";
+            p = Process.Start(si);
+            p.ErrorDataReceived += (s, e) => { };
+            p.BeginErrorReadLine();
+            var line = p.StandardOutput.ReadLineAsync();
+            if (!line.Wait(15000) || line.Result == null) { Dispose(); throw new TimeoutException("FTP server did not start"); }
+            Port = int.Parse(line.Result);
+        }
+
+        public void Dispose()
+        {
+            try { if (!p.HasExited) p.Kill(); p.WaitForExit(5000); } catch (InvalidOperationException) { }
+        }
+    }
+
+    public class FtpTests
+    {
+        const string Account = "1234512345";
+        /// <summary>Where the forms download to: C:\TACHO_DATA, under Mono a "C:" folder in the working directory.</summary>
+        static readonly string Down = Path.GetFullPath(@"C:\TACHO_DATA");
+
+        /// <summary>Config.G3C (server) and User.G3C (account) in their format, by the code's own writer.</summary>
+        static void Settings(int port, string password)
+        {
+            var g3c = Activator.CreateInstance(typeof(Form_FTPLoad).Assembly.GetType("thermograph.DownloadFTP"), true);
+            Ui.Call(g3c, "FileSaveG3C", Tree.SP, "Config.G3C", new[] { "127.0.0.1", port.ToString(), "tacho", password });
+            Ui.Call(g3c, "FileSaveG3C", Tree.SP, "User.G3C", new[] { Account, null, null, null });
+        }
+
+        static string Put(string root, string type, DateTime day, string name)
+        {
+            var dir = Path.Combine(root, Account, type, day.ToString("yyyyMMdd"));
+            Directory.CreateDirectory(dir);
+            return Path.Combine(dir, name);
+        }
+
+        /// <summary>The server tree: day 1 holds a .bin and a .GRV, day 2 has no folder, day 3 a .TXT.</summary>
+        static string Server(DateTime d1, DateTime d3, List<string> txt)
+        {
+            var root = Tree.Work("ftproot");
+            Directory.CreateDirectory(Path.Combine(root, Account, "MON"));
+            txt.Add(TestData.Header("33EF3333"));
+            txt.AddRange(Enumerable.Range(0, 15).Select(i => TestData.Record(d3.AddHours(8).AddSeconds(i), 50)));
+            File.WriteAllLines(Put(root, "TDAT", d3, d3.ToString("yyyyMMdd") + "-33EF3333.TXT"), txt, Encoding.Default);
+            return root;
+        }
+
+        static Dictionary<string, string> Snapshot(string root)
+        {
+            return Directory.GetFileSystemEntries(root, "*", SearchOption.AllDirectories)
+                .ToDictionary(e => e.Substring(root.Length), e => File.Exists(e) ? Convert.ToBase64String(File.ReadAllBytes(e)) : "dir");
+        }
+
+        static string[] Lines(params string[] p) { return File.ReadAllLines(Tree.P(p), Encoding.Default); }
+
+        /// <summary>Runs one collection against the server tree and checks DATA/LOG/DAILY, the downloads and the server.</summary>
+        static void Collect(Func<DateTime, DateTime, Form> open, Action<Form> click, Func<Form, bool> done)
+        {
+            Tree.Reset();
+            if (Directory.Exists(Down)) Directory.Delete(Down, true);
+            var d3 = DateTime.Today;
+            var d1 = d3.AddDays(-2);
+            var txt = new List<string>();
+            var root = Server(d1, d3, txt);
+            var before = Snapshot(root);
+            try
+            {
+                using (var srv = new FtpServer(root, "tacho", "pw1"))
+                {
+                    Settings(srv.Port, "pw1");
+                    var f = open(d1, d3);
+                    click(f);
+                    Ui.WaitFor(() => done(f), 120);
+                    Ui.Run(() => f.Close());
+                }
+                Assert.Empty(Ui.TakeMessages());
+                string s3 = d3.ToString("yyyyMMdd");
+
+                Assert.Equal(txt, Lines("DATA", s3, s3 + "-33EF3333.TXT"));
+                Assert.Contains("DRV^1^28800|28814;^", Lines("LOG", s3, s3 + "-33EF3333.LOG"));
+                Assert.Equal(new[] { "33EF3333|DRV00000000000001|" + s3 + "|08:00:00|08:00:14|00:00:14|1|001.0|0|0|0|0|0|00:00:00|" }, Lines("DAILY", s3 + ".DAT"));
+
+                // a local day folder for every listed server folder, all emptied; none for the missing day
+                Assert.Equal(new[] { "TDAT/" + s3 },
+                    Directory.GetDirectories(Down, "*", SearchOption.AllDirectories).Select(d => d.Substring(Down.Length + 1)).Where(d => d.Contains('/')).OrderBy(d => d));
+                Assert.Empty(Directory.GetFiles(Down, "*", SearchOption.AllDirectories));
+                Assert.Equal(before, Snapshot(root));
+            }
+            finally
+            {
+                if (Directory.Exists(Down)) Directory.Delete(Down, true);
+            }
+        }
+
+        [Fact]
+        public void FTPLoad_collects_the_days_of_the_range_and_skips_a_missing_day()
+        {
+            // The user moves the start back two days; the pickers keep the time they were made at.
+            Collect((d1, d3) => Ui.Show(() =>
+            {
+                var f = new Form_FTPLoad();
+                var start = Ui.Get<DateTimePicker>(f, "dtpStart");
+                start.Value = start.Value.AddDays(-2);
+                return f;
+            }), f => Ui.Click(f, "btnCollect"), f => Ui.Get<Label>(f, "stStatus").Text == "완료");
+        }
+
+        [Fact]
+        public void FTPDownLoad_collects_the_days_back_from_today()
+        {
+            Collect((d1, d3) => Ui.Show(() => new Form_FTPDownLoad()),
+                f => { Ui.Run(() => Ui.Get<TrackBar>(f, "trackBar1").Value = 2); Ui.Click(f, "btnCollect"); },
+                f => Ui.Get<Label>(f, "lb_Object").Text == "편리한 데이터 수집");
+        }
+
+        [Fact]
+        public void FTPLoad_with_a_wrong_password_fails_and_writes_nothing()
+        {
+            Tree.Reset();
+            if (Directory.Exists(Down)) Directory.Delete(Down, true);
+            var root = Server(DateTime.Today, DateTime.Today, new List<string>());
+            try
+            {
+                using (var srv = new FtpServer(root, "tacho", "pw1"))
+                {
+                    Settings(srv.Port, "wrong");
+                    var f = Ui.Show(() => new Form_FTPLoad());
+                    Ui.Click(f, "btnCollect");
+                    Ui.WaitFor(() => Ui.Get<Button>(f, "btnCollect").Enabled, 120);
+                    Ui.Run(() => f.Close());
+                }
+                Assert.Equal(new[] { "알림|수집할 파일이 없거나 수집에 실패하였습니다." }, Ui.TakeMessages());
+                Assert.False(Directory.Exists(Down));
+                foreach (var d in new[] { "DATA", "LOG", "DAILY" })
+                    Assert.False(Directory.Exists(Tree.P(d)) && Directory.GetFileSystemEntries(Tree.P(d)).Any(), d);
+            }
+            finally
+            {
+                if (Directory.Exists(Down)) Directory.Delete(Down, true);
+            }
+        }
+    }
+}
