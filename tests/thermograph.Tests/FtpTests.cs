@@ -57,6 +57,14 @@ namespace thermograph.Tests
         /// <summary>Where the forms download to: C:\TACHO_DATA, under Mono a "C:" folder in the working directory.</summary>
         static readonly string Down = Path.GetFullPath(@"C:\TACHO_DATA");
 
+        /// <summary>Removes the downloads folder (and the "C:" folder that holds it under Mono).</summary>
+        static void Clean()
+        {
+            if (Directory.Exists(Down)) Directory.Delete(Down, true);
+            var up = Path.GetDirectoryName(Down);
+            if (Path.GetFileName(up) == "C:" && Directory.Exists(up) && !Directory.EnumerateFileSystemEntries(up).Any()) Directory.Delete(up);
+        }
+
         /// <summary>Config.G3C (server) and User.G3C (account) in their format, by the code's own writer.</summary>
         static void Settings(int port, string password)
         {
@@ -77,6 +85,9 @@ namespace thermograph.Tests
         {
             var root = Tree.Work("ftproot");
             Directory.CreateDirectory(Path.Combine(root, Account, "MON"));
+            var t1 = d1.AddHours(10);
+            RecorderFiles.WriteG3T(Put(root, "MDAT", d1, "REC0001.bin"), "11AB1111", Enumerable.Range(0, 20).Select(i => RecorderFiles.S(t1.AddSeconds(i), 40)));
+            RecorderFiles.WriteDRV(Put(root, "UDAT", d1, "REC0002.GRV"), "22CD2222", Enumerable.Range(0, 16).Select(i => RecorderFiles.S(t1.AddSeconds(i), 30)));
             txt.Add(TestData.Header("33EF3333"));
             txt.AddRange(Enumerable.Range(0, 15).Select(i => TestData.Record(d3.AddHours(8).AddSeconds(i), 50)));
             File.WriteAllLines(Put(root, "TDAT", d3, d3.ToString("yyyyMMdd") + "-33EF3333.TXT"), txt, Encoding.Default);
@@ -92,10 +103,10 @@ namespace thermograph.Tests
         static string[] Lines(params string[] p) { return File.ReadAllLines(Tree.P(p), Encoding.Default); }
 
         /// <summary>Runs one collection against the server tree and checks DATA/LOG/DAILY, the downloads and the server.</summary>
-        static void Collect(Func<DateTime, DateTime, Form> open, Action<Form> click, Func<Form, bool> done)
+        static void Collect(Func<Form> open, Action<Form> click, Func<Form, bool> done)
         {
             Tree.Reset();
-            if (Directory.Exists(Down)) Directory.Delete(Down, true);
+            Clean();
             var d3 = DateTime.Today;
             var d1 = d3.AddDays(-2);
             var txt = new List<string>();
@@ -106,27 +117,43 @@ namespace thermograph.Tests
                 using (var srv = new FtpServer(root, "tacho", "pw1"))
                 {
                     Settings(srv.Port, "pw1");
-                    var f = open(d1, d3);
+                    var f = open();
                     click(f);
                     Ui.WaitFor(() => done(f), 120);
                     Ui.Run(() => f.Close());
                 }
                 Assert.Empty(Ui.TakeMessages());
-                string s3 = d3.ToString("yyyyMMdd");
+                string s1 = d1.ToString("yyyyMMdd"), s3 = d3.ToString("yyyyMMdd");
 
+                // day 1: the .bin (G3T) and the .GRV (DRV blocks); a recorder file's last record is not written
+                var bin = Lines("DATA", s1, s1 + "-11AB1111.TXT");
+                Assert.Equal(new[] { TestData.Header("11AB1111", model: "############SVMS-150") }
+                    .Concat(Enumerable.Range(0, 19).Select(i => TestData.Record(d1.AddHours(10).AddSeconds(i), 40))), bin);
+                var grv = Lines("DATA", s1, s1 + "-22CD2222.TXT");
+                Assert.Equal("HMC" + TestData.Header("22CD2222").Substring(3), grv[0]);
+                Assert.Equal(15, grv.Length - 1);
+                Assert.Contains("DRV^1^36000|36019;^", Lines("LOG", s1, s1 + "-11AB1111.LOG"));
+                Assert.Contains("DRV^1^36000|36015;^", Lines("LOG", s1, s1 + "-22CD2222.LOG"));
+                Assert.Equal(new[] {
+                    "11AB1111|DRV00000000000001|" + s1 + "|10:00:00|10:00:19|00:00:19|1|001.0|0|0|0|0|0|00:00:00|",
+                    "22CD2222|DRV00000000000001|" + s1 + "|10:00:00|10:00:15|00:00:15|1|001.0|0|0|0|0|0|00:00:00|" },
+                    Lines("DAILY", s1 + ".DAT").OrderBy(l => l));
+                Assert.Empty(Lines("DAILY", d1.AddDays(1).ToString("yyyyMMdd") + ".DAT"));   // the missing day
+
+                // day 3: the .TXT, copied into DATA as it is
                 Assert.Equal(txt, Lines("DATA", s3, s3 + "-33EF3333.TXT"));
                 Assert.Contains("DRV^1^28800|28814;^", Lines("LOG", s3, s3 + "-33EF3333.LOG"));
                 Assert.Equal(new[] { "33EF3333|DRV00000000000001|" + s3 + "|08:00:00|08:00:14|00:00:14|1|001.0|0|0|0|0|0|00:00:00|" }, Lines("DAILY", s3 + ".DAT"));
 
                 // a local day folder for every listed server folder, all emptied; none for the missing day
-                Assert.Equal(new[] { "TDAT/" + s3 },
+                Assert.Equal(new[] { "MDAT/" + s1, "TDAT/" + s3, "UDAT/" + s1 },
                     Directory.GetDirectories(Down, "*", SearchOption.AllDirectories).Select(d => d.Substring(Down.Length + 1)).Where(d => d.Contains('/')).OrderBy(d => d));
                 Assert.Empty(Directory.GetFiles(Down, "*", SearchOption.AllDirectories));
                 Assert.Equal(before, Snapshot(root));
             }
             finally
             {
-                if (Directory.Exists(Down)) Directory.Delete(Down, true);
+                Clean();
             }
         }
 
@@ -134,7 +161,7 @@ namespace thermograph.Tests
         public void FTPLoad_collects_the_days_of_the_range_and_skips_a_missing_day()
         {
             // The user moves the start back two days; the pickers keep the time they were made at.
-            Collect((d1, d3) => Ui.Show(() =>
+            Collect(() => Ui.Show(() =>
             {
                 var f = new Form_FTPLoad();
                 var start = Ui.Get<DateTimePicker>(f, "dtpStart");
@@ -146,7 +173,7 @@ namespace thermograph.Tests
         [Fact]
         public void FTPDownLoad_collects_the_days_back_from_today()
         {
-            Collect((d1, d3) => Ui.Show(() => new Form_FTPDownLoad()),
+            Collect(() => Ui.Show(() => new Form_FTPDownLoad()),
                 f => { Ui.Run(() => Ui.Get<TrackBar>(f, "trackBar1").Value = 2); Ui.Click(f, "btnCollect"); },
                 f => Ui.Get<Label>(f, "lb_Object").Text == "편리한 데이터 수집");
         }
@@ -155,7 +182,7 @@ namespace thermograph.Tests
         public void FTPLoad_with_a_wrong_password_fails_and_writes_nothing()
         {
             Tree.Reset();
-            if (Directory.Exists(Down)) Directory.Delete(Down, true);
+            Clean();
             var root = Server(DateTime.Today, DateTime.Today, new List<string>());
             try
             {
@@ -174,7 +201,7 @@ namespace thermograph.Tests
             }
             finally
             {
-                if (Directory.Exists(Down)) Directory.Delete(Down, true);
+                Clean();
             }
         }
     }
