@@ -114,5 +114,36 @@ namespace thermograph.Tests
                 new[] { "22CD2222", "20240106", "06:00:00", "06:10:00", "00:10:00", "1", "001.0" } }, Rows(Ui.Get<ListView>(f, "Lv_List")));
             Ui.Run(() => p.Dispose());
         }
+
+        [Fact]
+        public void Every_menu_and_toolbar_button_opens_its_form()
+        {
+            Tree.Reset();
+            var log = Path.Combine(Tree.Work("shell"), "explorer.log");
+            Environment.SetEnvironmentVariable("EXPLORER_LOG", log);
+            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(Tree.Root, "..", "..", "..", "stubs", "shell")) + ":" + Environment.GetEnvironmentVariable("PATH"));
+            var p = Start();
+            // dialogs are closed as soon as they show; tab forms stay in the main window
+            // the cleanup dialog is closed once its opening search has finished
+            Ui.CloseForm = f => !(f is Form_Parent) && !f.IsMdiChild
+                && !(f is Form_FileDelete && (Ui.Get<System.ComponentModel.BackgroundWorker>(f, "btWorker").IsBusy || Ui.Get<Label>(f, "lb_status").Text != ""));
+            var items = new[] { "TSMI_USBDataLoad", "TSMI_WIFIDataLoad", "tsmi_SVFTPDown", "toolStripButton1", "Tsb_ThermoMonitoring",
+                "TSM_Report", "TSM_TSExport", "TSMI_FileDelet", "TSMI_FPIS", "TSMI_InterVal", "TSMI_DrvLimit", "TSMI_ETC", "TSMI_SERVER",
+                "tsb_Ascenter", "TSB_Help", "TSB_About", "Tsb_Home" };
+            foreach (var name in items) Ui.Run(() => Ui.Get<ToolStripItem>(p, name).PerformClick());
+            Assert.Equal(new[] { "EventForm", "Form_About", "Form_ASCenter", "Form_DataCollectNew", "Form_ExcelExp", "Form_FileDelete", "Form_FTPDownLoad",
+                "Form_FTPLoad", "Form_MngDrver", "Form_SelFTPLoad", "Form_SelSERVER", "Form_Setup", "Form_SetupDrving" }.OrderBy(n => n, StringComparer.Ordinal),
+                Ui.Seen.Where(f => !f.IsMdiChild && !(f is Form_Parent)).Select(f => f.GetType().Name).Distinct().OrderBy(n => n, StringComparer.Ordinal).ToArray());
+            Assert.Equal(new[] { "월간운행     x", "일일운행     x", "운행실적보고     x", "도움말     x" },
+                Ui.Run(() => Ui.Get<TabControl>(p, "tabTitle").TabPages.Cast<TabPage>().Select(t => t.Text).ToArray()));
+            Ui.WaitFor(() => File.Exists(log), 10);
+            Assert.Equal("http://www.vendor-home.example/", File.ReadAllText(log).Trim());
+
+            // help: the manual topics under one root
+            var help = Ui.Run(() => p.MdiChildren.OfType<Form_Help>().Single());
+            var tree = Ui.Get<TreeView>(help, "treeView1");
+            Assert.Equal(25, Ui.Run(() => tree.Nodes[0].Nodes.Count));
+            Ui.Run(() => p.Dispose());
+        }
     }
 }

@@ -62,7 +62,7 @@ namespace thermograph.Tests
                 else
                 {
                     if (!Seen.Contains(f)) Seen.Add(f);
-                    if (CloseForm(f)) f.Close();
+                    if (CloseForm(f)) { if (f.Modal) f.DialogResult = DialogResult.Cancel; else f.Close(); }
                 }
             }
         }
