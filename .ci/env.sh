@@ -26,3 +26,8 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:77
   pgrep -f "Xvfb :77" >/dev/null || { Xvfb :77 -screen 0 1280x1024x24 >/dev/null 2>&1 & sleep 1; }
 fi
+# The update server stand-in (stubs/update-server): the host name the code calls mapped to loopback,
+# and its setup.exe built from setup.cs.
+grep -q ' update-server.example$' /etc/hosts || echo '127.0.0.1 update-server.example' >> /etc/hosts
+upd=$(dirname "${BASH_SOURCE[0]}")/../stubs/update-server/ClientUpdateCD/2
+[ "$upd/setup.exe" -nt "$upd/setup.cs" ] || mcs -out:"$upd/setup.exe" "$upd/setup.cs" >/dev/null

@@ -46,6 +46,7 @@ namespace thermograph
 
                 try
                 {
+                    Directory.CreateDirectory(Application.StartupPath + @"\..\Update");
                     webClient.DownloadFile(strHttpPath + strHttpFolder + "/Conf/" + strUptPath,
                         Application.StartupPath + @"\..\Update\" + strUptPath);
                 }

@@ -37,7 +37,12 @@ namespace thermograph.Tests
                 timer.Tick += (s, e) => Watch();
                 timer.Start();
                 ready.Set();
-                Application.Run();
+                // Application.Exit (Form_Update's end) quits this loop: run it again, with its context.
+                for (;;)
+                {
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    Application.Run();
+                }
             });
             t.SetApartmentState(ApartmentState.STA);
             t.IsBackground = true;

@@ -1,0 +1,108 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using Xunit;
+
+namespace thermograph.Tests
+{
+    public class UpdateTests
+    {
+        static readonly string ServerDir = Path.GetFullPath(Path.Combine(Tree.Root, "..", "..", "..", "stubs", "update-server"));
+
+        /// <summary>The update server stand-in: stubs/update-server served on 127.0.0.1:80
+        /// (update-server.example is mapped to 127.0.0.1 by .ci/env.sh).</summary>
+        static Process Serve()
+        {
+            var p = Process.Start(new ProcessStartInfo("python3", "-m http.server 80 --bind 127.0.0.1 --directory \"" + ServerDir + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            p.OutputDataReceived += (s, e) => { };
+            p.ErrorDataReceived += (s, e) => { };
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
+            for (var end = DateTime.Now.AddSeconds(10); ; Thread.Sleep(100))
+            {
+                try { using (new TcpClient("127.0.0.1", 80)) return p; }
+                catch (SocketException) when (!p.HasExited && DateTime.Now < end) { }
+                catch (SocketException) { Stop(p); throw new TimeoutException("update server stand-in did not start"); }
+            }
+        }
+
+        static void Stop(Process p)
+        {
+            if (!p.HasExited) p.Kill();
+            p.WaitForExit(5000);
+        }
+
+        /// <summary>FormVersionChk is internal: called as Program.Main calls it, on the UI thread.</summary>
+        static bool CheckVersion()
+        {
+            var m = typeof(Form_Update).Assembly.GetType("thermograph.FormVersionChk").GetMethod("CheckVersion");
+            return Ui.Run(() => (bool)m.Invoke(null, null));
+        }
+
+        static string Conf(string file, string xpath)
+        {
+            var d = new XmlDocument();
+            d.Load(Tree.P("Conf", file));
+            return d.SelectSingleNode(xpath).InnerText;
+        }
+
+        static void SetConf(string file, string xpath, string value)
+        {
+            var d = new XmlDocument();
+            d.Load(Tree.P("Conf", file));
+            d.SelectSingleNode(xpath).InnerText = value;
+            d.Save(Tree.P("Conf", file));
+        }
+
+        [Fact]
+        public void Newer_file_on_the_server_is_downloaded_recorded_and_setup_started()
+        {
+            Tree.Reset();
+            var server = Serve();
+            try
+            {
+                // no ..\Update yet: the check makes it
+                Assert.True(CheckVersion());
+
+                // as Program.Main: Application.Run(new Form_Update()) until the form ends the program
+                var f = Ui.Show(() => new Form_Update());
+                Ui.Click(f, "BtnStart");
+                Ui.WaitFor(() => f.IsDisposed);
+            }
+            finally { Stop(server); }
+
+            Assert.Equal(File.ReadAllBytes(Path.Combine(ServerDir, "ClientUpdateCD", "2", "setup.exe")), File.ReadAllBytes(Tree.P("Update", "setup.exe")));
+            Assert.Equal("2", Conf("VersionConfig.xml", "/Version/List/setup.exe/@ver"));
+            Assert.Equal("1", Conf("VersionConfig.xml", "/Version/List/thermograph.exe/@ver"));
+            Assert.Equal("2", Conf("VersionConfig.xml", "/Version/Agent/Version"));
+            Ui.WaitFor(() => File.Exists(Tree.P("Update", "setup.log")), 20);
+            Assert.Equal(new[] { "|다운로드가 완료되었습니다. \r\n\r\n업데이트를 위해 다음 실행되는 파일을 설치해주세요." }, Ui.TakeMessages());
+        }
+
+        [Fact]
+        public void Check_is_skipped_once_and_equal_versions_download_nothing()
+        {
+            Tree.Reset();
+            SetConf("AgentConfig.xml", "/Agent/AgentUpdate/OnceCancel", "T");
+            SetConf("VersionConfig.xml", "/Version/List/setup.exe/@ver", "2");
+            var server = Serve();
+            try
+            {
+                Assert.False(CheckVersion());
+                Assert.Equal("F", Conf("AgentConfig.xml", "/Agent/AgentUpdate/OnceCancel"));
+                Assert.False(Directory.Exists(Tree.P("Update")));
+
+                Assert.False(CheckVersion());
+                Assert.Equal(new[] { "VersionConfig.xml" }, Directory.GetFiles(Tree.P("Update")).Select(Path.GetFileName).ToArray());
+            }
+            finally { Stop(server); }
+            Assert.Empty(Ui.TakeMessages());
+        }
+    }
+}
