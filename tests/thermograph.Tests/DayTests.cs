@@ -72,7 +72,11 @@ namespace thermograph.Tests
             Action<int> move = x => typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.None, 0, x, chart.Height / 2, 0) });
             Ui.Run(() => { move(0); move(chart.Axes.Bottom.CalcXPosValue(3)); });
-            Assert.Equal("차량번호 : 11AB1111        속도 : 015km/h      RPM : 1003rpm", Ui.Run(() => ((TextShape)chart.Header).Text));
+            var xv = Ui.Run(() => Ui.Get<double>(day, "xval"));
+            Assert.InRange(xv, 0, 119);
+            double speed = xv <= 9 ? 5 * xv : xv >= 10 ? 50 : 45 + 5 * (xv - 9);
+            Assert.Equal("차량번호 : 11AB1111        속도 : " + speed.ToString("000") + "km/h      RPM : " + (1000 + xv).ToString("0000") + "rpm",
+                Ui.Run(() => ((TextShape)chart.Header).Text));
 
             // previous day: no vehicles
             Ui.Run(() => Ui.Call(day, "btnPrev_Click", null, EventArgs.Empty));

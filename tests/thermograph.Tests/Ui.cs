@@ -15,7 +15,6 @@ namespace thermograph.Tests
     public static class Ui
     {
         static Form host;
-        static Thread thread;
         static readonly List<string> messages = new List<string>();
         /// <summary>The button a message box with choices is answered with.</summary>
         public static DialogResult Answer = DialogResult.Yes;
@@ -29,7 +28,7 @@ namespace thermograph.Tests
         static void Start()
         {
             var ready = new ManualResetEvent(false);
-            var t = thread = new Thread(() =>
+            var t = new Thread(() =>
             {
                 host = new Form { ShowInTaskbar = false };
                 var h = host.Handle;
@@ -78,8 +77,7 @@ namespace thermograph.Tests
             lock (messages) { var l = messages.ToList(); messages.Clear(); return l; }
         }
 
-        // Application.Exit (the main window's closing) ends the UI thread's loop: a new one is started.
-        public static void Run(Action a) { lock (gate) if (host == null || host.IsDisposed || !thread.IsAlive) Start(); Exception ex = null; host.Invoke((MethodInvoker)(() => { try { a(); } catch (Exception e) { ex = e; } })); if (ex != null) throw new TargetInvocationException(ex); }
+        public static void Run(Action a) { lock (gate) if (host == null) Start(); Exception ex = null; host.Invoke((MethodInvoker)(() => { try { a(); } catch (Exception e) { ex = e; } })); if (ex != null) throw new TargetInvocationException(ex); }
         public static T Run<T>(Func<T> f) { T r = default(T); Run(() => { r = f(); }); return r; }
 
         /// <summary>Waits, letting the UI thread work, until the condition (read on the UI thread) holds.</summary>
