@@ -72,11 +72,12 @@ namespace thermograph.Tests
             Action<int> move = x => typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.None, 0, x, chart.Height / 2, 0) });
             Ui.Run(() => { move(0); move(chart.Axes.Bottom.CalcXPosValue(3)); });
-            var xv = Ui.Run(() => Ui.Get<double>(day, "xval"));
+            // read together: the pointer of the X server may move the cursor too
+            var seen = Ui.Run(() => Tuple.Create(Ui.Get<double>(day, "xval"), ((TextShape)chart.Header).Text));
+            var xv = seen.Item1;
             Assert.InRange(xv, 0, 119);
             double speed = xv <= 9 ? 5 * xv : xv >= 10 ? 50 : 45 + 5 * (xv - 9);
-            Assert.Equal("차량번호 : 11AB1111        속도 : " + speed.ToString("000") + "km/h      RPM : " + (1000 + xv).ToString("0000") + "rpm",
-                Ui.Run(() => ((TextShape)chart.Header).Text));
+            Assert.Equal("차량번호 : 11AB1111        속도 : " + speed.ToString("000") + "km/h      RPM : " + (1000 + xv).ToString("0000") + "rpm", seen.Item2);
 
             // previous day: no vehicles
             Ui.Run(() => Ui.Call(day, "btnPrev_Click", null, EventArgs.Empty));
