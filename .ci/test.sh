@@ -5,4 +5,11 @@ cd "$(dirname "$0")/.."
 . .ci/env.sh
 dotnet build tests/thermograph.Tests/thermograph.Tests.csproj -nologo -v q -clp:ErrorsOnly
 cd tests/thermograph.Tests/bin/Bin
-mono thermograph.Tests.exe -noColor "$@"
+log=$(mktemp)
+rc=0
+mono thermograph.Tests.exe -noColor "$@" | tee "$log" || rc=$?
+# the plain closing line: N passed, N failed
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$log" | tail -1 |
+  awk '{ print $1 - $2 - $3 - $4 " passed, " $2 + $3 " failed, " $4 " skipped" }'
+rm -f "$log"
+exit $rc
