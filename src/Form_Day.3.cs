@@ -806,7 +806,7 @@ namespace thermograph
                         string[] fileEntries = Directory.GetFiles(strfilename.ToString());
                         for (int i = 0; i < fileEntries.Length; i++)
                         {
-                            file = fileEntries[i].Split('\\');
+                            file = fileEntries[i].Split('\\', '/');
                             // The places file is found by its exact file name, location.cuz, in
                             // the ..\Conf folder. If it is missing, filename stays empty and the
                             // StreamWriter below throws.
@@ -878,7 +878,7 @@ namespace thermograph
             string[] strAddSelect, file;
             for (int i = 0; i < fileEntries.Length; i++)
             {
-                file = fileEntries[i].Split('\\');
+                file = fileEntries[i].Split('\\', '/');
                 if (file[file.Length - 1] == "location.cuz")
                 {
                     filename = fileEntries[i].ToString();
@@ -963,7 +963,7 @@ namespace thermograph
                 int Count = 0;
                 for (int i = 0; i < fileEntries.Length; i++)
                 {
-                    file = fileEntries[i].Split('\\');
+                    file = fileEntries[i].Split('\\', '/');
                     if (file[file.Length - 1] == "location.cuz")
                     {
                         filename = fileEntries[i].ToString();

@@ -111,7 +111,7 @@ namespace thermograph
             // empty if no such file exists.
             for (int i = 0; i < fileList.Length; i++)
             {
-                fileList2 = fileList[i].Split(new char[] { '\\' });
+                fileList2 = fileList[i].Split(new char[] { '\\', '/' });
                 if (fileList2[fileList2.Length - 1] == "cruz.cuz")
                 {
                     CruzPath = fileList[i].ToString();
@@ -299,7 +299,7 @@ namespace thermograph
 
             for (int i = 0; i < fileList.Length; i++)
             {
-                fileList1 = fileList[i].Split(new char[] { '\\' });
+                fileList1 = fileList[i].Split(new char[] { '\\', '/' });
 
                 if (fileList1[fileList1.Length - 1] == "cruz.cuz")
                 {
@@ -379,7 +379,7 @@ namespace thermograph
             for (int i = 0; i < fileList.Length; i++)
             {
 
-                fileList1 = fileList[i].Split(new char[] { '\\' });
+                fileList1 = fileList[i].Split(new char[] { '\\', '/' });
 
                 if (fileList1[fileList1.Length - 1] == "cruz.cuz")
                 {
@@ -473,7 +473,7 @@ namespace thermograph
             for (int i = 0; i < fileList.Length; i++)
             {
                 // Cruz.cuz input RowData Set
-                CruzStpCheck = fileList[i].Split(new char[] { '\\' });
+                CruzStpCheck = fileList[i].Split(new char[] { '\\', '/' });
                 if (CruzStpCheck[CruzStpCheck.Length - 1] == "cruz.cuz")
                 {
                     _CruzPath = fileList[i].ToString();
@@ -723,7 +723,7 @@ namespace thermograph
                 for (int i = 0; i < fileList.Length; i++)
                 {
                     // Cruz.cuz input RowData Set
-                    CruzStpCheck = fileList[i].Split(new char[] { '\\' });
+                    CruzStpCheck = fileList[i].Split(new char[] { '\\', '/' });
                     if (CruzStpCheck[CruzStpCheck.Length - 1] == "cruz.cuz")
                     {
                         _CruzPath = fileList[i].ToString();

@@ -130,7 +130,7 @@ namespace thermograph
         private String StrSVID = String.Empty;
         private String StrSVPW = String.Empty;
         private String StrSVPath = "\\";
-        private String strRootPath = @"C:\TACHO_DATA";
+        private String strRootPath = Path.GetFullPath(@"C:\TACHO_DATA");
         #endregion
         #region 변수설정
         Encoding en = Encoding.Default;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -10,27 +11,37 @@ namespace thermograph.Tests
 {
     public class DayTests
     {
-        static readonly DateTime Day = new DateTime(2024, 1, 5, 10, 0, 0);
+        internal static readonly DateTime Day = new DateTime(2024, 1, 5, 10, 0, 0);
 
-        /// <summary>A DATA file of the day and its LOG, as the collection jobs leave them.</summary>
         static void Drive(string vehicle, string model, int seconds)
         {
-            var recs = Enumerable.Range(0, seconds).Select(i => TestData.Record(Day.AddSeconds(i), i < 10 ? i * 5 : 50, rpm: 1000 + i, odo: 1000 + i / 10));
+            Drive(vehicle, model, Enumerable.Range(0, seconds).Select(i => TestData.Record(Day.AddSeconds(i), i < 10 ? i * 5 : 50, rpm: 1000 + i, odo: 1000 + i / 10)));
+        }
+
+        /// <summary>A DATA file of the day and its LOG, as the collection jobs leave them.</summary>
+        internal static void Drive(string vehicle, string model, IEnumerable<string> recs)
+        {
             var txt = TestData.WriteDataFile(vehicle, Day, recs, TestData.Header(vehicle, model: model));
             new AnalysisG3T().DataProCess(txt, new AnalysisUENC().SetInfLoading(Tree.SP), Tree.SP, "20240105\\20240105-" + vehicle + ".TXT");
         }
 
-        static Form_Day OpenDay(out Form_Parent p)
+        internal static Form_Day OpenDay(out Form_Parent p)
         {
             Ui.CloseForm = f => f is EventForm || f is Form_Cupon;
             var parent = p = Ui.Show(() => new Form_Parent("ACC001"));
             Ui.WaitFor(() => Ui.Seen.Any(f => f is EventForm) && Ui.Seen.OfType<EventForm>().All(f => !f.Visible), 10);
+            return NewDay(parent);
+        }
+
+        /// <summary>The toolbar's 일일운행: a Form_Day tab of the main window, on the test day.</summary>
+        internal static Form_Day NewDay(Form_Parent parent)
+        {
             var day = Ui.Run(() => { Ui.Call(parent, "User_NewTabWindows", "DAY", ""); return parent.MdiChildren.OfType<Form_Day>().Single(); });
             Ui.Run(() => Ui.Get<DateTimePicker>(day, "dtpDays").Value = Day.Date);
             return day;
         }
 
-        static void Pick(Form_Day day, string vehicle)
+        internal static void Pick(Form_Day day, string vehicle)
         {
             Ui.Run(() =>
             {

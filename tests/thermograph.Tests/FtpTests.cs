@@ -53,12 +53,12 @@ namespace thermograph.Tests
 
     public class FtpTests
     {
-        const string Account = "1234512345";
+        internal const string Account = "1234512345";
         /// <summary>Where the forms download to: C:\TACHO_DATA, under Mono a "C:" folder in the working directory.</summary>
-        static readonly string Down = Path.GetFullPath(@"C:\TACHO_DATA");
+        internal static readonly string Down = Path.GetFullPath(@"C:\TACHO_DATA");
 
         /// <summary>Removes the downloads folder (and the "C:" folder that holds it under Mono).</summary>
-        static void Clean()
+        internal static void Clean()
         {
             if (Directory.Exists(Down)) Directory.Delete(Down, true);
             var up = Path.GetDirectoryName(Down);
@@ -66,14 +66,14 @@ namespace thermograph.Tests
         }
 
         /// <summary>Config.G3C (server) and User.G3C (account) in their format, by the code's own writer.</summary>
-        static void Settings(int port, string password)
+        internal static void Settings(int port, string password)
         {
             var g3c = Activator.CreateInstance(typeof(Form_FTPLoad).Assembly.GetType("thermograph.DownloadFTP"), true);
             Ui.Call(g3c, "FileSaveG3C", Tree.SP, "Config.G3C", new[] { "127.0.0.1", port.ToString(), "tacho", password });
             Ui.Call(g3c, "FileSaveG3C", Tree.SP, "User.G3C", new[] { Account, null, null, null });
         }
 
-        static string Put(string root, string type, DateTime day, string name)
+        internal static string Put(string root, string type, DateTime day, string name)
         {
             var dir = Path.Combine(root, Account, type, day.ToString("yyyyMMdd"));
             Directory.CreateDirectory(dir);
