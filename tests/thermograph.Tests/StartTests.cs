@@ -63,6 +63,7 @@ namespace thermograph.Tests
             Assert.False(Ui.Run(() => tabs.Visible));
 
             Ui.WaitFor(() => Ui.TakeMessages().Any(m => m.StartsWith("Info|운행데이터가 3개월 이상")), 15);
+            Ui.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"));
 
             File.WriteAllText(Tree.P("Conf", "location.cuz"), "정류장AAAA;127.1;37.5;\r\n");
             Ui.Run(() => p.Close());
