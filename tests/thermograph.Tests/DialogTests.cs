@@ -11,11 +11,10 @@ namespace thermograph.Tests
     {
         static string SP(string name) { return Path.Combine(Tree.SP, name); }
 
-        /// <summary>The code's own reader of Config.G3C / User.G3C (DownloadFTP is internal).</summary>
+        /// <summary>The code's own reader of Config.G3C / User.G3C.</summary>
         static string Read(string method)
         {
-            var ftp = Activator.CreateInstance(typeof(Form_Setup).Assembly.GetType("thermograph.DownloadFTP"), true);
-            return (string)Ui.Call(ftp, method, Tree.SP);
+            return (string)Ui.Call(new DownloadFTP(), method, Tree.SP);
         }
 
         static void Fill(Form f, params string[] fieldValue)

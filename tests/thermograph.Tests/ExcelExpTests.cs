@@ -30,11 +30,6 @@ namespace thermograph.Tests
             return (string)Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders").GetValue("Desktop");
         }
 
-        static string[][] Rows(ListView lv)
-        {
-            return lv.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(lv.Columns.Count).Select(s => s.Text).ToArray()).ToArray();
-        }
-
         static string[][] ReadSheet(string path)
         {
             using (var fs = File.OpenRead(path))
@@ -71,7 +66,7 @@ namespace thermograph.Tests
                     Ui.Get<DateTimePicker>(f, "dtEndDt").Value = d.AddDays(2);
                 });
                 Ui.Click(f, "btnSearch");
-                var summary = Ui.Run(() => Rows(lv));
+                var summary = Ui.Rows(lv);
                 // vehicle, driver (last 7), distance, days, over-speed, quick start, quick stop, long over-speed, idle count, idle time
                 Assert.Equal(new[] {
                     new[] { "77RP1001", "0000001", "40", "3", "3", "2", "3", "1", "2", "01:06:40" },
@@ -87,7 +82,7 @@ namespace thermograph.Tests
                     lv.Items.Cast<ListViewItem>().First(i => i.Text == "77RP1001").Selected = true;
                     Ui.Call(f, "LV_Grid_MouseDoubleClick", lv, new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
                 });
-                var days = Ui.Run(() => Rows(lv));
+                var days = Ui.Rows(lv);
                 Assert.Equal(new[] { "2024-02-01", "2024-02-02", "2024-02-03" }, days.Select(r => r[2]).OrderBy(x => x).ToArray());
                 Assert.All(days, r => Assert.Equal("77RP1001", r[0]));
                 Assert.Equal("012.5", days.Single(r => r[2] == "2024-02-01")[7]);
@@ -103,7 +98,7 @@ namespace thermograph.Tests
                 sheet = ReadSheet(all);
                 Assert.Equal("20240201-20240203", sheet[2][1]);
                 Assert.Equal(new[] { "차량번호", "운전자번호", "운행거리", "운행일", "과속", "급가속", "급제동", "장기과속", "공회전 횟수", "공회전 시간" }, sheet[3]);
-                Assert.Equal(Ui.Run(() => Rows(lv)), sheet.Skip(4).ToArray());
+                Assert.Equal(Ui.Rows(lv), sheet.Skip(4).ToArray());
                 Assert.Equal(new[] { "완료|변환이 완료되어 바탕화면에 저장되었습니다.", "완료|변환이 완료되어 바탕화면에 저장되었습니다." }, Ui.TakeMessages());
 
                 File.WriteAllText(all, "kept");

@@ -16,8 +16,8 @@ namespace thermograph.Tests
         {
             var t = day.AddHours(9);
             var txt = TestData.WriteDataFile(vehicle, day, Enumerable.Range(0, 5).Select(i => TestData.Record(t.AddSeconds(i), 30 + i, odo: 1000 + i)));
-            var uenc = Activator.CreateInstance(typeof(Form_FileDelete).Assembly.GetType("thermograph.AnalysisUENC"), true);
-            Ui.Call(uenc, "DataProCess", txt, (string)Ui.Call(uenc, "SetInfLoading", Tree.SP));
+            var uenc = new AnalysisUENC();
+            uenc.DataProCess(txt, uenc.SetInfLoading(Tree.SP));
         }
 
         /// <summary>Opens the dialog as Form_Parent does (ShowDialog) and waits for the opening 90-day search.</summary>

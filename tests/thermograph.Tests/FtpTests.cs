@@ -68,9 +68,9 @@ namespace thermograph.Tests
         /// <summary>Config.G3C (server) and User.G3C (account) in their format, by the code's own writer.</summary>
         internal static void Settings(int port, string password)
         {
-            var g3c = Activator.CreateInstance(typeof(Form_FTPLoad).Assembly.GetType("thermograph.DownloadFTP"), true);
-            Ui.Call(g3c, "FileSaveG3C", Tree.SP, "Config.G3C", new[] { "127.0.0.1", port.ToString(), "tacho", password });
-            Ui.Call(g3c, "FileSaveG3C", Tree.SP, "User.G3C", new[] { Account, null, null, null });
+            var g3c = new DownloadFTP();
+            g3c.FileSaveG3C(Tree.SP, "Config.G3C", new[] { "127.0.0.1", port.ToString(), "tacho", password });
+            g3c.FileSaveG3C(Tree.SP, "User.G3C", new[] { Account, null, null, null });
         }
 
         internal static string Put(string root, string type, DateTime day, string name)

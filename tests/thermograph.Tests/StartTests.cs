@@ -27,8 +27,6 @@ namespace thermograph.Tests
             return Ui.Run(() => { Ui.Call(p, "User_NewTabWindows", name, ""); return p.MdiChildren.OfType<T>().Last(); });
         }
 
-        static string[][] Rows(ListView lv) { return Ui.Run(() => lv.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray()); }
-
         static void Daily(string day, params string[] lines)
         {
             Directory.CreateDirectory(Tree.P("DAILY"));
@@ -87,12 +85,12 @@ namespace thermograph.Tests
             var total = Ui.Get<ListView>(f, "Lv_Total");
             Assert.Equal(new[] {
                 new[] { "11AB1111", "2", "03:30:30", "5", "30.5", "3", "2", "0", "1", "3", "00:03:30" },
-                new[] { "22CD2222", "1", "00:30:00", "1", "5.0", "0", "0", "1", "0", "0", "00:00:00" } }, Rows(total));
+                new[] { "22CD2222", "1", "00:30:00", "1", "5.0", "0", "0", "1", "0", "0", "00:00:00" } }, Ui.Rows(total));
             Ui.Run(() => total.Items[0].Selected = true);
-            Assert.Equal(new[] { d(1), d(2) }, Rows(Ui.Get<ListView>(f, "Lv_Days")).Select(r => r[0]).ToArray());
+            Assert.Equal(new[] { d(1), d(2) }, Ui.Rows(Ui.Get<ListView>(f, "Lv_Days")).Select(r => r[0]).ToArray());
 
             Ui.Click(f, "Btn_Prev");
-            Assert.Equal("9", Rows(total).Single()[3]);
+            Assert.Equal("9", Ui.Rows(total).Single()[3]);
             Ui.Run(() => p.Dispose());
         }
 
@@ -112,7 +110,7 @@ namespace thermograph.Tests
             Assert.Equal(new[] {
                 new[] { "11AB1111", "20240105", "08:00:00", "09:00:00", "01:00:00", "2", "010.5" },
                 new[] { "11AB1111", "20240106", "07:00:00", "07:30:00", "00:30:00", "1", "005.0" },
-                new[] { "22CD2222", "20240106", "06:00:00", "06:10:00", "00:10:00", "1", "001.0" } }, Rows(Ui.Get<ListView>(f, "Lv_List")));
+                new[] { "22CD2222", "20240106", "06:00:00", "06:10:00", "00:10:00", "1", "001.0" } }, Ui.Rows(Ui.Get<ListView>(f, "Lv_List")));
             Ui.Run(() => p.Dispose());
         }
 

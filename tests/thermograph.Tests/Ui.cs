@@ -115,6 +115,12 @@ namespace thermograph.Tests
             return m.Invoke(o, args);
         }
 
+        /// <summary>A ListView's rows as text, one cell per column (read on the UI thread).</summary>
+        public static string[][] Rows(ListView lv)
+        {
+            return Run(() => lv.Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(lv.Columns.Count).Select(s => s.Text).ToArray()).ToArray());
+        }
+
         public static void Click(object form, string button) { Run(() => Get<Button>(form, button).PerformClick()); }
     }
 

@@ -38,11 +38,10 @@ namespace thermograph.Tests
             p.WaitForExit(5000);
         }
 
-        /// <summary>FormVersionChk is internal: called as Program.Main calls it, on the UI thread.</summary>
+        /// <summary>Called as Program.Main calls it, on the UI thread.</summary>
         static bool CheckVersion()
         {
-            var m = typeof(Form_Update).Assembly.GetType("thermograph.FormVersionChk").GetMethod("CheckVersion");
-            return Ui.Run(() => (bool)m.Invoke(null, null));
+            return Ui.Run(() => FormVersionChk.CheckVersion());
         }
 
         static string Conf(string file, string xpath)
