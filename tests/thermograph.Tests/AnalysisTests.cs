@@ -10,7 +10,6 @@ namespace thermograph.Tests
 {
     public class AnalysisTests
     {
-        static string[] Lines(params string[] p) { return File.ReadAllLines(Tree.P(p), Encoding.Default); }
         static string Tag(string[] log, string tag) { return log.First(l => l.StartsWith(tag + "^")); }
 
         /// <summary>The seconds of one recorder day: idle, a quick start, a long over-speed stretch,
@@ -58,15 +57,15 @@ namespace thermograph.Tests
 
             // DATA: the G3T header with its model name, then the kept records (the day's last one is not written)
             var header = TestData.Header("11AB1111", model: "############SVMS-150");
-            var data1 = Lines("DATA", "20240105", "20240105-11AB1111.TXT");
+            var data1 = Tree.Lines("DATA", "20240105", "20240105-11AB1111.TXT");
             Assert.Equal(new[] { header }.Concat(secs.Take(secs.Count - 1).Select(s => TestData.Record(s.T, s.Speed, s.Rpm, trip: 12))), data1);
-            var data2 = Lines("DATA", "20240106", "20240106-11AB1111.TXT");
+            var data2 = Tree.Lines("DATA", "20240106", "20240106-11AB1111.TXT");
             Assert.Equal(new[] { header }.Concat(day2.Where((s, i) => i != 5).Take(28).Select(s => TestData.Record(s.T, 40))), data2);
-            Assert.Equal(new[] { TestData.Header("22CD2222") }.Concat(txt), Lines("DATA", "20240105", "20240105-22CD2222.TXT"));
+            Assert.Equal(new[] { TestData.Header("22CD2222") }.Concat(txt), Tree.Lines("DATA", "20240105", "20240105-22CD2222.TXT"));
             Assert.Empty(Directory.GetFiles(Tree.P("DATA"), "*33EF3333*", SearchOption.AllDirectories));
 
             // LOG: events under Driving.G3C 110|11|8|3 min|3 x 40 s, trips split at the pause
-            var log1 = Lines("LOG", "20240105", "20240105-11AB1111.LOG");
+            var log1 = Tree.Lines("LOG", "20240105", "20240105-11AB1111.LOG");
             Assert.Equal(header, log1[0]);
             Assert.StartsWith("OSP^185^36134|102|36135|112;", Tag(log1, "OSP"));
             Assert.Equal("QST^1^36124|0|36125|12;^", Tag(log1, "QST"));
@@ -75,16 +74,16 @@ namespace thermograph.Tests
             Assert.Equal("IDL^1^124^36124|124;^", Tag(log1, "IDL"));
             Assert.Equal("DRV^2^36000|36335;36635|36653;^", Tag(log1, "DRV"));
             Assert.Equal("TRP^012.0^", Tag(log1, "TRP"));
-            var log2 = Lines("LOG", "20240106", "20240106-11AB1111.LOG");
+            var log2 = Tree.Lines("LOG", "20240106", "20240106-11AB1111.LOG");
             Assert.Equal(new[] { "OSP^0^^", "QST^0^^", "QSP^0^^", "LOS^0^^", "IDL^0^0^^", "DRV^1^28800|28829;^", "TRP^001.0^" }, log2.Skip(1));
-            Assert.Equal("DRV^1^36000|36014;^", Tag(Lines("LOG", "20240105", "20240105-22CD2222.LOG"), "DRV"));
+            Assert.Equal("DRV^1^36000|36014;^", Tag(Tree.Lines("LOG", "20240105", "20240105-22CD2222.LOG"), "DRV"));
 
             // DAILY: one line per LOG of the day
-            var daily1 = Lines("DAILY", "20240105.DAT").OrderBy(l => l).ToArray();
+            var daily1 = Tree.Lines("DAILY", "20240105.DAT").OrderBy(l => l).ToArray();
             Assert.Equal(new[] {
                 "11AB1111|DRV00000000000001|20240105|10:00:00|10:10:53|00:05:53|2|012.0|185|1|1|1|1|00:02:04|",
                 "22CD2222|DRV00000000000001|20240105|10:00:00|10:00:14|00:00:14|1|001.0|0|0|0|0|0|00:00:00|" }, daily1);
-            Assert.Equal(new[] { "11AB1111|DRV00000000000001|20240106|08:00:00|08:00:29|00:00:29|1|001.0|0|0|0|0|0|00:00:00|" }, Lines("DAILY", "20240106.DAT"));
+            Assert.Equal(new[] { "11AB1111|DRV00000000000001|20240106|08:00:00|08:00:29|00:00:29|1|001.0|0|0|0|0|0|00:00:00|" }, Tree.Lines("DAILY", "20240106.DAT"));
         }
 
         [Fact]
@@ -109,7 +108,7 @@ namespace thermograph.Tests
 
             new AnalysisG3T().DataProCess(path, "100|10|8|5|4", Tree.SP, @"20240105\20240105-11AB1111.TXT");
 
-            var log = Lines("LOG", "20240105", "20240105-11AB1111.LOG");
+            var log = Tree.Lines("LOG", "20240105", "20240105-11AB1111.LOG");
             int s0 = 9 * 3600, last = (int)(times.Count - 1);
             Assert.Equal("OSP^11^", Tag(log, "OSP").Substring(0, 7));
             Assert.Equal("QST^1^" + (s0 + 8) + "|0|" + (s0 + 9) + "|10;^", Tag(log, "QST"));
@@ -118,7 +117,7 @@ namespace thermograph.Tests
             Assert.Equal("IDL^1^4^" + (s0 + 4) + "|4;^", Tag(log, "IDL"));
             var e1 = (int)t1.TimeOfDay.TotalSeconds;
             Assert.Equal("DRV^2^" + s0 + "|" + (s0 + last) + ";" + e1 + "|" + (e1 + 2 + 120 + 1) + ";^", Tag(log, "DRV"));
-            Assert.Single(Lines("DAILY", "20240105.DAT"));
+            Assert.Single(Tree.Lines("DAILY", "20240105.DAT"));
         }
 
         [Fact]
@@ -148,13 +147,13 @@ namespace thermograph.Tests
 
             Assert.True(new AnalysisUENC().TalrimexFiledivisionFTPiece(grv, Tree.SP, "BIN", "110|11|8|180|120", true));
 
-            var data = Lines("DATA", "20240105", "20240105-11AB1111.TXT");
+            var data = Tree.Lines("DATA", "20240105", "20240105-11AB1111.TXT");
             Assert.Equal("HMC" + TestData.Header("11AB1111").Substring(3), data[0]);
             // kept: 0-2, 5-7, 9-15; the last kept record is not written
             Assert.Equal(new[] { 0, 1, 2, 5, 6, 7, 9, 10, 11, 12, 13, 14 }.Select(i => t0.AddSeconds(i).ToString("HHmmss")),
                 data.Skip(1).Select(r => r.Substring(6, 6)));
             Assert.All(data.Skip(1), r => Assert.Equal(101, r.Length));
-            Assert.Equal("DRV^1^36000|36015;^", Tag(Lines("LOG", "20240105", "20240105-11AB1111.LOG"), "DRV"));
+            Assert.Equal("DRV^1^36000|36015;^", Tag(Tree.Lines("LOG", "20240105", "20240105-11AB1111.LOG"), "DRV"));
         }
 
         [Fact]

@@ -35,7 +35,7 @@ namespace thermograph.Tests
 
         static string[] Conf(string file)
         {
-            return File.ReadAllLines(Tree.P("Conf", file), Encoding.Default).Where(l => l.Length > 0).ToArray();
+            return Tree.Lines("Conf", file).Where(l => l.Length > 0).ToArray();
         }
 
         static void Place(Form_Day day, string name, string x, string y)
@@ -188,9 +188,9 @@ namespace thermograph.Tests
                     Ui.Run(() => p.Dispose());
                 }
                 Assert.Equal(new[] { "Question|서버에서 데이터를 수집할까요?\r\n\r\n비통신형(USB를 통한 데이터 수집) 고객은 취소버튼을 눌러주세요." }, Ui.TakeMessages());
-                Assert.Equal(txt, File.ReadAllLines(Tree.P("DATA", "20240105", "20240105-33EF3333.TXT"), Encoding.Default));
-                Assert.Equal(20, File.ReadAllLines(Tree.P("DATA", "20240105", "20240105-11AB1111.TXT"), Encoding.Default).Length);
-                Assert.Equal(2, File.ReadAllLines(Tree.P("DAILY", "20240105.DAT"), Encoding.Default).Length);
+                Assert.Equal(txt, Tree.Lines("DATA", "20240105", "20240105-33EF3333.TXT"));
+                Assert.Equal(20, Tree.Lines("DATA", "20240105", "20240105-11AB1111.TXT").Length);
+                Assert.Equal(2, Tree.Lines("DAILY", "20240105.DAT").Length);
                 Assert.Empty(Directory.GetFiles(FtpTests.Down, "*", SearchOption.AllDirectories));
             }
             finally

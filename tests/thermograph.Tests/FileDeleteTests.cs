@@ -85,7 +85,7 @@ namespace thermograph.Tests
                 Assert.False(File.Exists(Tree.P("DATA", D(d), D(d) + "-11AB7777.TXT")));
                 Assert.False(File.Exists(Tree.P("LOG", D(d), D(d) + "-11AB7777.LOG")));
                 Assert.True(File.Exists(Tree.P("LOG", D(d), D(d) + "-22CD8888.LOG")));
-                var daily = File.ReadAllLines(Tree.P("DAILY", D(d) + ".DAT"));
+                var daily = Tree.Lines("DAILY", D(d) + ".DAT");
                 Assert.Single(daily);
                 Assert.StartsWith("22CD8888|", daily[0]);
             }

@@ -100,7 +100,6 @@ namespace thermograph.Tests
                 .ToDictionary(e => e.Substring(root.Length), e => File.Exists(e) ? Convert.ToBase64String(File.ReadAllBytes(e)) : "dir");
         }
 
-        static string[] Lines(params string[] p) { return File.ReadAllLines(Tree.P(p), Encoding.Default); }
 
         /// <summary>Runs one collection against the server tree and checks DATA/LOG/DAILY, the downloads and the server.</summary>
         static void Collect(Func<Form> open, Action<Form> click, Func<Form, bool> done)
@@ -126,24 +125,24 @@ namespace thermograph.Tests
                 string s1 = d1.ToString("yyyyMMdd"), s3 = d3.ToString("yyyyMMdd");
 
                 // day 1: the .bin (G3T) and the .GRV (DRV blocks); a recorder file's last record is not written
-                var bin = Lines("DATA", s1, s1 + "-11AB1111.TXT");
+                var bin = Tree.Lines("DATA", s1, s1 + "-11AB1111.TXT");
                 Assert.Equal(new[] { TestData.Header("11AB1111", model: "############SVMS-150") }
                     .Concat(Enumerable.Range(0, 19).Select(i => TestData.Record(d1.AddHours(10).AddSeconds(i), 40))), bin);
-                var grv = Lines("DATA", s1, s1 + "-22CD2222.TXT");
+                var grv = Tree.Lines("DATA", s1, s1 + "-22CD2222.TXT");
                 Assert.Equal("HMC" + TestData.Header("22CD2222").Substring(3), grv[0]);
                 Assert.Equal(15, grv.Length - 1);
-                Assert.Contains("DRV^1^36000|36019;^", Lines("LOG", s1, s1 + "-11AB1111.LOG"));
-                Assert.Contains("DRV^1^36000|36015;^", Lines("LOG", s1, s1 + "-22CD2222.LOG"));
+                Assert.Contains("DRV^1^36000|36019;^", Tree.Lines("LOG", s1, s1 + "-11AB1111.LOG"));
+                Assert.Contains("DRV^1^36000|36015;^", Tree.Lines("LOG", s1, s1 + "-22CD2222.LOG"));
                 Assert.Equal(new[] {
                     "11AB1111|DRV00000000000001|" + s1 + "|10:00:00|10:00:19|00:00:19|1|001.0|0|0|0|0|0|00:00:00|",
                     "22CD2222|DRV00000000000001|" + s1 + "|10:00:00|10:00:15|00:00:15|1|001.0|0|0|0|0|0|00:00:00|" },
-                    Lines("DAILY", s1 + ".DAT").OrderBy(l => l));
-                Assert.Empty(Lines("DAILY", d1.AddDays(1).ToString("yyyyMMdd") + ".DAT"));   // the missing day
+                    Tree.Lines("DAILY", s1 + ".DAT").OrderBy(l => l));
+                Assert.Empty(Tree.Lines("DAILY", d1.AddDays(1).ToString("yyyyMMdd") + ".DAT"));   // the missing day
 
                 // day 3: the .TXT, copied into DATA as it is
-                Assert.Equal(txt, Lines("DATA", s3, s3 + "-33EF3333.TXT"));
-                Assert.Contains("DRV^1^28800|28814;^", Lines("LOG", s3, s3 + "-33EF3333.LOG"));
-                Assert.Equal(new[] { "33EF3333|DRV00000000000001|" + s3 + "|08:00:00|08:00:14|00:00:14|1|001.0|0|0|0|0|0|00:00:00|" }, Lines("DAILY", s3 + ".DAT"));
+                Assert.Equal(txt, Tree.Lines("DATA", s3, s3 + "-33EF3333.TXT"));
+                Assert.Contains("DRV^1^28800|28814;^", Tree.Lines("LOG", s3, s3 + "-33EF3333.LOG"));
+                Assert.Equal(new[] { "33EF3333|DRV00000000000001|" + s3 + "|08:00:00|08:00:14|00:00:14|1|001.0|0|0|0|0|0|00:00:00|" }, Tree.Lines("DAILY", s3 + ".DAT"));
 
                 // a local day folder for every listed server folder, all emptied; none for the missing day
                 Assert.Equal(new[] { "MDAT/" + s1, "TDAT/" + s3, "UDAT/" + s1 },

@@ -134,6 +134,8 @@ namespace thermograph.Tests
         public static string SP { get { return Application.StartupPath; } }
         public static string Root { get { return Path.GetDirectoryName(SP); } }
         public static string P(params string[] parts) { return Path.Combine(new[] { Root }.Concat(parts).ToArray()); }
+        /// <summary>The lines of a file of the tree, in the program's encoding.</summary>
+        public static string[] Lines(params string[] parts) { return File.ReadAllLines(P(parts), System.Text.Encoding.Default); }
 
         public static void Reset()
         {
