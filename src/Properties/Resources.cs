@@ -6,7 +6,7 @@ namespace Talrimex.Properties
     internal class Resources
     {
         static System.Resources.ResourceManager resourceMan =
-            new System.Resources.ResourceManager(typeof(Resources).FullName, typeof(Resources).Assembly);
+            new System.Resources.ResourceManager("thermograph.Properties.Resources", typeof(Resources).Assembly);
 
         internal static string Msg0001 { get { return resourceMan.GetString("Msg0001"); } }
 

@@ -69,6 +69,29 @@ namespace thermograph.Tests
         }
 
         [Fact]
+        public void A_tabs_close_box_asks_and_closes_its_window_only_on_yes()
+        {
+            Tree.Reset();
+            var p = Start();
+            var tabs = Ui.Get<TabControl>(p, "tabTitle");
+            var month = OpenTab<Form_Monthly>(p, "MONTH");
+            // a press inside the "x" box that tabTitle_MouseDown hit-tests in the tab's rectangle
+            void PressX() => Ui.Run(() => { var r = tabs.GetTabRect(0); Ui.Call(tabs, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, r.Right - 11, r.Top + 7, 0)); });
+
+            Ui.Answer = DialogResult.No;
+            PressX();
+            Assert.Equal(new[] { "창 닫기|현재 창을 닫으시겠습니까?" }, Ui.TakeMessages());
+            Assert.Equal(1, Ui.Run(() => tabs.TabPages.Count));
+            Assert.False(Ui.Run(() => month.IsDisposed));
+
+            Ui.Answer = DialogResult.Yes;
+            PressX();
+            Assert.Equal(new[] { "창 닫기|현재 창을 닫으시겠습니까?" }, Ui.TakeMessages());
+            Assert.True(Ui.Run(() => month.IsDisposed && p.MdiChildren.Length == 0 && tabs.TabPages.Count == 0 && !tabs.Visible));
+            Ui.Run(() => p.Dispose());
+        }
+
+        [Fact]
         public void Monthly_totals_each_vehicle_of_the_month_and_lists_a_vehicles_days()
         {
             Tree.Reset();
