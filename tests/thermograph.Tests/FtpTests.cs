@@ -10,33 +10,21 @@ using Xunit;
 namespace thermograph.Tests
 {
     /// <summary>
-    /// Debian's pyftpdlib on 127.0.0.1, read-only, one user rooted in a folder. The server picks a
-    /// free port and prints it once it listens; it ends when killed or when this process goes.
+    /// The receiving server's stand-in (stubs/ftp-server/serve.py) on a free port, read-only, one
+    /// user rooted in a folder; it prints the port once it listens and is killed at the end.
     /// </summary>
     sealed class FtpServer : IDisposable
     {
-        const string Script = "import sys,os,threading\n"
-            + "from pyftpdlib.authorizers import DummyAuthorizer\n"
-            + "from pyftpdlib.handlers import FTPHandler\n"
-            + "from pyftpdlib.servers import FTPServer\n"
-            + "a=DummyAuthorizer(); a.add_user(sys.argv[1],sys.argv[2],sys.argv[3],perm='elr')\n"
-            + "FTPHandler.authorizer=a; FTPHandler.auth_failed_timeout=0\n"
-            + "s=FTPServer(('127.0.0.1',0),FTPHandler); print(s.address[1],flush=True)\n"
-            + "threading.Thread(target=lambda:(sys.stdin.read(),os._exit(0)),daemon=True).start()\n"
-            + "s.serve_forever()\n";
-
         readonly Process p;
         public readonly int Port;
 
         public FtpServer(string root, string user, string password)
         {
-            var si = new ProcessStartInfo("/usr/bin/python3")
+            var si = new ProcessStartInfo(Path.GetFullPath(Path.Combine(Tree.Root, "..", "..", "..", "stubs", "ftp-server", "serve.py")))
             {
-                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
+                Arguments = "\"" + root + "\" 0 " + user + " " + password,
+                UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
             };
-            var script = Path.Combine(Tree.Work("ftpserver"), "ftpd.py");
-            File.WriteAllText(script, Script);
-            si.Arguments = "\"" + script + "\" " + user + " " + password + " \"" + root + "\"";
             p = Process.Start(si);
             p.ErrorDataReceived += (s, e) => { };
             p.BeginErrorReadLine();
@@ -88,9 +76,9 @@ namespace thermograph.Tests
             var t1 = d1.AddHours(10);
             RecorderFiles.WriteG3T(Put(root, "MDAT", d1, "REC0001.bin"), "11AB1111", Enumerable.Range(0, 20).Select(i => RecorderFiles.S(t1.AddSeconds(i), 40)));
             RecorderFiles.WriteDRV(Put(root, "UDAT", d1, "REC0002.GRV"), "22CD2222", Enumerable.Range(0, 16).Select(i => RecorderFiles.S(t1.AddSeconds(i), 30)));
-            txt.Add(TestData.Header("33EF3333"));
+            txt.Add(TestData.Header("광주33바3333"));
             txt.AddRange(Enumerable.Range(0, 15).Select(i => TestData.Record(d3.AddHours(8).AddSeconds(i), 50)));
-            File.WriteAllLines(Put(root, "TDAT", d3, d3.ToString("yyyyMMdd") + "-33EF3333.TXT"), txt, Encoding.Default);
+            File.WriteAllLines(Put(root, "TDAT", d3, d3.ToString("yyyyMMdd") + "-광주33바3333.TXT"), txt, Encoding.Default);
             return root;
         }
 
@@ -140,9 +128,9 @@ namespace thermograph.Tests
                 Assert.Empty(Tree.Lines("DAILY", d1.AddDays(1).ToString("yyyyMMdd") + ".DAT"));   // the missing day
 
                 // day 3: the .TXT, copied into DATA as it is
-                Assert.Equal(txt, Tree.Lines("DATA", s3, s3 + "-33EF3333.TXT"));
-                Assert.Contains("DRV^1^28800|28814;^", Tree.Lines("LOG", s3, s3 + "-33EF3333.LOG"));
-                Assert.Equal(new[] { "33EF3333|DRV00000000000001|" + s3 + "|08:00:00|08:00:14|00:00:14|1|001.0|0|0|0|0|0|00:00:00|" }, Tree.Lines("DAILY", s3 + ".DAT"));
+                Assert.Equal(txt, Tree.Lines("DATA", s3, s3 + "-광주33바3333.TXT"));
+                Assert.Contains("DRV^1^28800|28814;^", Tree.Lines("LOG", s3, s3 + "-광주33바3333.LOG"));
+                Assert.Equal(new[] { "광주33바3333|DRV00000000000001|" + s3 + "|08:00:00|08:00:14|00:00:14|1|001.0|0|0|0|0|0|00:00:00|" }, Tree.Lines("DAILY", s3 + ".DAT"));
 
                 // a local day folder for every listed server folder, all emptied; none for the missing day
                 Assert.Equal(new[] { "MDAT/" + s1, "TDAT/" + s3, "UDAT/" + s1 },
