@@ -288,6 +288,7 @@ namespace thermograph
             this.tableLayoutPanel3.Controls.Add(this.splitContainer1, 0, 1);
             this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
+            this.tableLayoutPanel3.Size = new System.Drawing.Size(1264, 761);
             this.tableLayoutPanel3.TabIndex = 1;
             this.tableLayoutPanel3.ColumnCount = 1;
             this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -332,6 +333,7 @@ namespace thermograph
             this.tableLayoutPanel17.Controls.Add(this.groupBox2, 0, 1);
             this.tableLayoutPanel17.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel17.Name = "tableLayoutPanel17";
+            this.tableLayoutPanel17.Size = new System.Drawing.Size(230, 715);
             this.tableLayoutPanel17.TabIndex = 0;
             this.tableLayoutPanel17.ColumnCount = 1;
             this.tableLayoutPanel17.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -349,7 +351,7 @@ namespace thermograph
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             this.tableLayoutPanel2.TabIndex = 0;
             this.tableLayoutPanel2.ColumnCount = 2;
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 490F));
+            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 510F));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel2.RowCount = 1;
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -367,7 +369,7 @@ namespace thermograph
             // 
             // btnUpdate
             // 
-            this.btnUpdate.Location = new System.Drawing.Point(274, 6);
+            this.btnUpdate.Location = new System.Drawing.Point(294, 6);
             this.btnUpdate.Name = "btnUpdate";
             this.btnUpdate.Size = new System.Drawing.Size(100, 25);
             this.btnUpdate.TabIndex = 3;
@@ -379,13 +381,13 @@ namespace thermograph
             // 
             this.dtpDays.Location = new System.Drawing.Point(6, 8);
             this.dtpDays.Name = "dtpDays";
-            this.dtpDays.Size = new System.Drawing.Size(150, 21);
+            this.dtpDays.Size = new System.Drawing.Size(170, 21);
             this.dtpDays.TabIndex = 0;
             this.dtpDays.ValueChanged += new System.EventHandler(this.dtpDays_ValueChanged);
             // 
             // btnPrev
             // 
-            this.btnPrev.Location = new System.Drawing.Point(162, 6);
+            this.btnPrev.Location = new System.Drawing.Point(182, 6);
             this.btnPrev.Name = "btnPrev";
             this.btnPrev.Size = new System.Drawing.Size(50, 25);
             this.btnPrev.TabIndex = 1;
@@ -395,7 +397,7 @@ namespace thermograph
             // 
             // btnNext
             // 
-            this.btnNext.Location = new System.Drawing.Point(216, 6);
+            this.btnNext.Location = new System.Drawing.Point(236, 6);
             this.btnNext.Name = "btnNext";
             this.btnNext.Size = new System.Drawing.Size(50, 25);
             this.btnNext.TabIndex = 2;
@@ -435,6 +437,7 @@ namespace thermograph
             this.tabDetail.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabDetail.Name = "tabDetail";
             this.tabDetail.SelectedIndex = 0;
+            this.tabDetail.Size = new System.Drawing.Size(1024, 715);
             this.tabDetail.TabIndex = 0;
             this.tabDetail.SelectedIndexChanged += new System.EventHandler(this.tabDetail_SelectedIndexChanged);
             this.tabDetail.TabIndexChanged += new System.EventHandler(this.tabDetail_TabIndexChanged);
@@ -444,6 +447,7 @@ namespace thermograph
             this.tabPage3.Controls.Add(this.tabDriveDetail);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage3.Size = new System.Drawing.Size(1017, 690);
             this.tabPage3.Text = "운행상세";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
@@ -459,6 +463,7 @@ namespace thermograph
             this.tabDriveDetail.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabDriveDetail.Name = "tabDriveDetail";
             this.tabDriveDetail.SelectedIndex = 0;
+            this.tabDriveDetail.Size = new System.Drawing.Size(1011, 684);
             this.tabDriveDetail.TabIndex = 0;
             this.tabDriveDetail.SelectedIndexChanged += new System.EventHandler(this.tabDriveDetail_SelectedIndexChanged);
             // 
@@ -467,6 +472,7 @@ namespace thermograph
             this.tabPage6.Controls.Add(this.tableLayoutPanel1);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage6.Size = new System.Drawing.Size(1017, 690);
             this.tabPage6.Text = "운행정보";
             this.tabPage6.UseVisualStyleBackColor = true;
             // 
@@ -476,6 +482,7 @@ namespace thermograph
             this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel4, 1, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(1011, 684);
             this.tableLayoutPanel1.TabIndex = 0;
             this.tableLayoutPanel1.ColumnCount = 2;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 260F));
@@ -489,6 +496,7 @@ namespace thermograph
             this.tableLayoutPanel4.Controls.Add(this.panel4, 0, 1);
             this.tableLayoutPanel4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel4.Name = "tableLayoutPanel4";
+            this.tableLayoutPanel4.Size = new System.Drawing.Size(745, 678);
             this.tableLayoutPanel4.TabIndex = 1;
             this.tableLayoutPanel4.ColumnCount = 1;
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -501,6 +509,7 @@ namespace thermograph
             this.panel4.Controls.Add(this.tableLayoutPanel6);
             this.panel4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel4.Name = "panel4";
+            this.panel4.Size = new System.Drawing.Size(739, 333);
             this.panel4.TabIndex = 1;
             // 
             // tableLayoutPanel6
@@ -510,6 +519,7 @@ namespace thermograph
             this.tableLayoutPanel6.Controls.Add(this.lb_MsgData, 2, 0);
             this.tableLayoutPanel6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel6.Name = "tableLayoutPanel6";
+            this.tableLayoutPanel6.Size = new System.Drawing.Size(739, 333);
             this.tableLayoutPanel6.TabIndex = 0;
             this.tableLayoutPanel6.ColumnCount = 3;
             this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
@@ -523,6 +533,7 @@ namespace thermograph
             this.panel10.Controls.Add(this.tableLayoutPanel12);
             this.panel10.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel10.Name = "panel10";
+            this.panel10.Size = new System.Drawing.Size(240, 327);
             this.panel10.TabIndex = 1;
             // 
             // tableLayoutPanel12
@@ -531,6 +542,7 @@ namespace thermograph
             this.tableLayoutPanel12.Controls.Add(this.panel17, 0, 1);
             this.tableLayoutPanel12.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel12.Name = "tableLayoutPanel12";
+            this.tableLayoutPanel12.Size = new System.Drawing.Size(240, 327);
             this.tableLayoutPanel12.TabIndex = 0;
             this.tableLayoutPanel12.ColumnCount = 1;
             this.tableLayoutPanel12.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -543,6 +555,7 @@ namespace thermograph
             this.panel17.Controls.Add(this.LV_SudenStop);
             this.panel17.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel17.Name = "panel17";
+            this.panel17.Size = new System.Drawing.Size(234, 295);
             this.panel17.TabIndex = 1;
             // 
             // LV_SudenStop
@@ -553,6 +566,7 @@ namespace thermograph
             this.LV_SudenStop.HideSelection = false;
             this.LV_SudenStop.MultiSelect = false;
             this.LV_SudenStop.Name = "LV_SudenStop";
+            this.LV_SudenStop.Size = new System.Drawing.Size(234, 295);
             this.LV_SudenStop.TabIndex = 0;
             this.LV_SudenStop.UseCompatibleStateImageBehavior = false;
             this.LV_SudenStop.View = System.Windows.Forms.View.Details;
@@ -579,6 +593,7 @@ namespace thermograph
             this.panel9.Controls.Add(this.tableLayoutPanel11);
             this.panel9.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel9.Name = "panel9";
+            this.panel9.Size = new System.Drawing.Size(240, 327);
             this.panel9.TabIndex = 0;
             // 
             // tableLayoutPanel11
@@ -587,6 +602,7 @@ namespace thermograph
             this.tableLayoutPanel11.Controls.Add(this.panel11, 0, 1);
             this.tableLayoutPanel11.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel11.Name = "tableLayoutPanel11";
+            this.tableLayoutPanel11.Size = new System.Drawing.Size(240, 327);
             this.tableLayoutPanel11.TabIndex = 0;
             this.tableLayoutPanel11.ColumnCount = 1;
             this.tableLayoutPanel11.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -616,6 +632,7 @@ namespace thermograph
             this.panel11.Controls.Add(this.LV_QStart);
             this.panel11.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel11.Name = "panel11";
+            this.panel11.Size = new System.Drawing.Size(234, 295);
             this.panel11.TabIndex = 1;
             // 
             // LV_QStart
@@ -626,6 +643,7 @@ namespace thermograph
             this.LV_QStart.HideSelection = false;
             this.LV_QStart.MultiSelect = false;
             this.LV_QStart.Name = "LV_QStart";
+            this.LV_QStart.Size = new System.Drawing.Size(234, 295);
             this.LV_QStart.TabIndex = 0;
             this.LV_QStart.UseCompatibleStateImageBehavior = false;
             this.LV_QStart.View = System.Windows.Forms.View.Details;
@@ -635,6 +653,7 @@ namespace thermograph
             this.panel3.Controls.Add(this.tableLayoutPanel7);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(739, 333);
             this.panel3.TabIndex = 0;
             // 
             // tableLayoutPanel7
@@ -644,6 +663,7 @@ namespace thermograph
             this.tableLayoutPanel7.Controls.Add(this.panel8, 2, 0);
             this.tableLayoutPanel7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel7.Name = "tableLayoutPanel7";
+            this.tableLayoutPanel7.Size = new System.Drawing.Size(739, 333);
             this.tableLayoutPanel7.TabIndex = 0;
             this.tableLayoutPanel7.ColumnCount = 3;
             this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
@@ -657,6 +677,7 @@ namespace thermograph
             this.panel8.Controls.Add(this.tableLayoutPanel10);
             this.panel8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel8.Name = "panel8";
+            this.panel8.Size = new System.Drawing.Size(241, 327);
             this.panel8.TabIndex = 2;
             // 
             // tableLayoutPanel10
@@ -665,6 +686,7 @@ namespace thermograph
             this.tableLayoutPanel10.Controls.Add(this.LV_Idling, 0, 1);
             this.tableLayoutPanel10.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel10.Name = "tableLayoutPanel10";
+            this.tableLayoutPanel10.Size = new System.Drawing.Size(241, 327);
             this.tableLayoutPanel10.TabIndex = 0;
             this.tableLayoutPanel10.ColumnCount = 1;
             this.tableLayoutPanel10.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -697,6 +719,7 @@ namespace thermograph
             this.LV_Idling.HideSelection = false;
             this.LV_Idling.MultiSelect = false;
             this.LV_Idling.Name = "LV_Idling";
+            this.LV_Idling.Size = new System.Drawing.Size(235, 295);
             this.LV_Idling.TabIndex = 1;
             this.LV_Idling.UseCompatibleStateImageBehavior = false;
             this.LV_Idling.View = System.Windows.Forms.View.Details;
@@ -706,6 +729,7 @@ namespace thermograph
             this.panel7.Controls.Add(this.tableLayoutPanel9);
             this.panel7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel7.Name = "panel7";
+            this.panel7.Size = new System.Drawing.Size(240, 327);
             this.panel7.TabIndex = 1;
             // 
             // tableLayoutPanel9
@@ -714,6 +738,7 @@ namespace thermograph
             this.tableLayoutPanel9.Controls.Add(this.LV_LongOvrSpd, 0, 1);
             this.tableLayoutPanel9.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel9.Name = "tableLayoutPanel9";
+            this.tableLayoutPanel9.Size = new System.Drawing.Size(240, 327);
             this.tableLayoutPanel9.TabIndex = 0;
             this.tableLayoutPanel9.ColumnCount = 1;
             this.tableLayoutPanel9.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -746,6 +771,7 @@ namespace thermograph
             this.LV_LongOvrSpd.HideSelection = false;
             this.LV_LongOvrSpd.MultiSelect = false;
             this.LV_LongOvrSpd.Name = "LV_LongOvrSpd";
+            this.LV_LongOvrSpd.Size = new System.Drawing.Size(234, 295);
             this.LV_LongOvrSpd.TabIndex = 1;
             this.LV_LongOvrSpd.UseCompatibleStateImageBehavior = false;
             this.LV_LongOvrSpd.View = System.Windows.Forms.View.Details;
@@ -755,6 +781,7 @@ namespace thermograph
             this.panel6.Controls.Add(this.tableLayoutPanel8);
             this.panel6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel6.Name = "panel6";
+            this.panel6.Size = new System.Drawing.Size(240, 327);
             this.panel6.TabIndex = 0;
             // 
             // tableLayoutPanel8
@@ -763,6 +790,7 @@ namespace thermograph
             this.tableLayoutPanel8.Controls.Add(this.LV_OverSpd, 0, 1);
             this.tableLayoutPanel8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel8.Name = "tableLayoutPanel8";
+            this.tableLayoutPanel8.Size = new System.Drawing.Size(240, 327);
             this.tableLayoutPanel8.TabIndex = 0;
             this.tableLayoutPanel8.ColumnCount = 1;
             this.tableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -795,6 +823,7 @@ namespace thermograph
             this.LV_OverSpd.HideSelection = false;
             this.LV_OverSpd.MultiSelect = false;
             this.LV_OverSpd.Name = "LV_OverSpd";
+            this.LV_OverSpd.Size = new System.Drawing.Size(234, 295);
             this.LV_OverSpd.TabIndex = 1;
             this.LV_OverSpd.UseCompatibleStateImageBehavior = false;
             this.LV_OverSpd.View = System.Windows.Forms.View.Details;
@@ -804,6 +833,7 @@ namespace thermograph
             this.panel5.Controls.Add(this.tableLayoutPanel13);
             this.panel5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel5.Name = "panel5";
+            this.panel5.Size = new System.Drawing.Size(254, 678);
             this.panel5.TabIndex = 0;
             // 
             // tableLayoutPanel13
@@ -812,11 +842,12 @@ namespace thermograph
             this.tableLayoutPanel13.Controls.Add(this.panel19, 0, 1);
             this.tableLayoutPanel13.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel13.Name = "tableLayoutPanel13";
+            this.tableLayoutPanel13.Size = new System.Drawing.Size(254, 678);
             this.tableLayoutPanel13.TabIndex = 0;
             this.tableLayoutPanel13.ColumnCount = 1;
             this.tableLayoutPanel13.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel13.RowCount = 2;
-            this.tableLayoutPanel13.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 200F));
+            this.tableLayoutPanel13.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 230F));
             this.tableLayoutPanel13.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // panel19
@@ -824,6 +855,7 @@ namespace thermograph
             this.panel19.Controls.Add(this.LV_DrvList);
             this.panel19.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel19.Name = "panel19";
+            this.panel19.Size = new System.Drawing.Size(248, 442);
             this.panel19.TabIndex = 1;
             // 
             // LV_DrvList
@@ -834,6 +866,7 @@ namespace thermograph
             this.LV_DrvList.HideSelection = false;
             this.LV_DrvList.MultiSelect = false;
             this.LV_DrvList.Name = "LV_DrvList";
+            this.LV_DrvList.Size = new System.Drawing.Size(248, 442);
             this.LV_DrvList.TabIndex = 0;
             this.LV_DrvList.UseCompatibleStateImageBehavior = false;
             this.LV_DrvList.View = System.Windows.Forms.View.Details;
@@ -952,6 +985,7 @@ namespace thermograph
             this.groupBox2.Controls.Add(this.Lv_ListDetail);
             this.groupBox2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(224, 352);
             this.groupBox2.TabIndex = 1;
             this.groupBox2.Text = "운행 목록";
             // 
@@ -960,6 +994,7 @@ namespace thermograph
             this.groupBox1.Controls.Add(this.Lv_List);
             this.groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(224, 351);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.Text = "차량 목록";
             // 
@@ -988,6 +1023,7 @@ namespace thermograph
             this.Lv_List.HideSelection = false;
             this.Lv_List.MultiSelect = false;
             this.Lv_List.Name = "Lv_List";
+            this.Lv_List.Size = new System.Drawing.Size(218, 332);
             this.Lv_List.TabIndex = 0;
             this.Lv_List.UseCompatibleStateImageBehavior = false;
             this.Lv_List.View = System.Windows.Forms.View.Details;
@@ -1004,6 +1040,7 @@ namespace thermograph
             this.Lv_ListDetail.HideSelection = false;
             this.Lv_ListDetail.MultiSelect = false;
             this.Lv_ListDetail.Name = "Lv_ListDetail";
+            this.Lv_ListDetail.Size = new System.Drawing.Size(218, 333);
             this.Lv_ListDetail.TabIndex = 0;
             this.Lv_ListDetail.UseCompatibleStateImageBehavior = false;
             this.Lv_ListDetail.View = System.Windows.Forms.View.Details;
@@ -1213,6 +1250,7 @@ namespace thermograph
             this.tabPage11.Controls.Add(this.PN_CruzInQuire);
             this.tabPage11.Name = "tabPage11";
             this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage11.Size = new System.Drawing.Size(1004, 659);
             this.tabPage11.Text = "운행경로조회";
             this.tabPage11.UseVisualStyleBackColor = true;
             // 
@@ -1264,6 +1302,7 @@ namespace thermograph
             this.tabPage2.Controls.Add(this.tbLyOutPanel);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage2.Size = new System.Drawing.Size(1004, 659);
             this.tabPage2.Text = "운행코스관리";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
@@ -1280,6 +1319,7 @@ namespace thermograph
             this.tabPage7.Controls.Add(this.tableLayoutPanel14);
             this.tabPage7.Name = "tabPage7";
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage7.Size = new System.Drawing.Size(1004, 659);
             this.tabPage7.Text = "경로(목적지)등록";
             this.tabPage7.UseVisualStyleBackColor = true;
             // 
@@ -1289,6 +1329,7 @@ namespace thermograph
             this.tableLayoutPanel14.Controls.Add(this.panel21, 1, 0);
             this.tableLayoutPanel14.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel14.Name = "tableLayoutPanel14";
+            this.tableLayoutPanel14.Size = new System.Drawing.Size(998, 653);
             this.tableLayoutPanel14.TabIndex = 0;
             this.tableLayoutPanel14.ColumnCount = 2;
             this.tableLayoutPanel14.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -1316,6 +1357,7 @@ namespace thermograph
             this.panel21.Controls.Add(this.panel23);
             this.panel21.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel21.Name = "panel21";
+            this.panel21.Size = new System.Drawing.Size(324, 647);
             this.panel21.TabIndex = 1;
             // 
             // panel23
@@ -1332,6 +1374,7 @@ namespace thermograph
             this.panel22.Controls.Add(this.label20);
             this.panel22.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel22.Name = "panel22";
+            this.panel22.Size = new System.Drawing.Size(324, 497);
             this.panel22.TabIndex = 0;
             // 
             // label20
@@ -1443,6 +1486,7 @@ namespace thermograph
             this.LV_CouseAddList.HideSelection = false;
             this.LV_CouseAddList.MultiSelect = false;
             this.LV_CouseAddList.Name = "LV_CouseAddList";
+            this.LV_CouseAddList.Size = new System.Drawing.Size(324, 475);
             this.LV_CouseAddList.TabIndex = 0;
             this.LV_CouseAddList.UseCompatibleStateImageBehavior = false;
             this.LV_CouseAddList.View = System.Windows.Forms.View.Details;
@@ -1455,6 +1499,7 @@ namespace thermograph
             this.tbLyOutPanel.Controls.Add(this.panel28, 2, 0);
             this.tbLyOutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tbLyOutPanel.Name = "tbLyOutPanel";
+            this.tbLyOutPanel.Size = new System.Drawing.Size(998, 653);
             this.tbLyOutPanel.TabIndex = 0;
             this.tbLyOutPanel.ColumnCount = 3;
             this.tbLyOutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 200F));
@@ -1471,6 +1516,7 @@ namespace thermograph
             this.LV_CruzName.HideSelection = false;
             this.LV_CruzName.MultiSelect = false;
             this.LV_CruzName.Name = "LV_CruzName";
+            this.LV_CruzName.Size = new System.Drawing.Size(194, 647);
             this.LV_CruzName.TabIndex = 0;
             this.LV_CruzName.UseCompatibleStateImageBehavior = false;
             this.LV_CruzName.View = System.Windows.Forms.View.Details;
@@ -1482,6 +1528,7 @@ namespace thermograph
             this.panel24.Controls.Add(this.tableLayoutPanel15);
             this.panel24.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel24.Name = "panel24";
+            this.panel24.Size = new System.Drawing.Size(474, 647);
             this.panel24.TabIndex = 1;
             // 
             // tableLayoutPanel15
@@ -1492,6 +1539,7 @@ namespace thermograph
             this.tableLayoutPanel15.Controls.Add(this.panel26, 0, 3);
             this.tableLayoutPanel15.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel15.Name = "tableLayoutPanel15";
+            this.tableLayoutPanel15.Size = new System.Drawing.Size(474, 647);
             this.tableLayoutPanel15.TabIndex = 0;
             this.tableLayoutPanel15.ColumnCount = 1;
             this.tableLayoutPanel15.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -1685,6 +1733,7 @@ namespace thermograph
             this.panel27.Controls.Add(this.LV_CruzInf);
             this.panel27.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel27.Name = "panel27";
+            this.panel27.Size = new System.Drawing.Size(468, 384);
             this.panel27.TabIndex = 1;
             // 
             // LV_CruzInf
@@ -1695,6 +1744,7 @@ namespace thermograph
             this.LV_CruzInf.HideSelection = false;
             this.LV_CruzInf.MultiSelect = false;
             this.LV_CruzInf.Name = "LV_CruzInf";
+            this.LV_CruzInf.Size = new System.Drawing.Size(468, 384);
             this.LV_CruzInf.TabIndex = 0;
             this.LV_CruzInf.UseCompatibleStateImageBehavior = false;
             this.LV_CruzInf.View = System.Windows.Forms.View.Details;
@@ -1705,6 +1755,7 @@ namespace thermograph
             this.panel28.Controls.Add(this.LV_CruzDB);
             this.panel28.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel28.Name = "panel28";
+            this.panel28.Size = new System.Drawing.Size(312, 647);
             this.panel28.TabIndex = 2;
             // 
             // LV_CruzDB
@@ -1715,6 +1766,7 @@ namespace thermograph
             this.LV_CruzDB.HideSelection = false;
             this.LV_CruzDB.MultiSelect = false;
             this.LV_CruzDB.Name = "LV_CruzDB";
+            this.LV_CruzDB.Size = new System.Drawing.Size(312, 647);
             this.LV_CruzDB.TabIndex = 0;
             this.LV_CruzDB.UseCompatibleStateImageBehavior = false;
             this.LV_CruzDB.View = System.Windows.Forms.View.Details;
@@ -1809,6 +1861,7 @@ namespace thermograph
             this.LV_CruzList.HideSelection = false;
             this.LV_CruzList.MultiSelect = false;
             this.LV_CruzList.Name = "LV_CruzList";
+            this.LV_CruzList.Size = new System.Drawing.Size(430, 589);
             this.LV_CruzList.TabIndex = 0;
             this.LV_CruzList.UseCompatibleStateImageBehavior = false;
             this.LV_CruzList.View = System.Windows.Forms.View.Details;
@@ -1821,7 +1874,7 @@ namespace thermograph
             this.panel30.Controls.Add(this.LV_CruzList);
             this.panel30.Dock = System.Windows.Forms.DockStyle.Left;
             this.panel30.Name = "panel30";
-            this.panel30.Size = new System.Drawing.Size(430, 500);
+            this.panel30.Size = new System.Drawing.Size(430, 589);
             this.panel30.TabIndex = 1;
             // 
             // lb_CruzDeatilMsg
@@ -1846,6 +1899,7 @@ namespace thermograph
             this.tabPage8.Controls.Add(this.tableLayoutPanel16);
             this.tabPage8.Name = "tabPage8";
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage8.Size = new System.Drawing.Size(1004, 659);
             this.tabPage8.Text = "노선(경유지) 분석";
             this.tabPage8.UseVisualStyleBackColor = true;
             // 
@@ -1855,6 +1909,7 @@ namespace thermograph
             this.tableLayoutPanel16.Controls.Add(this.panel31, 1, 0);
             this.tableLayoutPanel16.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel16.Name = "tableLayoutPanel16";
+            this.tableLayoutPanel16.Size = new System.Drawing.Size(998, 653);
             this.tableLayoutPanel16.TabIndex = 0;
             this.tableLayoutPanel16.ColumnCount = 2;
             this.tableLayoutPanel16.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 220F));
@@ -1868,6 +1923,7 @@ namespace thermograph
             this.panel32.Controls.Add(this.panel33);
             this.panel32.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel32.Name = "panel32";
+            this.panel32.Size = new System.Drawing.Size(214, 647);
             this.panel32.TabIndex = 0;
             // 
             // panel31
@@ -1882,6 +1938,7 @@ namespace thermograph
             this.panel34.Controls.Add(this.LV_CruzName_Analy);
             this.panel34.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel34.Name = "panel34";
+            this.panel34.Size = new System.Drawing.Size(214, 617);
             this.panel34.TabIndex = 0;
             // 
             // LV_CruzName_Analy
@@ -1892,6 +1949,7 @@ namespace thermograph
             this.LV_CruzName_Analy.HideSelection = false;
             this.LV_CruzName_Analy.MultiSelect = false;
             this.LV_CruzName_Analy.Name = "LV_CruzName_Analy";
+            this.LV_CruzName_Analy.Size = new System.Drawing.Size(214, 617);
             this.LV_CruzName_Analy.TabIndex = 0;
             this.LV_CruzName_Analy.UseCompatibleStateImageBehavior = false;
             this.LV_CruzName_Analy.View = System.Windows.Forms.View.Details;
@@ -2009,7 +2067,7 @@ namespace thermograph
             // 
             // BTN_EXPORT_EXCEL
             // 
-            this.BTN_EXPORT_EXCEL.Location = new System.Drawing.Point(380, 6);
+            this.BTN_EXPORT_EXCEL.Location = new System.Drawing.Point(400, 6);
             this.BTN_EXPORT_EXCEL.Name = "BTN_EXPORT_EXCEL";
             this.BTN_EXPORT_EXCEL.Size = new System.Drawing.Size(100, 25);
             this.BTN_EXPORT_EXCEL.TabIndex = 4;
@@ -2026,6 +2084,7 @@ namespace thermograph
             this.Controls.Add(this.tableLayoutPanel3);
             this.Name = "Form_Day";
             this.Text = "일일운행";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Activated += new System.EventHandler(this.Form_Day_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_Day_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form_Day_FormClosed);

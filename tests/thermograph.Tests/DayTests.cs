@@ -59,6 +59,9 @@ namespace thermograph.Tests
             Drive("22CD2222", "#############GR-1000", 30);
             Form_Parent p;
             var day = OpenDay(out p);
+            // the vehicle list's column spans the list from the start (built from the list's width at load)
+            var col = Ui.Run(() => { var lv = Ui.Get<ListView>(day, "Lv_List"); return Tuple.Create(lv.Columns[0].Width, lv.ClientSize.Width); });
+            Assert.InRange(col.Item1, col.Item2 - 10, col.Item2);
             Assert.Equal(new[] { "11AB1111", "22CD2222" }, Ui.Run(() => Ui.Get<ListView>(day, "Lv_List").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray()));
 
             Pick(day, "11AB1111");
