@@ -42,7 +42,7 @@ namespace thermograph
             this.groupBox1.Controls.Add(this.Btn_Search);
             this.groupBox1.Location = new System.Drawing.Point(12, 8);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(460, 50);
+            this.groupBox1.Size = new System.Drawing.Size(490, 50);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "조회기간";
@@ -101,7 +101,7 @@ namespace thermograph
             this.Lv_List.GridLines = true;
             this.Lv_List.Location = new System.Drawing.Point(12, 66);
             this.Lv_List.Name = "Lv_List";
-            this.Lv_List.Size = new System.Drawing.Size(460, 300);
+            this.Lv_List.Size = new System.Drawing.Size(490, 300);
             this.Lv_List.TabIndex = 1;
             this.Lv_List.UseCompatibleStateImageBehavior = false;
             this.Lv_List.View = System.Windows.Forms.View.Details;
@@ -119,7 +119,7 @@ namespace thermograph
             // columnHeader3
             // 
             this.columnHeader3.Text = "운전자번호";
-            this.columnHeader3.Width = 120;
+            this.columnHeader3.Width = 150;
             // 
             // columnHeader4
             // 
@@ -133,7 +133,7 @@ namespace thermograph
             // 
             // Btn_Close
             // 
-            this.Btn_Close.Location = new System.Drawing.Point(397, 374);
+            this.Btn_Close.Location = new System.Drawing.Point(427, 374);
             this.Btn_Close.Name = "Btn_Close";
             this.Btn_Close.Size = new System.Drawing.Size(75, 23);
             this.Btn_Close.TabIndex = 2;
@@ -145,7 +145,7 @@ namespace thermograph
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(484, 405);
+            this.ClientSize = new System.Drawing.Size(514, 405);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.Lv_List);
             this.Controls.Add(this.Btn_Close);
