@@ -20,7 +20,7 @@ namespace thermograph.Tests
 
         public FtpServer(string root, string user, string password)
         {
-            var si = new ProcessStartInfo(Path.GetFullPath(Path.Combine(Tree.Root, "..", "..", "..", "stubs", "ftp-server", "serve.py")))
+            var si = new ProcessStartInfo(Tree.Stubs("ftp-server", "serve.py"))
             {
                 Arguments = "\"" + root + "\" 0 " + user + " " + password,
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true

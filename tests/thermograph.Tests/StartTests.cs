@@ -143,7 +143,7 @@ namespace thermograph.Tests
             Tree.Reset();
             var log = Path.Combine(Tree.Work("shell"), "explorer.log");
             Environment.SetEnvironmentVariable("EXPLORER_LOG", log);
-            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(Tree.Root, "..", "..", "..", "stubs", "shell")) + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("PATH", Tree.Stubs("shell") + ":" + Environment.GetEnvironmentVariable("PATH"));
             var p = Start();
             // dialogs are closed as soon as they show; tab forms stay in the main window
             // the cleanup dialog is closed once its opening search has finished

@@ -136,6 +136,8 @@ namespace thermograph.Tests
         public static string P(params string[] parts) { return Path.Combine(new[] { Root }.Concat(parts).ToArray()); }
         /// <summary>The lines of a file of the tree, in the program's encoding.</summary>
         public static string[] Lines(params string[] parts) { return File.ReadAllLines(P(parts), System.Text.Encoding.Default); }
+        /// <summary>A path under the checkout's stubs/ folder (the tree is tests/thermograph.Tests/bin).</summary>
+        public static string Stubs(params string[] parts) { return Path.GetFullPath(Path.Combine(new[] { Root, "..", "..", "..", "stubs" }.Concat(parts).ToArray())); }
 
         public static void Reset()
         {

@@ -12,7 +12,7 @@ namespace thermograph.Tests
 {
     public class UpdateTests
     {
-        static readonly string ServerDir = Path.GetFullPath(Path.Combine(Tree.Root, "..", "..", "..", "stubs", "update-server"));
+        static readonly string ServerDir = Tree.Stubs("update-server");
 
         /// <summary>The update server stand-in: stubs/update-server served on 127.0.0.1:80
         /// (update-server.example is mapped to 127.0.0.1 by .ci/env.sh).</summary>
