@@ -54,9 +54,9 @@ namespace thermograph
         /// <summary>
         /// Reads every file matching "*.&lt;extension&gt;" under _filePath, in all subfolders, and
         /// flushes one text file and one log per vehicle and date. _strSetInfData must hold five
-        /// '|'-separated integers, or Convert throws before any file is read. Any exception inside
-        /// a file is swallowed, so that file adds nothing and the next file is processed. Always
-        /// returns true.
+        /// '|'-separated integers, or Convert throws before any file is read. An exception inside a
+        /// file drops the day it was reading and the next file is processed; the result is then
+        /// false.
         /// </summary>
         public Boolean TalrimexFiledDRV(string _filePath, string _strStartPoint, string _strExtention, string _strSetInfData, Boolean _strData)
         {
@@ -73,7 +73,8 @@ namespace thermograph
 
         /// <summary>
         /// Converts the given DRV-block files in order (TalrimexFiledDRV's folder, or the one file
-        /// of AnalysisUENC.TalrimexFiledivisionFTPiece). Always returns true.
+        /// of AnalysisUENC.TalrimexFiledivisionFTPiece). False when a file could not be read to its
+        /// end.
         /// </summary>
         protected Boolean TalrimexFilesDRV(FileInfo[] f, string _filePath, string _strStartPoint, string _strSetInfData)
         {
@@ -99,6 +100,7 @@ namespace thermograph
             long _intFileSize = 0 ;
 
             Boolean _boolGetHmc = false;
+            Boolean _boolAllRead = true;
 
             string _getFileHeader = string.Empty;
             string _bkDate = "", _getDrv = "", _getTmp = "", _strSaveName = "";
@@ -110,6 +112,9 @@ namespace thermograph
 
             for (int _intI = 0; _intI < f.Length; _intI++)
             {
+                // Each file starts with no current day, no time limit and no records left over
+                // from the file before.
+                _bkDate = ""; _Timetmp = 0; _iSaveCnt = 0;
                 try
                 {
                     FileStream fs = new FileStream(f[_intI].FullName.ToString(), FileMode.Open, FileAccess.Read);
@@ -240,7 +245,7 @@ namespace thermograph
                                             // 부스트
                                             _Get11 = System.BitConverter.ToString(BT10);
                                             _Get11 = _Get11.Replace("-", "");
-                                            if (_Get11 == "FFFFFFF") _Get11 = "0000000";
+                                            if (_Get11 == "FFFFFF") _Get11 = "000000";
                                             _Get11 = string.Format("{0:0000000}", int.Parse(_Get11, System.Globalization.NumberStyles.HexNumber).ToString()).PadLeft(7, '0');
 
                                             _Get14 = System.BitConverter.ToString(BT15).Replace("-", "");
@@ -386,7 +391,7 @@ namespace thermograph
 
                                 // A block whose last record decoded to all zeros does not trigger
                                 // a day change.
-                                if (_Get9 == "0" && _Get11 == "0" && _Get14 == "0" && _Get15 == "0" && _LonLat == "000000000" && _LonLong == "000000000") { }
+                                if (_Get9 == "0000" && _Get11 == "0000000" && _Get14 == "000" && _Get15 == "0000" && _LonLat == "000000000" && _LonLong == "000000000") { }
                                 else
                                 {
                                     if (_getTmp.Length > 6) { }
@@ -441,6 +446,7 @@ namespace thermograph
                 }
                 catch (Exception)
                 {
+                    _boolAllRead = false;
                 }
                 
             }
@@ -468,7 +474,7 @@ namespace thermograph
             _Get22 = null;
             f = null;
             stArr = null;
-            return true;
+            return _boolAllRead;
         }
         /// <summary>
         /// Keeps one 101-char record in _ArySaveData. _strTime is the 8-digit HHmmsscc time,
@@ -543,7 +549,7 @@ namespace thermograph
                         using (StreamWriter m_streamWriter = new StreamWriter(fsGetDataFile, System.Text.Encoding.Default)) // 한글 되도록 인코딩 처리 
                         {
                             m_streamWriter.WriteLine(_StrFileHeader.ToString());
-                            for (int it = 0; it < _iSaveCnt - 1; it++)
+                            for (int it = 0; it < _iSaveCnt; it++)
                             {
                                 if(_ArySaveData[it] != "" || _ArySaveData[it] != null )
                                 m_streamWriter.WriteLine(_ArySaveData[it].ToString()) ; 

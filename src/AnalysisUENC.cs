@@ -48,7 +48,8 @@ namespace thermograph
 
         /// <summary>
         /// Converts one recorder file in the DRV block format into DATA/LOG/DAILY, as
-        /// TalrimexFiledDRV does for every file of a folder. Always returns true.
+        /// TalrimexFiledDRV does for every file of a folder. False when the file could not be read
+        /// to its end.
         /// </summary>
         public Boolean TalrimexFiledivisionFTPiece(string _filePath, string _strStartPoint, string _strExtention, string _strSetInfData, Boolean _strData)
         {

@@ -55,12 +55,12 @@ namespace thermograph.Tests
             Ui.Run(() => f.Close());
             Assert.Equal(new[] { "정보|유라코퍼레이션에서 제조한 디지털 운행기록계는\r\n서비스종료되어 지원하지 않습니다.", "Information|데이터 수집이 완료되었습니다." }, msgs);
 
-            // DATA: the G3T header with its model name, then the kept records (the day's last one is not written)
+            // DATA: the G3T header with its model name, then the kept records, the day's last one too
             var header = TestData.Header("11AB1111", model: "############SVMS-150");
             var data1 = Tree.Lines("DATA", "20240105", "20240105-11AB1111.TXT");
-            Assert.Equal(new[] { header }.Concat(secs.Take(secs.Count - 1).Select(s => TestData.Record(s.T, s.Speed, s.Rpm, trip: 12))), data1);
+            Assert.Equal(new[] { header }.Concat(secs.Select(s => TestData.Record(s.T, s.Speed, s.Rpm, trip: 12))), data1);
             var data2 = Tree.Lines("DATA", "20240106", "20240106-11AB1111.TXT");
-            Assert.Equal(new[] { header }.Concat(day2.Where((s, i) => i != 5).Take(28).Select(s => TestData.Record(s.T, 40))), data2);
+            Assert.Equal(new[] { header }.Concat(day2.Where((s, i) => i != 5).Select(s => TestData.Record(s.T, 40))), data2);
             Assert.Equal(new[] { TestData.Header("22CD2222") }.Concat(txt), Tree.Lines("DATA", "20240105", "20240105-22CD2222.TXT"));
             Assert.Empty(Directory.GetFiles(Tree.P("DATA"), "*33EF3333*", SearchOption.AllDirectories));
 
@@ -143,17 +143,37 @@ namespace thermograph.Tests
             secs[3].X = 0;                        // no fix
             secs[4].Y = 0;                        // no fix
             secs[8].T = t0.AddSeconds(6);         // earlier than the record before it
+            secs[10].Odo = 0xFFFFFF;              // odometer all-ones fill: kept, read as 0
             var grv = RecorderFiles.WriteDRV(Path.Combine(Tree.Work("ftp"), "REC.GRV"), "11AB1111", secs);
 
             Assert.True(new AnalysisUENC().TalrimexFiledivisionFTPiece(grv, Tree.SP, "BIN", "110|11|8|180|120", true));
 
             var data = Tree.Lines("DATA", "20240105", "20240105-11AB1111.TXT");
             Assert.Equal("HMC" + TestData.Header("11AB1111").Substring(3), data[0]);
-            // kept: 0-2, 5-7, 9-15; the last kept record is not written
-            Assert.Equal(new[] { 0, 1, 2, 5, 6, 7, 9, 10, 11, 12, 13, 14 }.Select(i => t0.AddSeconds(i).ToString("HHmmss")),
+            // kept: 0-2, 5-7, 9-15
+            Assert.Equal(new[] { 0, 1, 2, 5, 6, 7, 9, 10, 11, 12, 13, 14, 15 }.Select(i => t0.AddSeconds(i).ToString("HHmmss")),
                 data.Skip(1).Select(r => r.Substring(6, 6)));
             Assert.All(data.Skip(1), r => Assert.Equal(101, r.Length));
+            Assert.Equal("0000000", data[8].Substring(18, 7));
             Assert.Equal("DRV^1^36000|36015;^", Tag(Tree.Lines("LOG", "20240105", "20240105-11AB1111.LOG"), "DRV"));
+        }
+
+        [Fact]
+        public void Drv_folder_converts_each_file_from_its_own_start()
+        {
+            Tree.Reset();
+            // two vehicles' files of the same day and the same seconds; whichever is read second
+            // starts again from its own first record
+            var t0 = new DateTime(2024, 1, 5, 10, 0, 0);
+            var usb = Tree.Work("usb");
+            foreach (var v in new[] { "11AB1111", "22CD2222" })
+                RecorderFiles.WriteDRV(Path.Combine(usb, v + ".DRV"), v, Enumerable.Range(0, 20).Select(i => RecorderFiles.S(t0.AddSeconds(i), 30)));
+
+            Assert.True(new AnalysisDRV().TalrimexFiledDRV(usb, Tree.SP, "DRV", "110|11|8|180|120", true));
+
+            foreach (var v in new[] { "11AB1111", "22CD2222" })
+                Assert.Equal(21, Tree.Lines("DATA", "20240105", "20240105-" + v + ".TXT").Length);
+            Assert.Equal(2, Tree.Lines("DAILY", "20240105.DAT").Length);
         }
 
         [Fact]
