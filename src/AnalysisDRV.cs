@@ -660,7 +660,7 @@ namespace thermograph
                     }
 
                     //급가속
-                    if (Convert.ToDouble(phs.Substring(25, 3).ToString()) >= _dblBackSpeed + _intQuickSpdLimit && Convert.ToDouble(phs.Substring(25, 3).ToString()) < _dblBackSpeed + 15) // 백업속도
+                    if (Convert.ToDouble(phs.Substring(25, 3).ToString()) >= _dblBackSpeed + _intQuickSpdLimit && Convert.ToDouble(phs.Substring(25, 3).ToString()) < _dblBackSpeed + _intQuickSpdLimit + 15) // 백업속도
                     {
                         ++_intQOspd;
                         _strQOspd = _strQOspd + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_dblBackSpeed) +

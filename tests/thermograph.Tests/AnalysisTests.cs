@@ -92,7 +92,7 @@ namespace thermograph.Tests
             Tree.Reset();
             // over 100, quick start 10, quick stop 8, long over-speed > 5 s, idle >= 4 s
             var speeds = new List<int> { 5, 0, 0, 0, 0, 5, 0, 0, 0,    // idle 4 s counts, 3 s not
-                10, 19, 34, 40,                                       // rise 10 counts; 9 and 15 not
+                10, 19, 34, 40,                                       // rises 10 and 15 count; 9 not
                 32, 25 };                                             // drop 8 counts, 7 not
             speeds.AddRange(Enumerable.Range(0, 11).Select(i => 30 + 7 * i));   // 30 .. 100: 100 is not over
             speeds.AddRange(Enumerable.Repeat(101, 6)); speeds.Add(100);         // 6 s over: long
@@ -111,13 +111,17 @@ namespace thermograph.Tests
             var log = Tree.Lines("LOG", "20240105", "20240105-11AB1111.LOG");
             int s0 = 9 * 3600, last = (int)(times.Count - 1);
             Assert.Equal("OSP^11^", Tag(log, "OSP").Substring(0, 7));
-            Assert.Equal("QST^1^" + (s0 + 8) + "|0|" + (s0 + 9) + "|10;^", Tag(log, "QST"));
+            Assert.Equal("QST^2^" + (s0 + 8) + "|0|" + (s0 + 9) + "|10;" + (s0 + 10) + "|19|" + (s0 + 11) + "|34;^", Tag(log, "QST"));
             Assert.Equal("QSP^1^" + (s0 + 12) + "|40|" + (s0 + 13) + "|32;^", Tag(log, "QSP"));
             Assert.Equal("LOS^1^" + (s0 + 31) + "|6;^", Tag(log, "LOS"));
             Assert.Equal("IDL^1^4^" + (s0 + 4) + "|4;^", Tag(log, "IDL"));
             var e1 = (int)t1.TimeOfDay.TotalSeconds;
             Assert.Equal("DRV^2^" + s0 + "|" + (s0 + last) + ";" + e1 + "|" + (e1 + 2 + 120 + 1) + ";^", Tag(log, "DRV"));
             Assert.Single(Tree.Lines("DAILY", "20240105.DAT"));
+
+            // a quick-start limit of 15: the rise of 15 counts, 10 does not
+            new AnalysisG3T().DataProCess(path, "100|15|8|5|4", Tree.SP, @"20240105\20240105-11AB1111.TXT");
+            Assert.Equal("QST^1^" + (s0 + 10) + "|19|" + (s0 + 11) + "|34;^", Tag(Tree.Lines("LOG", "20240105", "20240105-11AB1111.LOG"), "QST"));
         }
 
         [Fact]
