@@ -757,8 +757,7 @@ namespace thermograph
                     }
                 }
                 Thread.Sleep(200);
-                // Rebuilds the daily summary from every log for this date. The shared counter is
-                // reset only on success.
+                // Rebuilds the daily summary from every log for this date.
                 if (DailyResearchSpss(_strAppPath, _getCmp)) _IntCnt = 0;
                 else
                 {
@@ -774,7 +773,7 @@ namespace thermograph
         }
         /// <summary>
         /// Builds DAILY\&lt;Date&gt;.DAT with one line per LOG file under LOG\&lt;Date&gt;. A
-        /// failure while writing returns false and leaves _IntCnt and _ArySpss as they were.
+        /// failure while writing returns false.
         /// </summary>
         public Boolean DailyResearchSpss(string _strStartPath, string Date)
         {
@@ -786,6 +785,8 @@ namespace thermograph
             System.IO.DirectoryInfo dir = new System.IO.DirectoryInfo(strlogDataName + "\\" + Date) ;
             System.IO.FileInfo[] f = dir.GetFiles("*.LOG", System.IO.SearchOption.AllDirectories);
 
+            // A call that failed before leaves its lines counted; this date's list starts empty.
+            _IntCnt = 0;
             for (int i = 0; i < f.Length; i++)
             {
                 _ArySpss[_IntCnt] = (LoadDataInf(f[i].FullName.ToString(), f[i].Name.ToString(), strlogDataName));

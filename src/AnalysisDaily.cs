@@ -39,6 +39,8 @@ namespace thermograph
             // GetFiles, which is not guaranteed to be sorted.
             FileInfo[] files = di.GetFiles("*.LOG", SearchOption.AllDirectories);
 
+            // A call that threw in this loop left its lines counted; this date's list starts empty.
+            _IntCnt = 0;
             foreach (FileInfo file in files)
             {
                 _ArySpss[_IntCnt] = rt2001.LoadDataInf(file.FullName.ToString(), file.Name.ToString(), strFolderLog);
