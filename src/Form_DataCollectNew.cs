@@ -69,10 +69,17 @@ namespace thermograph
             System.IO.FileInfo[] rgFiles = null;
             System.IO.FileInfo[] rgDelFiles = null;
 
-            FileAttributes attr = File.GetAttributes(strWorkPath);
-
-            if ((attr & FileAttributes.Directory) != FileAttributes.Directory)
+            // A missing folder or a file: the worker has shown the path error; the screen is put
+            // back for another try.
+            if (!Directory.Exists(strWorkPath))
             {
+                lb_ProgMsg.Text = "";
+                Pg_bar.Value = 0;
+                btnCollect.Enabled = true;
+                Pg_bar.Hide();
+                DownDataSectorClose();
+                this.MaximumSize = new Size(460, 172);
+                this.MinimumSize = new Size(460, 172);
             }
             else
             {

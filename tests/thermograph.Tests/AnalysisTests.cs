@@ -48,6 +48,16 @@ namespace thermograph.Tests
             Ui.Click(f, "btnCollect");
             Assert.Equal(new[] { "에러|파일 경로 설정을 하지 않았습니다." }, Ui.TakeMessages());
 
+            // a missing folder, then a file: the path error, and the screen is back for another try
+            foreach (var p in new[] { Path.Combine(usb, "none"), Path.Combine(usb, "20240105-22CD2222.TXT") })
+            {
+                Ui.Run(() => Ui.Get<TextBox>(f, "edFilePath").Text = p);
+                Ui.Click(f, "btnCollect");
+                Ui.WaitFor(() => Ui.Get<Button>(f, "btnCollect").Enabled && !Ui.Get<ProgressBar>(f, "Pg_bar").Visible, 30);
+                // (a box of the worker thread may be seen on two ticks before it closes)
+                Assert.Equal(new[] { "|경로지정이 잘못되었거나 파일을 찾지 못했습니다." }, Ui.TakeMessages().Distinct());
+            }
+
             Ui.Run(() => Ui.Get<TextBox>(f, "edFilePath").Text = usb);
             Ui.Click(f, "btnCollect");
             var msgs = new List<string>();
