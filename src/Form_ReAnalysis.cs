@@ -39,6 +39,12 @@ namespace thermograph
         private void bkReader_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             string strComp = "완료";
+            // A failure of the work (for example a missing DATA folder) is shown, not completion.
+            if (e.Error != null)
+            {
+                strComp = "실패";
+                MessageBox.Show("분석 중 오류가 발생했습니다.\r\n\r\n" + e.Error.Message, "에러", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             // Set here because the loop never reports 100.
             progressBarFiles.Value = 100;
             lb_Pst.Text = strComp;
