@@ -25,7 +25,7 @@ namespace thermograph
         {
             try
             {
-                if ((_conn != null) || (_conn.State != ConnectionState.Closed))
+                if ((_conn != null) && (_conn.State != ConnectionState.Closed))
                 {
                     _conn.Close();
                 }
@@ -75,8 +75,8 @@ namespace thermograph
         }
 
         /// <summary>
-        /// Wraps a table name in brackets for Jet SQL, first removing any "]" that would end the
-        /// bracket early. A null or empty name is returned unchanged.
+        /// Wraps a table or column name in brackets for Jet SQL, first removing any "]" that would
+        /// end the bracket early. A null or empty name is returned unchanged.
         /// </summary>
         private static string QuoteName(string strName)
         {
@@ -165,14 +165,13 @@ namespace thermograph
                                 else
                                 {
                                     // A text column with a maximum length of 0 (memo) gets a 65535
-                                    // size; every other non-numeric column gets 50. A DBNull
-                                    // length makes int.Parse throw, and the catch then leaves
-                                    // whatever was built so far.
-                                    if (int.Parse(dt1.Rows[j]["CHARACTER_MAXIMUM_LENGTH"].ToString()) == 0) nLength = 65535;
+                                    // size; every other non-numeric column gets 50, also a date or
+                                    // yes/no column, whose length is DBNull.
+                                    if (dt1.Rows[j]["CHARACTER_MAXIMUM_LENGTH"].ToString() == "0") nLength = 65535;
                                     oleParam[j] = new OleDbParameter("@" + str_Col, OleDbType.Char, nLength, str_Col);
                                 }
-                                vInsertInto += str_Col;
-                                vValue = vValue + "@" + str_Col;
+                                vInsertInto += QuoteName(str_Col);
+                                vValue = vValue + "?";
                                 if (j < dt1.Rows.Count - 1)
                                 {
                                     vInsertInto += " , ";
@@ -183,8 +182,8 @@ namespace thermograph
                             vInsertInto += " ) ";
                             vValue += " ) ";
 
-                            // For columns A and B this gives "Insert Into [T] ( A , B )  Values  (
-                            // @A , @B ) ". Jet binds the parameters by position, so their order
+                            // For columns A and B this gives "Insert Into [T] ( [A] , [B] )  Values
+                            // ( ? , ? ) ". Jet binds the parameters by position, so their order
                             // has to follow the column order.
                             strSql = "Insert Into " + QuoteName(strTable) + vInsertInto + " Values " + vValue;
                             strCommandText = strSql;
@@ -208,10 +207,10 @@ namespace thermograph
                                     oleParam[j] = new OleDbParameter("@" + str_Col, OleDbType.Double, 4, str_Col);
                                 else
                                 {
-                                    if (int.Parse(dt1.Rows[j]["CHARACTER_MAXIMUM_LENGTH"].ToString()) == 0) nLength = 65535;
+                                    if (dt1.Rows[j]["CHARACTER_MAXIMUM_LENGTH"].ToString() == "0") nLength = 65535;
                                     oleParam[j] = new OleDbParameter("@" + str_Col, OleDbType.Char, nLength, str_Col);
                                 }
-                                vUpdate = vUpdate + str_Col + " = @" + str_Col;
+                                vUpdate = vUpdate + QuoteName(str_Col) + " = ?";
                                 if (j < dt1.Rows.Count - 1)
                                 {
                                     vUpdate += " , ";
