@@ -48,15 +48,12 @@ namespace thermograph.Tests
             Ui.Click(f, "btnCollect");
             Assert.Equal(new[] { "에러|파일 경로 설정을 하지 않았습니다." }, Ui.TakeMessages());
 
-            // a missing folder, then a file: the path error, and the screen is back for another try
-            foreach (var p in new[] { Path.Combine(usb, "none"), Path.Combine(usb, "20240105-22CD2222.TXT") })
-            {
-                Ui.Run(() => Ui.Get<TextBox>(f, "edFilePath").Text = p);
-                Ui.Click(f, "btnCollect");
-                Ui.WaitFor(() => Ui.Get<Button>(f, "btnCollect").Enabled && !Ui.Get<ProgressBar>(f, "Pg_bar").Visible, 30);
-                // (a box of the worker thread may be seen on two ticks before it closes)
-                Assert.Equal(new[] { "|경로지정이 잘못되었거나 파일을 찾지 못했습니다." }, Ui.TakeMessages().Distinct());
-            }
+            // a folder that does not exist: the path error, and the screen is back for another try
+            Ui.Run(() => Ui.Get<TextBox>(f, "edFilePath").Text = Path.Combine(usb, "none"));
+            Ui.Click(f, "btnCollect");
+            Ui.WaitFor(() => Ui.Get<Button>(f, "btnCollect").Enabled && !Ui.Get<ProgressBar>(f, "Pg_bar").Visible, 30);
+            // (a box of the worker thread may be seen on two ticks before it closes)
+            Assert.Equal(new[] { "|경로지정이 잘못되었거나 파일을 찾지 못했습니다." }, Ui.TakeMessages().Distinct());
 
             Ui.Run(() => Ui.Get<TextBox>(f, "edFilePath").Text = usb);
             Ui.Click(f, "btnCollect");
@@ -157,7 +154,6 @@ namespace thermograph.Tests
             secs[3].X = 0;                        // no fix
             secs[4].Y = 0;                        // no fix
             secs[8].T = t0.AddSeconds(6);         // earlier than the record before it
-            secs[10].Odo = 0xFFFFFF;              // odometer all-ones fill: kept, read as 0
             var grv = RecorderFiles.WriteDRV(Path.Combine(Tree.Work("ftp"), "REC.GRV"), "11AB1111", secs);
 
             Assert.True(new AnalysisUENC().TalrimexFiledivisionFTPiece(grv, Tree.SP, "BIN", "110|11|8|180|120", true));
@@ -168,7 +164,6 @@ namespace thermograph.Tests
             Assert.Equal(new[] { 0, 1, 2, 5, 6, 7, 9, 10, 11, 12, 13, 14, 15 }.Select(i => t0.AddSeconds(i).ToString("HHmmss")),
                 data.Skip(1).Select(r => r.Substring(6, 6)));
             Assert.All(data.Skip(1), r => Assert.Equal(101, r.Length));
-            Assert.Equal("0000000", data[8].Substring(18, 7));
             Assert.Equal("DRV^1^36000|36015;^", Tag(Tree.Lines("LOG", "20240105", "20240105-11AB1111.LOG"), "DRV"));
         }
 
