@@ -808,8 +808,8 @@ namespace thermograph
                         {
                             file = fileEntries[i].Split('\\', '/');
                             // The places file is found by its exact file name, location.cuz, in
-                            // the ..\Conf folder. If it is missing, filename stays empty and the
-                            // StreamWriter below throws.
+                            // the ..\Conf folder. If it is missing, the StreamWriter below
+                            // creates it.
                             if (file[file.Length - 1] == "location.cuz")
                             {
                                 filename = fileEntries[i].ToString();
@@ -848,7 +848,7 @@ namespace thermograph
                         {
                             // Each new place is appended as name;x;y; in the system default
                             // encoding, which is the same encoding the readers use.
-                            StreamWriter SW = new StreamWriter(filename.ToString(), true, System.Text.Encoding.Default);
+                            StreamWriter SW = new StreamWriter(strfilename + "location.cuz", true, System.Text.Encoding.Default);
                             String StrList = tbName.Text + ";";
                             StrList = StrList + tbGPSX.Text + ";";
                             StrList = StrList + tbGPSY.Text + ";";

@@ -107,8 +107,8 @@ namespace thermograph
             String[] fileList2 = null;
             String tp = "";
 
-            // The directory listing is scanned for a file named exactly cruz.cuz. CruzPath stays
-            // empty if no such file exists.
+            // The directory listing is scanned for a file named exactly cruz.cuz, whose lines are
+            // kept. If no such file exists yet, the writer below creates it.
             for (int i = 0; i < fileList.Length; i++)
             {
                 fileList2 = fileList[i].Split(new char[] { '\\', '/' });
@@ -152,7 +152,7 @@ namespace thermograph
 
             // false overwrites the file, so the kept lines must be collected completely before
             // this point.
-            StreamWriter sw = new StreamWriter(CruzPath.ToString(), false, Encoding.Default);
+            StreamWriter sw = new StreamWriter(StrPath + "cruz.cuz", false, Encoding.Default);
 
             for (int i = 0; i < tp1; i++)
             {
@@ -235,8 +235,9 @@ namespace thermograph
             // "A  B" becomes "A B " and then "A B".
             String[] playsp = vtetch.Split(' ');
             vtetch = "";
-            // The 4-character minimum is checked on the raw text, spaces included.
-            if (TB_CrzName.Text.Length < 4)
+            // The 4-character minimum is checked on the raw text, spaces included; a name of
+            // spaces alone is refused too.
+            if (TB_CrzName.Text.Length < 4 || TB_CrzName.Text.Trim(' ').Length == 0)
             {
                 MessageBox.Show("경로명은 최소 4자 이상이어야 합니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -274,6 +275,8 @@ namespace thermograph
                     _blCrznamechek = false;
                     lb_CruzAddMsg.Text = "노선을 등록하려면, 경로를 추가하고 저장하세요.";
                     label6.Text = vtetch.Substring(0, vtetch.Length - 1);
+                    // The box takes the checked name, which Save writes.
+                    TB_CrzName.Text = label6.Text;
                     Btn_NewCruz.Enabled = false;
                     TB_CrzName.Enabled = false;
                     Btn_NewCruzCacle.Enabled = true;
@@ -386,9 +389,10 @@ namespace thermograph
                     CruzPath = fileList[i].ToString();
                     StreamReader objReader = new StreamReader((string)CruzPath.ToString(), System.Text.Encoding.Default);
                     objReader.BaseStream.Seek(0, SeekOrigin.Begin);
-                    // The waypoint list is cleared once the file is found, so waypoints from a
-                    // previously loaded route do not remain.
+                    // The waypoint list and the end point boxes are cleared once the file is found,
+                    // so points from a previously loaded route do not remain.
                     LV_CruzInf.Items.Clear();
+                    TB_ADD10.Text = TB_ADD11.Text = TB_ADD12.Text = TB_ADD20.Text = TB_ADD21.Text = TB_ADD22.Text = "";
 
                     while (objReader.Peek() > -1)
                     {

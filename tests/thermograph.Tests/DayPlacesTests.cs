@@ -48,6 +48,9 @@ namespace thermograph.Tests
         public void Places_and_routes_are_saved_listed_loaded_deleted_and_shown_again_after_reopening()
         {
             Tree.Reset();
+            // no places or routes file yet: the first save creates each
+            File.Delete(Tree.P("Conf", "location.cuz"));
+            File.Delete(Tree.P("Conf", "cruz.cuz"));
             Form_Parent p;
             var day = DayTests.OpenDay(out p);
 
@@ -84,6 +87,14 @@ namespace thermograph.Tests
             Ui.Click(day, "Btn_NewCruz");
             Assert.Equal(new[] { "에러|중복된 경로명이 존재합니다." }, Ui.TakeMessages());
 
+            // a name typed with extra spaces is saved as it was checked; a route with one end point
+            Ui.Run(() => Box(day, "TB_CrzName").Text = "  ROUTE02 ");
+            Ui.Click(day, "Btn_NewCruz");
+            Select(day, "LV_CruzDB", "PLACE_B"); Ui.Click(day, "BTN_ADDP1");
+            Ui.Click(day, "Btn_CrzSave");
+            Assert.Equal(new[] { "OK|저장이 완료되었습니다." }, Ui.TakeMessages());
+            Assert.Equal("ROUTE02;PLACE_B;127.021000;37.500000;1", Conf("cruz.cuz").Last());
+
             // the route in the list loads back into the editor; 취소 unlocks and clears it
             Select(day, "LV_CruzName", "ROUTE01");
             Ui.Run(() => Ui.Call(day, "LV_CruzName_Click", null, EventArgs.Empty));
@@ -91,6 +102,10 @@ namespace thermograph.Tests
                 Ui.Run(() => new[] { "TB_CrzName", "TB_ADD10", "TB_ADD11", "TB_ADD12", "TB_ADD20", "TB_ADD21", "TB_ADD22" }.Select(b => Box(day, b).Text).ToArray()));
             Assert.Equal(new[] { "PLACE_B" }, Texts(day, "LV_CruzInf"));
             Assert.False(Ui.Run(() => Ui.Get<Button>(day, "Btn_NewCruz").Enabled));
+            // the route with one end point keeps no end point of the route loaded before it
+            Select(day, "LV_CruzName", "ROUTE02");
+            Ui.Run(() => Ui.Call(day, "LV_CruzName_Click", null, EventArgs.Empty));
+            Assert.Equal(new[] { "PLACE_B", "", "", "" }, Ui.Run(() => new[] { "TB_ADD10", "TB_ADD20", "TB_ADD21", "TB_ADD22" }.Select(b => Box(day, b).Text).ToArray()));
             Ui.Click(day, "Btn_NewCruzCacle");
             Assert.Equal(new object[] { true, true, "", 0 }, Ui.Run(() => new object[] { Ui.Get<Button>(day, "Btn_NewCruz").Enabled,
                 Box(day, "TB_CrzName").Enabled, Box(day, "TB_ADD10").Text, Ui.Get<ListView>(day, "LV_CruzInf").Items.Count }));
@@ -107,8 +122,8 @@ namespace thermograph.Tests
             day = DayTests.NewDay(p);
             Assert.Equal(places.Take(3), Texts(day, "LV_CouseAddList"));
             Assert.Equal(places.Take(3), Texts(day, "LV_CruzDB"));
-            Assert.Equal(new[] { "ROUTE01" }, Texts(day, "LV_CruzName"));
-            Assert.Equal(new[] { "ROUTE01" }, Ui.Run(() => Ui.Get<ComboBox>(day, "cbCourse").Items.Cast<string>().ToArray()));
+            Assert.Equal(new[] { "ROUTE01", "ROUTE02" }, Texts(day, "LV_CruzName"));
+            Assert.Equal(new[] { "ROUTE01", "ROUTE02" }, Ui.Run(() => Ui.Get<ComboBox>(day, "cbCourse").Items.Cast<string>().ToArray()));
             Ui.Run(() => p.Dispose());
         }
 
