@@ -79,12 +79,13 @@ namespace thermograph
             
            
             //시작 줄을 읽고
+            StreamReader SR = null;
             try
             {
-                // The whole read sits in one try with an empty catch. A missing file or one short
-                // line drops every row, and the grid keeps its old source because the assignment
-                // below is never reached.
-                StreamReader SR = new StreamReader(DebugPath, System.Text.Encoding.Default);
+                // The whole read sits in one try. A line too short for a record is skipped; on a
+                // missing file or another failure the catch closes the file and binds the rows read
+                // so far, so the grid never keeps the previous vehicle's rows.
+                SR = new StreamReader(DebugPath, System.Text.Encoding.Default);
                 SR.BaseStream.Seek(0, SeekOrigin.Begin);
                 // The first line of the file is read and thrown away before the loop, so it is
                 // never parsed as a record.
@@ -93,6 +94,7 @@ namespace thermograph
                 while (!SR.EndOfStream)
                 {
                     file = SR.ReadLine();
+                    if (file.Length < 72) continue;
                     
                     //Data Table 생성		차트 생성
                     dr = dtable.NewRow();
@@ -100,7 +102,7 @@ namespace thermograph
                     // Each data line is fixed-width and cut by offset: date at 0-5, clock at 6-11,
                     // trip at 14-17, odometer at 18-24, speed at 25-27, RPM at 28-31, brake at 32,
                     // GPS X at 37-45, GPS Y at 46-54, angle at 55-57, the two ACC fields at 58-63
-                    // and 64-69, error at 70-71. A line shorter than 72 characters throws here.
+                    // and 64-69, error at 70-71. A line shorter than 72 characters was skipped above.
                     dr["년월일"] = file.Substring(0, 6);
                     dr["운행시간"] = file.Substring(6, 2) + ':' + file.Substring(8, 2) + ':' + file.Substring(10, 2);
                     dr["TRIP"] = file.Substring(14, 4);
@@ -127,7 +129,10 @@ namespace thermograph
                 dgvLoadDrive.DataSource = dtable;
             }
             catch
-            { }
+            {
+                if (SR != null) SR.Close();
+                dgvLoadDrive.DataSource = dtable;
+            }
         }
 
             

@@ -1200,7 +1200,8 @@ GetResponseStream());
                     //년월일
                     line = objReader.ReadLine();
                     // Each record is fixed-width and needs at least 72 characters. A shorter line
-                    // throws, which the empty catch swallows, and nothing is copied.
+                    // is skipped.
+                    if (line.Length < 72) continue;
                     str = str + line.Substring(0, 6) + "\t";
                     //운행시간
                     str = str + line.Substring(6, 2) + ":" + line.Substring(8, 2) + ":" + line.Substring(10, 2) + "\t";

@@ -162,6 +162,9 @@ namespace thermograph.Tests
             Tree.Reset();
             var recs = Enumerable.Range(0, 3).Select(i => TestData.Record(DayTests.Day.AddSeconds(i), 10 * i, rpm: 1200, odo: 1234, x: 127.123456, y: 37.654321)).ToList();
             DayTests.Drive("11AB1111", "#########SVMS-01-150", recs);
+            // a blank last line is skipped
+            var txt = Tree.P("DATA", "20240105", "20240105-11AB1111.TXT");
+            File.WriteAllLines(txt, Tree.Lines("DATA", "20240105", "20240105-11AB1111.TXT").Concat(new[] { "" }), Encoding.Default);
             Form_Parent p;
             var day = DayTests.OpenDay(out p);
             Ui.Click(day, "BTN_EXPORT_EXCEL");

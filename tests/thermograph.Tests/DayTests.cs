@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Steema.TeeChart;
 using Xunit;
@@ -96,6 +98,28 @@ namespace thermograph.Tests
             // previous day: no vehicles
             Ui.Run(() => Ui.Call(day, "btnPrev_Click", null, EventArgs.Empty));
             Assert.Equal(0, Ui.Run(() => Ui.Get<ListView>(day, "Lv_List").Items.Count));
+            Ui.Run(() => p.Dispose());
+        }
+
+        [Fact]
+        public void A_short_data_line_is_skipped_and_a_vehicle_without_its_data_file_shows_no_rows()
+        {
+            Tree.Reset();
+            Drive("11AB1111", "#########SVMS-01-150", 30);
+            Drive("33EF3333", "#########SVMS-01-150", 30);
+            var txt = Tree.P("DATA", "20240105", "20240105-11AB1111.TXT");
+            var lines = Tree.Lines("DATA", "20240105", "20240105-11AB1111.TXT").ToList();
+            lines.Insert(10, "");
+            File.WriteAllLines(txt, lines, Encoding.Default);
+            File.Delete(Tree.P("DATA", "20240105", "20240105-33EF3333.TXT"));
+            Form_Parent p;
+            var day = OpenDay(out p);
+            Func<int> rows = () => Ui.Run(() => ((DataTable)Ui.Get<DataGridView>(day, "dgvLoadDrive").DataSource).Rows.Count);
+            Pick(day, "11AB1111");
+            Assert.Equal(lines.Count - 2, rows());
+            // not the rows of the vehicle picked before
+            Pick(day, "33EF3333");
+            Assert.Equal(0, rows());
             Ui.Run(() => p.Dispose());
         }
 
