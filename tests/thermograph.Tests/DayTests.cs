@@ -95,6 +95,16 @@ namespace thermograph.Tests
             double speed = xv <= 9 ? 5 * xv : xv >= 10 ? 50 : 45 + 5 * (xv - 9);
             Assert.Equal("차량번호 : 11AB1111        속도 : " + speed.ToString("000") + "km/h      RPM : " + (1000 + xv).ToString("0000") + "rpm", seen.Item2);
 
+            // all data: a point every 10 seconds of the day, with the drive's values at their seconds
+            Ui.Run(() =>
+            {
+                Ui.Get<CheckBox>(day, "chkAllData").Checked = true;
+                var lv = Ui.Get<ListView>(day, "Lv_ListDetail");
+                lv.Items[0].Selected = true;
+                Ui.Call(day, "Lv_ListDetail_MouseClick", lv, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            });
+            Assert.Equal(new[] { 8640.0, 0, 50, 1010 }, Ui.Run(() => new[] { chart[0].Count, chart[0].YValues[3598], chart[0].YValues[3600], chart[1].YValues[3600] }));
+
             // previous day: no vehicles
             Ui.Run(() => Ui.Call(day, "btnPrev_Click", null, EventArgs.Empty));
             Assert.Equal(0, Ui.Run(() => Ui.Get<ListView>(day, "Lv_List").Items.Count));
