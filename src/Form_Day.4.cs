@@ -939,8 +939,8 @@ GetResponseStream());
                 }
 
                 // If the listing cannot be read or the local folder cannot be created, the method
-                // returns before StrDownPath and Msg are set.
-                if (blChk) return;
+                // closes the listing and returns before StrDownPath and Msg are set.
+                if (blChk) { stmReader.Close(); return; }
                 blChk = false;
                 // The listing has one name per CRLF-terminated line. The final empty entry matches
                 // no extension and is skipped.
@@ -1001,14 +1001,17 @@ GetResponseStream());
                         catch (System.Exception ex1)
                         {
                             // A failure on one file is swallowed, so the remaining files are still
-                            // attempted.
+                            // attempted. A file cut off by the error is not left to be analysed
+                            // as whole.
                             string ex12 = ex1.Message.ToString();
+                            if (outStream != null) { outStream.Close(); File.Delete(outStream.Name); }
                         }
                         finally
                         {
 
                             if (outStream != null)
                                 outStream.Close();
+                            outStream = null;
 
                             if (ftpStream != null)
                                 ftpStream.Close();

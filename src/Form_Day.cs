@@ -647,21 +647,21 @@ namespace thermograph
                 string strStrexplain = "% 분석중.....";
                 for (int i = 0; i < fiGetFiles.Length; i++)
                 {
-                    if (fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3) == "bin" || fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3) == "Bin")        //MDAT만 있을경우 체크
+                    if (fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3).ToUpper() == "BIN")        //MDAT만 있을경우 체크
                     {
                         if (_rt2002.G3TFileProcess(fiGetFiles[i].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
                             if (bkReader != null) bkReader.ReportProgress((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100), (((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100)).ToString() + strStrexplain));
                         }
                     }
-                    else if (fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3) == "GRV")//UDAY만 있을경우 체크
+                    else if (fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3).ToUpper() == "GRV")//UDAY만 있을경우 체크
                     {
                         if (_rt2001.TalrimexFiledivisionFTPiece(fiGetFiles[i].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata,true))
                         {
                             if (bkReader != null) bkReader.ReportProgress((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100), (((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100)).ToString() + strStrexplain));
                         }
                     }
-                    else if (fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3) == "TXT")
+                    else if (fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3).ToUpper() == "TXT")
                     {
                         try
                         {
@@ -729,6 +729,7 @@ namespace thermograph
                 if (_blErroChk) 
                 {
                     _blErroChk = false;
+                    readerDir.Close();
                     return;
                 }
                 for (int i = 0; i < _StrArry.Length; i++)
@@ -768,6 +769,8 @@ namespace thermograph
                         catch (Exception StrErro)
                         {
                             string StrErroMsg = StrErro.Message.ToString();
+                            // A file cut off by the error is not left to be analysed as whole.
+                            if (writeStream != null) { writeStream.Close(); File.Delete(writeStream.Name); }
                         }
                         finally
                         {
