@@ -443,6 +443,8 @@ namespace thermograph
             lb_Type.Text = "";
             lb_DrvNum.Text = "";
             lb_CarName.Text = "";
+            // The trip bounds are the previous vehicle's until this LOG sets them.
+            strStartTime = strEndTime = "";
 
             String dCarName = "";
 
@@ -453,9 +455,10 @@ namespace thermograph
 
             String linTmp = string.Empty;
             String FPath = System.Windows.Forms.Application.StartupPath;
+            System.IO.StreamReader SR = null;
             try
             {
-                System.IO.StreamReader SR = new System.IO.StreamReader(FPath + "\\..\\LOG\\" + _strDate + "\\" + fPath.ToString(), System.Text.Encoding.Default);
+                SR = new System.IO.StreamReader(FPath + "\\..\\LOG\\" + _strDate + "\\" + fPath.ToString(), System.Text.Encoding.Default);
                 SR.BaseStream.Seek(0, SeekOrigin.Begin);
                 linTmp = SR.ReadLine();
                 // A header shorter than 70 characters leaves the labels blank and leaves
@@ -586,9 +589,9 @@ namespace thermograph
                                 {
                                     String[] Sp = tmpSplit[tmp].Split(new Char[] { '|' });
 
-                                    // An entry holds two times. The duration column is the first
-                                    // minus the second, and the row is shown as duration, first,
-                                    // second.
+                                    // An entry holds the end second and the run length in seconds.
+                                    // The row is start (end minus run), end, run, under the
+                                    // columns 시작시간, 종료시간, 운행시간.
                                     int second = Convert.ToInt32(Sp[0]);
                                     int Second1 = second;
                                     int SecondE = Convert.ToInt32(Sp[1]);
@@ -791,8 +794,8 @@ namespace thermograph
                                 {
                                     String[] Sp = tmpSplit[tmp].Split(new Char[] { '|' });
 
-                                    // Same layout as the idle entries: the duration is the first
-                                    // time minus the second.
+                                    // Same layout as the idle entries: end second and run length,
+                                    // shown as start (end minus run), end, run.
                                     int second = Convert.ToInt32(Sp[0]);
                                     int Second1 = second;
                                     int SecondE = Convert.ToInt32(Sp[1]);
@@ -851,7 +854,7 @@ namespace thermograph
             }
             catch
             {
-
+                if (SR != null) SR.Close();
             }
 
         }
@@ -965,8 +968,7 @@ namespace thermograph
                 Temp = "";
 
             
-            // This removes the final ';'. The Substring calls below remove one more character
-            // before posting.
+            // This removes the final ';', so the route is posted as it stands.
             if (Temp.Length > 0)
                 Temp = Temp.Substring(0, Temp.Length - 1);
 
@@ -987,7 +989,7 @@ namespace thermograph
                     _strSendUrl = "http://203.0.113.10:8080/map/index_v3_point.jsp";
                     if (strCouse == "")
                         strCouse = "송현치안센터|126.63560711910965|37.480876222310144|;" + "서흥초등학교사거리|126.64546787107842|37.48047374017996|;" + "서흥 오차로|126.63555085242177|37.48082198850811|";
-                    strSendMessage = string.Format("message={0}&Course={1}", Temp.Substring(0, Temp.Length - 1), strCouse);
+                    strSendMessage = string.Format("message={0}&Course={1}", Temp, strCouse);
                     Byte[] strSendMessage2 = System.Text.Encoding.UTF8.GetBytes(strSendMessage);
                     // The route and course are posted form-encoded in UTF-8 without URL escaping,
                     // so '&' or '=' in the data would split the fields.
@@ -997,7 +999,7 @@ namespace thermograph
                 else
                 {
                     _strSendUrl = strHtpURL;
-                    strSendMessage = string.Format("message={0}&Course={1}", Temp.Substring(0, Temp.Length - 1), strCouse);
+                    strSendMessage = string.Format("message={0}&Course={1}", Temp, strCouse);
                     Byte[] strSendMessage2 = System.Text.Encoding.UTF8.GetBytes(strSendMessage); 
                     WebDrive.Navigate(strTemp2, null, strSendMessage2, "Content-Type: application/x-www-form-urlencoded");
                     panelStatus.Visible = true;

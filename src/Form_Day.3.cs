@@ -303,9 +303,10 @@ namespace thermograph
                 // Carr and CarrayCount are computed but never read.
                 String[] Carr = Course.Split(';');
                 int CarrayCount = Carr.Length;
-                // The trailing "/" is stripped and the start point put in front. The closing ';'
-                // becomes the last character, and the post below removes it.
-                Course = StartCourse + Course.Substring(0, (Course.Length - 1));
+                // The trailing "/" (there is none when the end-time row has no fix or no record)
+                // is stripped and the start point put in front. The closing ';' becomes the last
+                // character, and the post below removes it.
+                Course = StartCourse + Course.TrimEnd('/');
 
 
                 string tmphtpURL = strHtpURL;
@@ -701,9 +702,8 @@ namespace thermograph
                             maphtpURL = "http://203.0.113.10:8080/map/index_v3_point.jsp";
                             if (gpsInfo2 == "") gpsInfo2 = "송현치안센터|126.63560711910965|37.480876222310144|;서흥초등학교사거리|126.64546787107842|37.48047374017996|;서흥 오차로|126.63555085242177|37.48082198850811|";
 
-                            // Course has already lost its ';', and this Substring removes one more
-                            // character: the last digit of the RPM.
-                            post_data = string.Format("message={0}&Course={1}", Course.Substring(0, (Course.Length - 1)), gpsInfo2);
+                            // Course has already lost its ';' and is posted as it stands.
+                            post_data = string.Format("message={0}&Course={1}", Course, gpsInfo2);
                             byte[] bytes = Encoding.UTF8.GetBytes(post_data);
                             WebDrive.Navigate(maphtpURL, null, bytes, "Content-Type: application/x-www-form-urlencoded");
                             panelStatus.Visible = true;
@@ -711,7 +711,7 @@ namespace thermograph
                         else
                         {
                             maphtpURL = strHtpURL;
-                            post_data = String.Format("message={0}&Course={1}", Course.Substring(0, (Course.Length - 1)), gpsInfo2);
+                            post_data = String.Format("message={0}&Course={1}", Course, gpsInfo2);
                             byte[] bytes = Encoding.UTF8.GetBytes(post_data);
                             WebDrive.Navigate(tmphtpURL, null, bytes, "Content-Type: application/x-www-form-urlencoded");
                             panelStatus.Visible = true;
