@@ -79,12 +79,13 @@ namespace thermograph
             
            
             //시작 줄을 읽고
+            StreamReader SR = null;
             try
             {
-                // The whole read sits in one try with an empty catch. A missing file or one short
-                // line drops every row, and the grid keeps its old source because the assignment
-                // below is never reached.
-                StreamReader SR = new StreamReader(DebugPath, System.Text.Encoding.Default);
+                // The whole read sits in one try. A line too short for a record is skipped; on a
+                // missing file or another failure the catch closes the file and binds the rows read
+                // so far, so the grid never keeps the previous vehicle's rows.
+                SR = new StreamReader(DebugPath, System.Text.Encoding.Default);
                 SR.BaseStream.Seek(0, SeekOrigin.Begin);
                 // The first line of the file is read and thrown away before the loop, so it is
                 // never parsed as a record.
@@ -93,6 +94,7 @@ namespace thermograph
                 while (!SR.EndOfStream)
                 {
                     file = SR.ReadLine();
+                    if (file.Length < 72) continue;
                     
                     //Data Table 생성		차트 생성
                     dr = dtable.NewRow();
@@ -100,7 +102,7 @@ namespace thermograph
                     // Each data line is fixed-width and cut by offset: date at 0-5, clock at 6-11,
                     // trip at 14-17, odometer at 18-24, speed at 25-27, RPM at 28-31, brake at 32,
                     // GPS X at 37-45, GPS Y at 46-54, angle at 55-57, the two ACC fields at 58-63
-                    // and 64-69, error at 70-71. A line shorter than 72 characters throws here.
+                    // and 64-69, error at 70-71. A line shorter than 72 characters was skipped above.
                     dr["년월일"] = file.Substring(0, 6);
                     dr["운행시간"] = file.Substring(6, 2) + ':' + file.Substring(8, 2) + ':' + file.Substring(10, 2);
                     dr["TRIP"] = file.Substring(14, 4);
@@ -127,7 +129,10 @@ namespace thermograph
                 dgvLoadDrive.DataSource = dtable;
             }
             catch
-            { }
+            {
+                if (SR != null) SR.Close();
+                dgvLoadDrive.DataSource = dtable;
+            }
         }
 
             
@@ -298,9 +303,10 @@ namespace thermograph
                 // Carr and CarrayCount are computed but never read.
                 String[] Carr = Course.Split(';');
                 int CarrayCount = Carr.Length;
-                // The trailing "/" is stripped and the start point put in front. The closing ';'
-                // becomes the last character, and the post below removes it.
-                Course = StartCourse + Course.Substring(0, (Course.Length - 1));
+                // The trailing "/" (there is none when the end-time row has no fix or no record)
+                // is stripped and the start point put in front. The closing ';' becomes the last
+                // character, and the post below removes it.
+                Course = StartCourse + Course.TrimEnd('/');
 
 
                 string tmphtpURL = strHtpURL;
@@ -696,9 +702,8 @@ namespace thermograph
                             maphtpURL = "http://203.0.113.10:8080/map/index_v3_point.jsp";
                             if (gpsInfo2 == "") gpsInfo2 = "송현치안센터|126.63560711910965|37.480876222310144|;서흥초등학교사거리|126.64546787107842|37.48047374017996|;서흥 오차로|126.63555085242177|37.48082198850811|";
 
-                            // Course has already lost its ';', and this Substring removes one more
-                            // character: the last digit of the RPM.
-                            post_data = string.Format("message={0}&Course={1}", Course.Substring(0, (Course.Length - 1)), gpsInfo2);
+                            // Course has already lost its ';' and is posted as it stands.
+                            post_data = string.Format("message={0}&Course={1}", Course, gpsInfo2);
                             byte[] bytes = Encoding.UTF8.GetBytes(post_data);
                             WebDrive.Navigate(maphtpURL, null, bytes, "Content-Type: application/x-www-form-urlencoded");
                             panelStatus.Visible = true;
@@ -706,7 +711,7 @@ namespace thermograph
                         else
                         {
                             maphtpURL = strHtpURL;
-                            post_data = String.Format("message={0}&Course={1}", Course.Substring(0, (Course.Length - 1)), gpsInfo2);
+                            post_data = String.Format("message={0}&Course={1}", Course, gpsInfo2);
                             byte[] bytes = Encoding.UTF8.GetBytes(post_data);
                             WebDrive.Navigate(tmphtpURL, null, bytes, "Content-Type: application/x-www-form-urlencoded");
                             panelStatus.Visible = true;
@@ -808,8 +813,8 @@ namespace thermograph
                         {
                             file = fileEntries[i].Split('\\', '/');
                             // The places file is found by its exact file name, location.cuz, in
-                            // the ..\Conf folder. If it is missing, filename stays empty and the
-                            // StreamWriter below throws.
+                            // the ..\Conf folder. If it is missing, the StreamWriter below
+                            // creates it.
                             if (file[file.Length - 1] == "location.cuz")
                             {
                                 filename = fileEntries[i].ToString();
@@ -848,7 +853,7 @@ namespace thermograph
                         {
                             // Each new place is appended as name;x;y; in the system default
                             // encoding, which is the same encoding the readers use.
-                            StreamWriter SW = new StreamWriter(filename.ToString(), true, System.Text.Encoding.Default);
+                            StreamWriter SW = new StreamWriter(strfilename + "location.cuz", true, System.Text.Encoding.Default);
                             String StrList = tbName.Text + ";";
                             StrList = StrList + tbGPSX.Text + ";";
                             StrList = StrList + tbGPSY.Text + ";";

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Steema.TeeChart;
 using Xunit;
@@ -93,9 +95,41 @@ namespace thermograph.Tests
             double speed = xv <= 9 ? 5 * xv : xv >= 10 ? 50 : 45 + 5 * (xv - 9);
             Assert.Equal("차량번호 : 11AB1111        속도 : " + speed.ToString("000") + "km/h      RPM : " + (1000 + xv).ToString("0000") + "rpm", seen.Item2);
 
+            // all data: a point every 10 seconds of the day, with the drive's values at their seconds
+            Ui.Run(() =>
+            {
+                Ui.Get<CheckBox>(day, "chkAllData").Checked = true;
+                var lv = Ui.Get<ListView>(day, "Lv_ListDetail");
+                lv.Items[0].Selected = true;
+                Ui.Call(day, "Lv_ListDetail_MouseClick", lv, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            });
+            Assert.Equal(new[] { 8640.0, 0, 50, 1010 }, Ui.Run(() => new[] { chart[0].Count, chart[0].YValues[3598], chart[0].YValues[3600], chart[1].YValues[3600] }));
+
             // previous day: no vehicles
             Ui.Run(() => Ui.Call(day, "btnPrev_Click", null, EventArgs.Empty));
             Assert.Equal(0, Ui.Run(() => Ui.Get<ListView>(day, "Lv_List").Items.Count));
+            Ui.Run(() => p.Dispose());
+        }
+
+        [Fact]
+        public void A_short_data_line_is_skipped_and_a_vehicle_without_its_data_file_shows_no_rows()
+        {
+            Tree.Reset();
+            Drive("11AB1111", "#########SVMS-01-150", 30);
+            Drive("33EF3333", "#########SVMS-01-150", 30);
+            var txt = Tree.P("DATA", "20240105", "20240105-11AB1111.TXT");
+            var lines = Tree.Lines("DATA", "20240105", "20240105-11AB1111.TXT").ToList();
+            lines.Insert(10, "");
+            File.WriteAllLines(txt, lines, Encoding.Default);
+            File.Delete(Tree.P("DATA", "20240105", "20240105-33EF3333.TXT"));
+            Form_Parent p;
+            var day = OpenDay(out p);
+            Func<int> rows = () => Ui.Run(() => ((DataTable)Ui.Get<DataGridView>(day, "dgvLoadDrive").DataSource).Rows.Count);
+            Pick(day, "11AB1111");
+            Assert.Equal(lines.Count - 2, rows());
+            // not the rows of the vehicle picked before
+            Pick(day, "33EF3333");
+            Assert.Equal(0, rows());
             Ui.Run(() => p.Dispose());
         }
 
