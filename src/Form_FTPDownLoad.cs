@@ -625,10 +625,9 @@ namespace thermograph
                                     fileResponse = (FtpWebResponse)fileRequest.GetResponse();
                                     remoteStream = fileResponse.GetResponseStream();
                                     // FileMode.Create truncates a file left by an earlier run. The
-                                    // counter rises as soon as the local file exists, before any
-                                    // bytes arrive. LoadMsgEnd treats zero as nothing collected.
+                                    // counter rises once the whole file has arrived. LoadMsgEnd
+                                    // treats zero as nothing collected.
                                     localStream = new FileStream(localPath, FileMode.Create);
-                                    this.cntLoadatachk++;
                                     int bufferSize = 0x800;
                                     byte[] buffer = new byte[bufferSize];
                                     int readCount = remoteStream.Read(buffer, 0, bufferSize);
@@ -637,9 +636,17 @@ namespace thermograph
                                         localStream.Write(buffer, 0, readCount);
                                         readCount = remoteStream.Read(buffer, 0, bufferSize);
                                     }
+                                    this.cntLoadatachk++;
                                 }
                                 catch (Exception)
                                 {
+                                    // A file cut off by the failure is removed, so it is not
+                                    // analysed as if complete.
+                                    if (localStream != null)
+                                    {
+                                        localStream.Close();
+                                        File.Delete(localPath);
+                                    }
                                 }
                             }
                             finally

@@ -1031,8 +1031,6 @@ namespace thermograph
                                     //MDAT Polder Make-----> Foloder 존재 유무 확인 후
                                     file = new FileStream(strRootPath + "\\" + _strType + "\\" + _strAdDate + "\\" + _strFileName, FileMode.Create);
 
-                                    cntLoadatachk++;
-
                                     //서버읽을 스트림 크기( 받아올 크기 )
                                     int iBufferSize = 2048;
 
@@ -1045,10 +1043,19 @@ namespace thermograph
                                         file.Write(bytes, 0, readln);
                                         readln = rStream.Read(bytes, 0, iBufferSize);
                                     }
+
+                                    cntLoadatachk++;    // 다 받은 파일만 수집으로 센다
                                 }
                                 catch (Exception ex1)
                                 {
                                     string _strErrorMsg = ex1.Message.ToString();
+
+                                    // 받다 끊긴 파일은 완전한 것처럼 분석되지 않도록 지운다
+                                    if (file != null)
+                                    {
+                                        file.Close();
+                                        File.Delete(strRootPath + "\\" + _strType + "\\" + _strAdDate + "\\" + _strFileName);
+                                    }
                                 }
                                 finally
                                 {
