@@ -104,25 +104,25 @@ namespace thermograph
                     string dayPath = this.StrDownPath + @"\" + dayText;
                     DirectoryInfo dayDirectory = new DirectoryInfo(dayPath);
                     // Each extension is processed and then its files are deleted, whatever the
-                    // analysis result. The order is bin, then GRV, then TXT. "GRV" is passed as
-                    // the extension for all three.
+                    // analysis result. The order is bin, then GRV and GRX, then TXT. "GRV" is
+                    // passed as the extension for all of them.
                     if (Directory.Exists(dayPath))
                     {
-                        // GetFiles matches case-insensitively on Windows and searches subfolders
-                        // as well.
-                        FileInfo[] binFiles = dayDirectory.GetFiles("*.bin", SearchOption.AllDirectories);
+                        // Extensions match without regard to case (GetFiles' pattern does on
+                        // Windows, not on Mono), in subfolders as well.
+                        FileInfo[] binFiles = Array.FindAll(dayDirectory.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".BIN");
                         this.User_ReadData(binFiles, startPath, exten, setData);
                         this.User_FileDelete(binFiles);
                     }
                     if (Directory.Exists(dayPath))
                     {
-                        FileInfo[] grvFiles = dayDirectory.GetFiles("*.GRV", SearchOption.AllDirectories);
+                        FileInfo[] grvFiles = Array.FindAll(dayDirectory.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".GRV" || f.Extension.ToUpper() == ".GRX");
                         this.User_ReadData(grvFiles, startPath, exten, setData);
                         this.User_FileDelete(grvFiles);
                     }
                     if (Directory.Exists(dayPath))
                     {
-                        FileInfo[] txtFiles = dayDirectory.GetFiles("*.TXT", SearchOption.AllDirectories);
+                        FileInfo[] txtFiles = Array.FindAll(dayDirectory.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".TXT");
                         this.User_ReadData(txtFiles, startPath, exten, setData);
                         this.User_FileDelete(txtFiles);
                     }
@@ -436,10 +436,10 @@ namespace thermograph
                 string analyMsg = "분석중:" + analyDate.Substring(0, 4) + "년" + analyDate.Substring(4, 2) + "월" + analyDate.Substring(6, 2) + "일";
                 for (int index = 0; index < fiGetFiles.Length; index++)
                 {
-                    // Takes the last three characters and compares them case-sensitively. "a.BIN"
-                    // matches no branch and is not analysed, though the caller still deletes it.
-                    string extension = fiGetFiles[index].Name.Substring(fiGetFiles[index].Name.Length - 3, 3);
-                    if ((extension == "bin") || (extension == "Bin"))
+                    // Takes the last three characters, upper-cased, so "a.BIN" and "a.bin" are
+                    // both analysed before the caller deletes them.
+                    string extension = fiGetFiles[index].Name.Substring(fiGetFiles[index].Name.Length - 3, 3).ToUpper();
+                    if (extension == "BIN")
                     {
                         if (this._rt2002.G3TFileProcess(fiGetFiles[index].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
@@ -451,7 +451,7 @@ namespace thermograph
                             }
                         }
                     }
-                    else if (extension == "GRV")
+                    else if ((extension == "GRV") || (extension == "GRX"))
                     {
                         if (this._rt2001.TalrimexFiledivisionFTPiece(fiGetFiles[index].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {

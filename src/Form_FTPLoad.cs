@@ -510,19 +510,19 @@ namespace thermograph
 
                     DirectoryInfo DcGetFolders = new DirectoryInfo(StrDownPath + @"\" + _strAdDate);
 
-                    //bin
+                    //bin (확장자 대소문자 무시: Mono의 GetFiles 패턴은 대소문자를 구분)
                     if (Directory.Exists(StrDownPath + @"\" + _strAdDate))
                     {
-                        FileInfo[] fiGetFiles = DcGetFolders.GetFiles("*.bin", SearchOption.AllDirectories);
+                        FileInfo[] fiGetFiles = Array.FindAll(DcGetFolders.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".BIN");
                         User_ReadData(fiGetFiles, _strApplicationStartupPath, _strExten, _strsetdata);
                         User_FileDelete(fiGetFiles);
                     }
 
 
-                    //grx
+                    //grv, grx
                     if (Directory.Exists(StrDownPath + @"\" + _strAdDate))
                     {
-                        FileInfo[] fiGetFiles = DcGetFolders.GetFiles("*.GRV", SearchOption.AllDirectories);
+                        FileInfo[] fiGetFiles = Array.FindAll(DcGetFolders.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".GRV" || f.Extension.ToUpper() == ".GRX");
                         User_ReadData(fiGetFiles, _strApplicationStartupPath, _strExten, _strsetdata);
                         User_FileDelete(fiGetFiles);
                     }
@@ -531,7 +531,7 @@ namespace thermograph
                     //txt
                     if (Directory.Exists(StrDownPath + @"\" + _strAdDate))
                     {
-                        FileInfo[] fiGetFiles = DcGetFolders.GetFiles("*.TXT", SearchOption.AllDirectories);
+                        FileInfo[] fiGetFiles = Array.FindAll(DcGetFolders.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".TXT");
                         User_ReadData(fiGetFiles, _strApplicationStartupPath, _strExten, _strsetdata);
                         User_FileDelete(fiGetFiles);
                     }
@@ -567,7 +567,7 @@ namespace thermograph
 
                 for (int ii = 0; ii < fiGetFiles.Length; ii++)
                 {
-                    if (fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3) == "bin" || fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3) == "Bin")
+                    if (fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3).ToUpper() == "BIN")
                     {
                         if (_rt2002.G3TFileProcess(fiGetFiles[ii].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
@@ -575,7 +575,7 @@ namespace thermograph
                                 bkReader.ReportProgress((int)((double)ii / (double)(fiGetFiles.Length) * 100), "분석중," + _strRegDate);
                         }                       
                     }
-                    else if (fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3) == "GRV")
+                    else if (fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3).ToUpper() == "GRV" || fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3).ToUpper() == "GRX")
                     {
                         if (_rt2001.TalrimexFiledivisionFTPiece(fiGetFiles[ii].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
@@ -583,7 +583,7 @@ namespace thermograph
                                 bkReader.ReportProgress((int)((double)ii / (double)(fiGetFiles.Length) * 100), "분석중," + _strRegDate);
                         } 
                     }
-                    else if (fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3) == "TXT")
+                    else if (fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3).ToUpper() == "TXT")
                     {
                         try
                         {

@@ -68,7 +68,7 @@ namespace thermograph.Tests
             return Path.Combine(dir, name);
         }
 
-        /// <summary>The server tree: day 1 holds a .bin and a .GRV, day 2 has no folder, day 3 a .TXT.</summary>
+        /// <summary>The server tree: day 1 holds a .bin and a .GRV, an upper-case .BIN and a .GRX, day 2 has no folder, day 3 a .TXT.</summary>
         static string Server(DateTime d1, DateTime d3, List<string> txt)
         {
             var root = Tree.Work("ftproot");
@@ -76,6 +76,8 @@ namespace thermograph.Tests
             var t1 = d1.AddHours(10);
             RecorderFiles.WriteG3T(Put(root, "MDAT", d1, "REC0001.bin"), "11AB1111", Enumerable.Range(0, 20).Select(i => RecorderFiles.S(t1.AddSeconds(i), 40)));
             RecorderFiles.WriteDRV(Put(root, "UDAT", d1, "REC0002.GRV"), "22CD2222", Enumerable.Range(0, 16).Select(i => RecorderFiles.S(t1.AddSeconds(i), 30)));
+            RecorderFiles.WriteG3T(Put(root, "MDAT", d1, "REC0003.BIN"), "33EF3333", Enumerable.Range(0, 20).Select(i => RecorderFiles.S(t1.AddSeconds(i), 40)));
+            RecorderFiles.WriteDRV(Put(root, "UDAT", d1, "REC0004.GRX"), "44GH4444", Enumerable.Range(0, 16).Select(i => RecorderFiles.S(t1.AddSeconds(i), 30)));
             txt.Add(TestData.Header("광주33바3333"));
             txt.AddRange(Enumerable.Range(0, 15).Select(i => TestData.Record(d3.AddHours(8).AddSeconds(i), 50)));
             File.WriteAllLines(Put(root, "TDAT", d3, d3.ToString("yyyyMMdd") + "-광주33바3333.TXT"), txt, Encoding.Default);
@@ -121,9 +123,14 @@ namespace thermograph.Tests
                 Assert.Equal(15, grv.Length - 1);
                 Assert.Contains("DRV^1^36000|36019;^", Tree.Lines("LOG", s1, s1 + "-11AB1111.LOG"));
                 Assert.Contains("DRV^1^36000|36015;^", Tree.Lines("LOG", s1, s1 + "-22CD2222.LOG"));
+                // the upper-case .BIN as the .bin, the .GRX as the .GRV
+                Assert.Equal(bin.Skip(1), Tree.Lines("DATA", s1, s1 + "-33EF3333.TXT").Skip(1));
+                Assert.Equal(grv.Skip(1), Tree.Lines("DATA", s1, s1 + "-44GH4444.TXT").Skip(1));
                 Assert.Equal(new[] {
                     "11AB1111|DRV00000000000001|" + s1 + "|10:00:00|10:00:19|00:00:19|1|001.0|0|0|0|0|0|00:00:00|",
-                    "22CD2222|DRV00000000000001|" + s1 + "|10:00:00|10:00:15|00:00:15|1|001.0|0|0|0|0|0|00:00:00|" },
+                    "22CD2222|DRV00000000000001|" + s1 + "|10:00:00|10:00:15|00:00:15|1|001.0|0|0|0|0|0|00:00:00|",
+                    "33EF3333|DRV00000000000001|" + s1 + "|10:00:00|10:00:19|00:00:19|1|001.0|0|0|0|0|0|00:00:00|",
+                    "44GH4444|DRV00000000000001|" + s1 + "|10:00:00|10:00:15|00:00:15|1|001.0|0|0|0|0|0|00:00:00|" },
                     Tree.Lines("DAILY", s1 + ".DAT").OrderBy(l => l));
                 Assert.Empty(Tree.Lines("DAILY", d1.AddDays(1).ToString("yyyyMMdd") + ".DAT"));   // the missing day
 
