@@ -192,6 +192,7 @@ namespace thermograph
             // Stays disabled until LoadMsgEnd re-enables it. Calling RunWorkerAsync while the
             // worker is busy throws InvalidOperationException.
             this.btnCollect.Enabled = false;
+            this._BLChkFTPLoad = true;
             this.Logicstart();
             // The expand animation runs on the UI thread before the worker starts. It takes about
             // 200 + 21 × 50 = 1250 ms.

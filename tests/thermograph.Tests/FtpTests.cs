@@ -168,7 +168,16 @@ namespace thermograph.Tests
         public void FTPDownLoad_collects_the_days_back_from_today()
         {
             Collect(() => Ui.Show(() => new Form_FTPDownLoad()),
-                f => { Ui.Run(() => Ui.Get<TrackBar>(f, "trackBar1").Value = 2); Ui.Click(f, "btnCollect"); },
+                f =>
+                {
+                    Ui.Run(() => Ui.Get<TrackBar>(f, "trackBar1").Value = 2);
+                    Ui.Click(f, "btnCollect");
+                    // closing during the collection asks first; 취소 lets it go on
+                    Ui.Answer = DialogResult.No;
+                    Ui.Click(f, "btnClose");
+                    Ui.Answer = DialogResult.Yes;
+                    Assert.Equal(new[] { "Information|종료하면, 데이터를 가져올 수 없습니다. \r\n데이터 수집을 중단할까요?" }, Ui.TakeMessages());
+                },
                 f => Ui.Get<Label>(f, "lb_Object").Text == "편리한 데이터 수집");
         }
 
