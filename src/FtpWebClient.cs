@@ -33,6 +33,8 @@ namespace thermograph
 
 			Thread.Sleep(1000);
 
+			System.IO.StreamReader strm = null;
+
 			try
 			{
 				//동기화 폴더 생성
@@ -47,8 +49,6 @@ namespace thermograph
 				req.UsePassive = true;
 				req.Method = System.Net.WebRequestMethods.Ftp.ListDirectory;
 
-				System.IO.StreamReader strm;
-				
 				// "U" reads the listing with the StreamReader default UTF-8; any other value
 				// decodes Korean names with code page ks_c_5601-1987.
 				if (this._strEncoding == "U")
@@ -113,10 +113,10 @@ namespace thermograph
 						}
 						catch(Exception ex)
 						{
-							// A failed file is dropped without a report, and the loop moves on to
-							// the next name.
+							// A failed file is reported as a server error, and the loop moves on
+							// to the next name.
 							string exx = ex.Message.ToString();
-
+							if (bkFtp != null) bkFtp.ReportProgress(0, "서버에러");
 						}
 						finally
 						{
@@ -148,6 +148,8 @@ namespace thermograph
 			}
 			finally
 			{
+				// The listing reader is closed on every path, so its connection is released.
+				if (strm != null) strm.Close();
 				// "수신완료" is reported even after "서버에러", so the caller gets the completion message
 				// on every path.
 				if (bkFtp != null) bkFtp.ReportProgress(0, "수신완료");
@@ -171,21 +173,20 @@ namespace thermograph
 
 			try
 			{
-				//업로드할 목록
-				System.Net.FtpWebRequest req = (FtpWebRequest)System.Net.WebRequest.Create("ftp://" + this._strAddress + "/" + strUploadPath);
-				req.Credentials = new System.Net.NetworkCredential(this._strUserID, this._strUserPass);
-
-				req.Timeout = 10000;
-				req.UseBinary = true;
-				req.UsePassive = true;
-				req.Method = System.Net.WebRequestMethods.Ftp.UploadFile;
-
 				// Upload takes every file in rootPath\date without filtering by extension.
 				DirectoryInfo di = new DirectoryInfo(strRootPath + "\\" + strDate);
 				FileInfo[] fi = di.GetFiles();
 
 				foreach (FileInfo f in fi)
 				{
+					//업로드할 파일: 파일마다 제 이름으로, 설정한 포트로 요청
+					System.Net.FtpWebRequest req = (FtpWebRequest)System.Net.WebRequest.Create("ftp://" + this._strAddress + ":" + this._strPort + "/" + strUploadPath + "/" + f.Name);
+					req.Credentials = new System.Net.NetworkCredential(this._strUserID, this._strUserPass);
+
+					req.Timeout = 10000;
+					req.UseBinary = true;
+					req.UsePassive = true;
+					req.Method = System.Net.WebRequestMethods.Ftp.UploadFile;
 
 					FileStream fs = f.OpenRead();
 					Stream upStream = null;
@@ -195,8 +196,6 @@ namespace thermograph
 
 					try
 					{
-						// Every file writes into the same UploadFile request made once above,
-						// aimed at the corp\date path, not at a per-file name.
 						upStream = req.GetRequestStream();
 
 						readbytes = fs.Read(buffer, 0, 2048);
