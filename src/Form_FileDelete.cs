@@ -158,6 +158,9 @@ namespace thermograph
         /// </summary>
         private void tsb_FileSearch_Click(object sender, EventArgs e)
         {
+            // A click while the opening or previous search still runs is ignored (see RunWorkerAsync below).
+            if (btWorker.IsBusy) return;
+
             // Copies the text into the field before validation. BKReaderChk reads this copy rather
             // than the text box.
             _StrTxTBox = tb_SearchTxt.Text;
@@ -249,7 +252,7 @@ namespace thermograph
             string fileext = "*.TXT";
 
             if (rb_CarSel.Checked)          //차량번호로 검색 선택시
-                fileext = "*" + _StrTxTBox + "*.TXT"; 
+                fileext = "*-*" + _StrTxTBox + "*.TXT";   // 날짜 뒤(차량번호)에서만 찾는다
 
             if (rb_DaySel.Checked || rb_MonAll.Checked)
                 fileext = "*.TXT";

@@ -97,6 +97,27 @@ namespace thermograph.Tests
         }
 
         [Fact]
+        public void Vehicle_search_matches_the_vehicle_not_the_date_and_a_second_click_waits()
+        {
+            Tree.Reset();
+            var day = new DateTime(2023, 12, 1);
+            Drive("11AB1201", day);
+            Drive("22CD8888", day);
+            var f = Open();
+            Ui.Run(() =>
+            {
+                Ui.Get<RadioButton>(f, "rb_CarSel").PerformClick();
+                Ui.Get<TextBox>(f, "tb_SearchTxt").Text = "1201";
+                // a second click while the first search runs
+                Ui.Get<ToolStripButton>(f, "tsb_FileSearch").PerformClick();
+                Ui.Get<ToolStripButton>(f, "tsb_FileSearch").PerformClick();
+            });
+            Searched(f);
+            Assert.Equal(new[] { "20231201-11AB1201" }, Rows(f));
+            Ui.Run(() => f.Close());
+        }
+
+        [Fact]
         public void Wrong_search_text_and_deleting_nothing_are_told_and_leave_the_dialog_usable()
         {
             Tree.Reset();
