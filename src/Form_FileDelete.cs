@@ -296,9 +296,9 @@ namespace thermograph
 
                 else if (rb_DaySel.Checked)     //선택날짜 이전 검색 선택시
                 {
-                    try
+                    for (int k = 0; k < fi.Length; k++)
                     {
-                        for (int k = 0; k < fi.Length; k++)
+                        try
                         {
                             getSubString = fi[k].Name.ToString().Split('-');
                             iData = Convert.ToInt32(_StrTxTBox);
@@ -312,16 +312,16 @@ namespace thermograph
                                 System.Threading.Thread.Sleep(10);
                             }
                         }
+                        catch { }
                     }
-                    catch { }
                 }
 
 
                 else if (rb_MonAll.Checked)     //3개월 전 데이터 검색 선택시
                 {
-                    try
+                    for (int k = 0; k < fi.Length; k++)
                     {
-                        for (int k = 0; k < fi.Length; k++)
+                        try
                         {
                             getSubString = fi[k].Name.ToString().Split('-');
 
@@ -338,8 +338,8 @@ namespace thermograph
                                 System.Threading.Thread.Sleep(10);
                             }
                         }
+                        catch { }
                     }
-                    catch { }
                 }
             }
         }
