@@ -299,7 +299,8 @@ namespace thermograph
 
             string strDeviceType = string.Empty;
 
-            zStrFileReadType = sr.ReadLine();
+            // An empty file has no header line: it is read as an empty header and writes nothing.
+            zStrFileReadType = sr.ReadLine() ?? "";
             // Only headers of 76 or 78 characters are rewritten. Their first 20 characters are
             // replaced by a device label chosen from the last three characters of that prefix; if
             // none of the three suffixes match, those 20 characters are kept.

@@ -26,6 +26,8 @@ namespace thermograph.Tests
             TestData.WriteDataFile("11AB1111", d2, Enumerable.Range(0, 3).Select(i => TestData.Record(d2.AddSeconds(i), 30)));
             var d3 = new DateTime(2024, 1, 10, 8, 0, 0);
             TestData.WriteDataFile("11AB1111", d3, Enumerable.Range(0, 3).Select(i => TestData.Record(d3.AddSeconds(i), 30)));
+            // an empty TXT beside day 1's file
+            File.WriteAllText(Tree.P("DATA", "20240105", "20240105-11AB2222.TXT"), "");
             var target = Tree.Work("export");
 
             var f = Open();
