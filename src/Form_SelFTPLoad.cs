@@ -312,7 +312,7 @@ namespace thermograph
                 else if (strDeviceType.Substring(strDeviceType.Length - 3, 3) == "150")
                     strDeviceType = "############SVMS-150";
                 else if (strDeviceType.Substring(strDeviceType.Length - 3, 3) == "DS1")
-                    strDeviceType = "###########BRILERA-DS1";
+                    strDeviceType = "#########BRILERA-DS1";
 
                 zStrFileReadType = strDeviceType + zStrFileReadType.Substring(20, (zStrFileReadType.Length - 20));
             }
