@@ -58,6 +58,8 @@ namespace thermograph
 
         //처리 파일 개수
         private double DBCnt = 0;
+        //세그먼트 파일 저장 실패
+        private bool _blSaveFail = false;
         #endregion
 
         #region 빌드함
@@ -129,9 +131,9 @@ namespace thermograph
 
             string StrGetMsg = string.Empty;
             
-            // DBCnt counts TXT files handed to the converter. It is reset in btnExport_Click and
-            // decides which message is shown.
-            if (DBCnt > 0)
+            // DBCnt counts TXT files handed to the converter. It and _blSaveFail (a segment file
+            // that could not be written) are reset in btnExport_Click and decide which message is shown.
+            if (DBCnt > 0 && !_blSaveFail)
             {
                 StrGetMsg = "데이터 변환이 완료되었습니다.";
 
@@ -464,6 +466,7 @@ namespace thermograph
             // busy.
             btnExport.Enabled = false;
             DBCnt = 0;
+            _blSaveFail = false;
             //벡그라운드 작업 시작
             bWorker.RunWorkerAsync();
         }
@@ -482,13 +485,15 @@ namespace thermograph
 
         /// <summary>
         /// Writes nothing when cnt is 0. FileMode.Create overwrites a file of the same name. A
-        /// failed write leaves the segment number unchanged, so the next segment reuses it.
+        /// failed write leaves the segment number unchanged, so the next segment reuses it, and
+        /// sets _blSaveFail, so the run ends with the failure message.
         /// </summary>
         private void TXTFileSavingProcess(int cnt, string _StrSavePathFst, String _StrSavePathRst, String _StrSavePathDrv)
         {
             int zGetStrSum = cnt;
 
-            string zStrPathFile = edFilePath.Text;
+            // The folder taken when the export started, not the box, which the desktop option can clear meanwhile.
+            string zStrPathFile = _StrSavePath;
             zStrPathFile = zStrPathFile + "\\Export\\";
 
             //파일 생성(패스 파일, 저장파일)
@@ -520,7 +525,7 @@ namespace thermograph
                     }
                 }
 
-                catch { }
+                catch { _blSaveFail = true; }
             }
         }
         #endregion
