@@ -153,6 +153,7 @@ namespace thermograph
             // A 1×20 image list sets the row height to 20 pixels; no images are drawn.
             ImageList imgList = new ImageList();
             imgList.ImageSize = new Size(1, 20);
+            if (LV_Grid.SmallImageList != null) LV_Grid.SmallImageList.Dispose();   // the previous call's list
             LV_Grid.SmallImageList = imgList;
 
             LV_Grid.Items.Clear();
@@ -351,82 +352,89 @@ namespace thermograph
                         
             System.Data.OleDb.OleDbConnection objcon = new System.Data.OleDb.OleDbConnection(strcon);
             objcon.Open();
-            System.Data.OleDb.OleDbCommand objCom = new System.Data.OleDb.OleDbCommand("SELECT * FROM [Sheet1$]", objcon);
-            System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter(objCom);
-            System.Data.DataSet ds = new System.Data.DataSet();
-            da.Fill(ds);
+            // Any failure below still closes (and so releases) the workbook.
+            try
+            {
+                System.Data.OleDb.OleDbCommand objCom = new System.Data.OleDb.OleDbCommand("SELECT * FROM [Sheet1$]", objcon);
+                System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter(objCom);
+                System.Data.DataSet ds = new System.Data.DataSet();
+                da.Fill(ds);
             #endregion
                   
-            // Puts the period or vehicle text into the second column of row 3 of the template.
-            objCom = new System.Data.OleDb.OleDbCommand("UPDATE [Sheet1$A3:C3] SET F2=?", objcon);
-            objCom.Parameters.AddWithValue("F2", strFileName2.ToString());
-            objCom.ExecuteNonQuery(); // 엑셀파일 sheet 제목 삽입
+                // Puts the period or vehicle text into the second column of row 3 of the template.
+                objCom = new System.Data.OleDb.OleDbCommand("UPDATE [Sheet1$A3:C3] SET F2=?", objcon);
+                objCom.Parameters.AddWithValue("F2", strFileName2.ToString());
+                objCom.ExecuteNonQuery(); // 엑셀파일 sheet 제목 삽입
 
             #region 리스트뷰 컬럼 명 엑셀에 넣기
-            string columnname = string.Empty;
+                string columnname = string.Empty;
 
-            for (int i = 0; i < count; i++)
-            {
-                columnname = LV_Grid.Columns[i].Text;
-                // The range end letter comes from index count+1, e.g. 14 columns give "P" and 10
-                // give "L". CntAlphaBatDivis throws past index 25, so at most 24 columns fit.
-                objCom = new System.Data.OleDb.OleDbCommand("UPDATE [Sheet1$A4:"+ CntAlphaBatDivis(count+1).ToString() +"4] SET F" + Convert.ToString(i + 1) + "=?", objcon);
-                objCom.Parameters.AddWithValue("F" + Convert.ToString(i + 1), columnname.ToString());
-                objCom.ExecuteNonQuery(); // 엑셀파일 sheet 제목 삽입
-            }
+                for (int i = 0; i < count; i++)
+                {
+                    columnname = LV_Grid.Columns[i].Text;
+                    // The range end letter comes from index count+1, e.g. 14 columns give "P" and 10
+                    // give "L". CntAlphaBatDivis throws past index 25, so at most 24 columns fit.
+                    objCom = new System.Data.OleDb.OleDbCommand("UPDATE [Sheet1$A4:"+ CntAlphaBatDivis(count+1).ToString() +"4] SET F" + Convert.ToString(i + 1) + "=?", objcon);
+                    objCom.Parameters.AddWithValue("F" + Convert.ToString(i + 1), columnname.ToString());
+                    objCom.ExecuteNonQuery(); // 엑셀파일 sheet 제목 삽입
+                }
                        
             #endregion
 
             #region 리스트뷰 항목까지 다 넣기
-            // Holds one row's cell texts, sized for up to 40 columns.
-            string[] arritems = new string[40];
+                // Holds one row's cell texts, sized for up to 40 columns.
+                string[] arritems = new string[40];
 
-            if (LV_Grid.Items.Count > 0)
-            {
-                for (int i = 0; i < LV_Grid.Items.Count; i++)
-                    {
-                        for (int j = 0; j < LV_Grid.Columns.Count; j++)
+                if (LV_Grid.Items.Count > 0)
+                {
+                    for (int i = 0; i < LV_Grid.Items.Count; i++)
                         {
-                            arritems[j] = LV_Grid.Items[i].SubItems[j].Text;
-                        }
+                            for (int j = 0; j < LV_Grid.Columns.Count; j++)
+                            {
+                                arritems[j] = LV_Grid.Items[i].SubItems[j].Text;
+                            }
 
-                        //excel 저장
-                        string strInsertIntoDATA = string.Empty;
-                        // Jet appends each INSERT after the last used row of Sheet1, so data lands
-                        // below the header row written above.
-                        strInsertIntoDATA = "INSERT INTO [Sheet1$](";
+                            //excel 저장
+                            string strInsertIntoDATA = string.Empty;
+                            // Jet appends each INSERT after the last used row of Sheet1, so data lands
+                            // below the header row written above.
+                            strInsertIntoDATA = "INSERT INTO [Sheet1$](";
 
-                        for (int k = 0; k < LV_Grid.Columns.Count; k++)
-                        {
-                            strInsertIntoDATA += "F" + Convert.ToString(k + 1) + ",";
+                            for (int k = 0; k < LV_Grid.Columns.Count; k++)
+                            {
+                                strInsertIntoDATA += "F" + Convert.ToString(k + 1) + ",";
+                            }
+                            // Drops the trailing comma left by the column loop.
+                            strInsertIntoDATA = strInsertIntoDATA.Substring(0, strInsertIntoDATA.Length - 1);
+                            strInsertIntoDATA += ") VALUES (";
+                            for (int l = 0; l < LV_Grid.Columns.Count; l++)
+                            {
+                                if (l == LV_Grid.Columns.Count - 1)
+                                    strInsertIntoDATA += "?";
+                                else
+                                    strInsertIntoDATA += "?,";
+                            }
+                            strInsertIntoDATA += ")";
+                            objCom = new System.Data.OleDb.OleDbCommand(strInsertIntoDATA, objcon);
+                            // OLE DB parameters bind by position, so they must be added in the same
+                            // order as the ? marks; the names play no part in binding.
+                            for (int m = 0; m < LV_Grid.Columns.Count; m++)
+                            {
+                                objCom.Parameters.AddWithValue("F" + Convert.ToString(m + 1), arritems[m].ToString());
+                            }
+                            objCom.ExecuteNonQuery();
                         }
-                        // Drops the trailing comma left by the column loop.
-                        strInsertIntoDATA = strInsertIntoDATA.Substring(0, strInsertIntoDATA.Length - 1);
-                        strInsertIntoDATA += ") VALUES (";
-                        for (int l = 0; l < LV_Grid.Columns.Count; l++)
-                        {
-                            if (l == LV_Grid.Columns.Count - 1)
-                                strInsertIntoDATA += "?";
-                            else
-                                strInsertIntoDATA += "?,";
-                        }
-                        strInsertIntoDATA += ")";
-                        objCom = new System.Data.OleDb.OleDbCommand(strInsertIntoDATA, objcon);
-                        // OLE DB parameters bind by position, so they must be added in the same
-                        // order as the ? marks; the names play no part in binding.
-                        for (int m = 0; m < LV_Grid.Columns.Count; m++)
-                        {
-                            objCom.Parameters.AddWithValue("F" + Convert.ToString(m + 1), arritems[m].ToString());
-                        }
-                        objCom.ExecuteNonQuery();
-                    }
+                }
+            #endregion
             }
-            #endregion
-            #region 연결 끊기
-            //연결끊기
-            objcon.Close();
+            finally
+            {
+                #region 연결 끊기
+                //연결끊기
+                objcon.Close();
 
-            #endregion
+                #endregion
+            }
             MessageBox.Show("변환이 완료되어 바탕화면에 저장되었습니다.", "완료", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         #endregion
@@ -653,8 +661,8 @@ namespace thermograph
 
                                     // Idle times are "h:m:s" strings. Both parts are added field
                                     // by field, then seconds carry into minutes and minutes into
-                                    // hours.
-                                    string[] strWorkTime = AryData[i][13].ToString().Split(':');
+                                    // hours. An empty part counts as 0:0:0.
+                                    string[] strWorkTime = (AryData[i][13] == "" ? "0:0:0" : AryData[i][13]).ToString().Split(':');
 
                                     int a = 0;
                                     int b = 0;
@@ -668,7 +676,7 @@ namespace thermograph
                                         b = Convert.ToInt32(strWorkTime[1]);
                                         c = Convert.ToInt32(strWorkTime[2]);
 
-                                        strWorkTime = strSearchData[9].ToString().Split(':');
+                                        strWorkTime = (strSearchData[9] == "" ? "0:0:0" : strSearchData[9]).ToString().Split(':');
                                         
                                         if (strWorkTime[0] == "")
                                             a = 0;
