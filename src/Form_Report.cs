@@ -168,133 +168,143 @@ namespace thermograph
                     FileStream TFileStream = new FileStream(FInfoFile.FullName, FileMode.Open, FileAccess.Read);
                     BinaryReader TBinaryReader = new BinaryReader(TFileStream);
                     byte[] bt = TBinaryReader.ReadBytes(8656);
-                    int n = 0;
-                    int hh = 0;
-                    int mm = 0;
-                    string hhhmm;
-                    for (int i = 0; i < 1440; i++)
+                    // A file shorter than 8656 bytes throws in the loop; the finally still closes it.
+                    try
                     {
-                        hh = i / 60;
-                        mm = i % 60;
-
-                        hhhmm = Convert.ToString(hh) + "시  " + Convert.ToString(mm) + "분";
-
-                        // Channel 1 holds 1440 two-byte minute slots after a 16-byte header.
-                        // Minute i is at 16 + 2i, so bytes 16 to 2895.
-                        n = i * 2;
-                        n = n + 16;
-
-                        //CH1온도의 온도 변화
-                        double dblpow = 65536;
-
-                        // Each reading is a 16-bit big-endian value in tenths of a degree: the
-                        // byte at n is the high byte. Bytes 01 2C give 0x012C = 300, shown as
-                        // "+030.0".
-                        byte[] buff111 = new byte[2] { bt[n], bt[n + 1] };
-                        String d1 = BitConverter.ToString(buff111).Replace("-", "");
-                        double dd1 = int.Parse(d1, System.Globalization.NumberStyles.HexNumber);
-
-
-                        // Values above 32767 are two's-complement negatives. Bytes FF 38 give
-                        // 65336, and 65536 − 65336 = 200, shown as "-020.0".
-                        if (dd1 > 32767)
+                        int n = 0;
+                        int hh = 0;
+                        int mm = 0;
+                        string hhhmm;
+                        for (int i = 0; i < 1440; i++)
                         {
-                            dd1 = dblpow - dd1;
-                            TStrCH1 = "-" + string.Format("{0:000.0}", Math.Abs(dd1) / 10);
-                        }
-                        else
-                        {
-                            TStrCH1 = "+" + string.Format("{0:000.0}", dd1 / 10);
-                        }
+                            hh = i / 60;
+                            mm = i % 60;
 
-                        // Channel 2 slots start 2896 bytes after channel 1, so minute i is at 2912
-                        // + 2i and the last ends at byte 5791.
-                        byte[] buff222 = new byte[2] { bt[n + 2896], bt[n + 2897] };
-                        d1 = BitConverter.ToString(buff222).Replace("-", "");
-                        dd1 = int.Parse(d1, System.Globalization.NumberStyles.HexNumber);
+                            hhhmm = Convert.ToString(hh) + "시  " + Convert.ToString(mm) + "분";
 
-                        if (dd1 > 32767)
-                        {
-                            dd1 = dblpow - dd1;
-                            TStrCH2 = "-" + string.Format("{0:000.0}", Math.Abs(dd1) / 10);
-                        }
-                        else
-                        {
-                            TStrCH2 = "+" + string.Format("{0:000.0}", dd1 / 10);
-                        }
+                            // Channel 1 holds 1440 two-byte minute slots after a 16-byte header.
+                            // Minute i is at 16 + 2i, so bytes 16 to 2895.
+                            n = i * 2;
+                            n = n + 16;
 
-                        // FF FF in the channel 1 slot marks a minute with no recording. That
-                        // minute gets no row at all, even if channel 2 has data.
-                        if (buff111[0] == 255 && buff111[1] == 255)
-                        {
-                        }
-                        else
-                        {
-                            /* ----------------- 설정 온도와 비교 ----------- */
+                            //CH1온도의 온도 변화
+                            double dblpow = 65536;
 
-                            if (RB_1ch.Checked == true)//1채널
+                            // Each reading is a 16-bit big-endian value in tenths of a degree: the
+                            // byte at n is the high byte. Bytes 01 2C give 0x012C = 300, shown as
+                            // "+030.0".
+                            byte[] buff111 = new byte[2] { bt[n], bt[n + 1] };
+                            String d1 = BitConverter.ToString(buff111).Replace("-", "");
+                            double dd1 = int.Parse(d1, System.Globalization.NumberStyles.HexNumber);
+
+
+                            // Values above 32767 are two's-complement negatives. Bytes FF 38 give
+                            // 65336, and 65536 − 65336 = 200, shown as "-020.0".
+                            if (dd1 > 32767)
                             {
-                                // TStrCH1 is formatted and parsed with the current culture, so the
-                                // decimal separator matches both ways.
-                                if (Convert.ToDouble(TStrCH1) > 80 || Convert.ToDouble(TStrCH1) < -50)
-                                {
-                                    //결과 확인
-                                    TStrCH2 = "";
-
-                                    string sa = Coding.GetString(buff111);
-                                    string sb = Coding.GetString(buff222);
-
-
-                                    string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2 };
-                                    ListViewItem itm = new ListViewItem(row);
-                                    Lv_AnalData.Items.Add(itm);
-                                }
-                                else
-                                {
-
-                                    // In 1-channel mode the channel 2 column is left blank, though
-                                    // its value was decoded.
-                                    TStrCH2 = "";
-
-                                    string sa = Coding.GetString(buff111);
-                                    string sb = Coding.GetString(buff222);
-
-
-                                    string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2 };
-                                    ListViewItem itm = new ListViewItem(row);
-                                    Lv_AnalData.Items.Add(itm);
-                                }
+                                dd1 = dblpow - dd1;
+                                TStrCH1 = "-" + string.Format("{0:000.0}", Math.Abs(dd1) / 10);
                             }
-                            else  //2채널
+                            else
                             {
-                                if (Convert.ToDouble(TStrCH1) > 80 || Convert.ToDouble(TStrCH1) < -50)
-                                {
-                                    string sa = Coding.GetString(buff111);
-                                    string sb = Coding.GetString(buff222);
-
-                                    string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2 };
-                                    ListViewItem itm = new ListViewItem(row);
-                                    Lv_AnalData.Items.Add(itm);
-                                }
-                                else
-                                {
-                                    string sa = Coding.GetString(buff111);
-                                    string sb = Coding.GetString(buff222);
-
-                                    string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2 };
-                                    ListViewItem itm = new ListViewItem(row);
-                                    Lv_AnalData.Items.Add(itm);
-                                }
-
+                                TStrCH1 = "+" + string.Format("{0:000.0}", dd1 / 10);
                             }
 
-                            StrResult = "";
+                            // Channel 2 slots start 2896 bytes after channel 1, so minute i is at 2912
+                            // + 2i and the last ends at byte 5791.
+                            byte[] buff222 = new byte[2] { bt[n + 2896], bt[n + 2897] };
+                            d1 = BitConverter.ToString(buff222).Replace("-", "");
+                            dd1 = int.Parse(d1, System.Globalization.NumberStyles.HexNumber);
+
+                            if (dd1 > 32767)
+                            {
+                                dd1 = dblpow - dd1;
+                                TStrCH2 = "-" + string.Format("{0:000.0}", Math.Abs(dd1) / 10);
+                            }
+                            else
+                            {
+                                TStrCH2 = "+" + string.Format("{0:000.0}", dd1 / 10);
+                            }
+
+                            // FF FF in the channel 1 slot marks a minute with no recording. That
+                            // minute gets no row at all, even if channel 2 has data.
+                            if (buff111[0] == 255 && buff111[1] == 255)
+                            {
+                            }
+                            else
+                            {
+                                /* ----------------- 설정 온도와 비교 ----------- */
+
+                                if (RB_1ch.Checked == true)//1채널
+                                {
+                                    // TStrCH1 is formatted and parsed with the current culture, so the
+                                    // decimal separator matches both ways. A reading outside the limits
+                                    // read by SetInfLoading gets "설정초과" in the 설정기준 column.
+                                    if (Convert.ToDouble(TStrCH1) > IntSetMax || Convert.ToDouble(TStrCH1) < IntSetMin)
+                                    {
+                                        //결과 확인
+                                        TStrCH2 = "";
+                                        StrResult = "설정초과";
+
+                                        string sa = Coding.GetString(buff111);
+                                        string sb = Coding.GetString(buff222);
+
+
+                                        string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2, StrResult };
+                                        ListViewItem itm = new ListViewItem(row);
+                                        Lv_AnalData.Items.Add(itm);
+                                    }
+                                    else
+                                    {
+
+                                        // In 1-channel mode the channel 2 column is left blank, though
+                                        // its value was decoded.
+                                        TStrCH2 = "";
+
+                                        string sa = Coding.GetString(buff111);
+                                        string sb = Coding.GetString(buff222);
+
+
+                                        string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2 };
+                                        ListViewItem itm = new ListViewItem(row);
+                                        Lv_AnalData.Items.Add(itm);
+                                    }
+                                }
+                                else  //2채널
+                                {
+                                    if (Convert.ToDouble(TStrCH1) > IntSetMax || Convert.ToDouble(TStrCH1) < IntSetMin
+                                        || Convert.ToDouble(TStrCH2) > IntSetMax || Convert.ToDouble(TStrCH2) < IntSetMin)
+                                    {
+                                        StrResult = "설정초과";
+                                        string sa = Coding.GetString(buff111);
+                                        string sb = Coding.GetString(buff222);
+
+                                        string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2, StrResult };
+                                        ListViewItem itm = new ListViewItem(row);
+                                        Lv_AnalData.Items.Add(itm);
+                                    }
+                                    else
+                                    {
+                                        string sa = Coding.GetString(buff111);
+                                        string sb = Coding.GetString(buff222);
+
+                                        string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2 };
+                                        ListViewItem itm = new ListViewItem(row);
+                                        Lv_AnalData.Items.Add(itm);
+                                    }
+
+                                }
+
+                                StrResult = "";
+
+                            }
 
                         }
-
                     }
-
-                    TBinaryReader.Close();
+                    finally
+                    {
+                        TBinaryReader.Close();
+                    }
 
                     Application.DoEvents();
                 }
@@ -375,47 +385,52 @@ namespace thermograph
             OleDbConnection TOleDb = new OleDbConnection(StrConnect);
 
             TOleDb.Open();
-
-            OleDbCommand TOleDbCommand;
-            OleDbDataAdapter TOleDbAdapter = new OleDbDataAdapter("SELECT * FROM [Sheet1$]", TOleDb);
-            System.Data.DataSet TDataSet = new System.Data.DataSet();
-            TOleDbAdapter.Fill(TDataSet);
-
-
-            string[] TStrTextOutTitle = { "번호", "차량번호", "운전자이름", "근무시작일자", "근무시작시간", "근무종료일시", " 근무종료시간" };
-
-
-            for (int i = 0; i < 7; i++)
+            // Any failure below still closes (and so releases) the workbook.
+            try
             {
-                // Writes the titles into row 4 cells A to G one column at a time, as F1 to F7.
-                TOleDbCommand = new System.Data.OleDb.OleDbCommand("UPDATE [Sheet1$A4:G4] SET F" + Convert.ToString(i + 1) + "=?", TOleDb);
-                TOleDbCommand.Parameters.AddWithValue("?", TStrTextOutTitle[i].ToString());
-                TOleDbCommand.ExecuteNonQuery();
-            }
+                OleDbCommand TOleDbCommand;
+                OleDbDataAdapter TOleDbAdapter = new OleDbDataAdapter("SELECT * FROM [Sheet1$]", TOleDb);
+                System.Data.DataSet TDataSet = new System.Data.DataSet();
+                TOleDbAdapter.Fill(TDataSet);
 
 
-            string[] TStrDatas = new string[40];
+                string[] TStrTextOutTitle = { "번호", "차량번호", "운전자이름", "근무시작일자", "근무시작시간", "근무종료일시", " 근무종료시간" };
 
-            if (Lv_AnalData.Items.Count > 0)
-            {
-                for (int i = 0; i < Lv_AnalData.Items.Count; i++)
+
+                for (int i = 0; i < 7; i++)
                 {
-                    TStrDatas[0] = Lv_AnalData.Items[i].SubItems[0].Text;  //운행시간 
-                    TStrDatas[1] = Lv_AnalData.Items[i].SubItems[1].Text;  //1채널 온도 
-                    TStrDatas[2] = Lv_AnalData.Items[i].SubItems[2].Text;  //2채널 온도
-
-
-                    // Jet fills OLE DB "?" parameters by position, so the AddWithValue order must
-                    // match F1, F2, F3. Rows are appended after the sheet's last used row.
-                    TOleDbCommand = new OleDbCommand("INSERT INTO [Sheet1$](F1,F2,F3) VALUES (?,?,?)", TOleDb);
-                    TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[0].ToString());
-                    TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[1].ToString());
-                    TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[2].ToString());
+                    // Writes the titles into row 4 cells A to G one column at a time, as F1 to F7.
+                    TOleDbCommand = new System.Data.OleDb.OleDbCommand("UPDATE [Sheet1$A4:G4] SET F" + Convert.ToString(i + 1) + "=?", TOleDb);
+                    TOleDbCommand.Parameters.AddWithValue("?", TStrTextOutTitle[i].ToString());
                     TOleDbCommand.ExecuteNonQuery();
                 }
-            }
 
-            TOleDb.Close();
+
+                string[] TStrDatas = new string[40];
+
+                if (Lv_AnalData.Items.Count > 0)
+                {
+                    for (int i = 0; i < Lv_AnalData.Items.Count; i++)
+                    {
+                        TStrDatas[0] = Lv_AnalData.Items[i].SubItems[0].Text;  //운행시간 
+                        TStrDatas[1] = Lv_AnalData.Items[i].SubItems[1].Text;  //1채널 온도 
+                        TStrDatas[2] = Lv_AnalData.Items[i].SubItems[2].Text;  //2채널 온도
+
+
+                        // Jet fills OLE DB "?" parameters by position, so the AddWithValue order must
+                        // match F1, F2, F3. Rows are appended after the sheet's last used row.
+                        TOleDbCommand = new OleDbCommand("INSERT INTO [Sheet1$](F1,F2,F3) VALUES (?,?,?)", TOleDb);
+                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[0].ToString());
+                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[1].ToString());
+                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[2].ToString());
+                        TOleDbCommand.ExecuteNonQuery();
+                    }
+                }
+            }
+            finally
+            {
+                TOleDb.Close();
+            }
         }
 
         private void SetInfLoading()
