@@ -114,13 +114,13 @@ namespace thermograph.Tests
                 Assert.Empty(Ui.TakeMessages());
                 string s1 = d1.ToString("yyyyMMdd"), s3 = d3.ToString("yyyyMMdd");
 
-                // day 1: the .bin (G3T) and the .GRV (DRV blocks); a recorder file's last record is not written
+                // day 1: the .bin (G3T) and the .GRV (DRV blocks), each to its last record
                 var bin = Tree.Lines("DATA", s1, s1 + "-11AB1111.TXT");
                 Assert.Equal(new[] { TestData.Header("11AB1111", model: "############SVMS-150") }
-                    .Concat(Enumerable.Range(0, 19).Select(i => TestData.Record(d1.AddHours(10).AddSeconds(i), 40))), bin);
+                    .Concat(Enumerable.Range(0, 20).Select(i => TestData.Record(d1.AddHours(10).AddSeconds(i), 40))), bin);
                 var grv = Tree.Lines("DATA", s1, s1 + "-22CD2222.TXT");
                 Assert.Equal("HMC" + TestData.Header("22CD2222").Substring(3), grv[0]);
-                Assert.Equal(15, grv.Length - 1);
+                Assert.Equal(16, grv.Length - 1);
                 Assert.Contains("DRV^1^36000|36019;^", Tree.Lines("LOG", s1, s1 + "-11AB1111.LOG"));
                 Assert.Contains("DRV^1^36000|36015;^", Tree.Lines("LOG", s1, s1 + "-22CD2222.LOG"));
                 // the upper-case .BIN as the .bin, the .GRX as the .GRV
