@@ -601,21 +601,21 @@ namespace thermograph
                     System.IO.DirectoryInfo diFolderInfo = new System.IO.DirectoryInfo(StrDownPath + @"\" + StrAnalyDateTime);
                     if (System.IO.Directory.Exists(StrDownPath + @"\" + StrAnalyDateTime))
                     {
-                        System.IO.FileInfo[] fiGetFiles = diFolderInfo.GetFiles(@"*.bin", System.IO.SearchOption.AllDirectories);
+                        System.IO.FileInfo[] fiGetFiles = Array.FindAll(diFolderInfo.GetFiles("*", System.IO.SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".BIN");
                         User_ReadData(fiGetFiles, StrAppStartPath, _strExten, _SetData);
                         User_FileDelete(fiGetFiles);
                         fiGetFiles = null;
                     }
                     if (System.IO.Directory.Exists(StrDownPath + @"\" + StrAnalyDateTime))
                     {
-                        System.IO.FileInfo[] fiGetFiles = diFolderInfo.GetFiles(@"*.GRV", System.IO.SearchOption.AllDirectories);
+                        System.IO.FileInfo[] fiGetFiles = Array.FindAll(diFolderInfo.GetFiles("*", System.IO.SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".GRV" || f.Extension.ToUpper() == ".GRX");
                         User_ReadData(fiGetFiles, StrAppStartPath, _strExten, _SetData);
                         User_FileDelete(fiGetFiles);
                         fiGetFiles = null;
                     }
                     if (System.IO.Directory.Exists(StrDownPath + @"\" + StrAnalyDateTime))
                     {
-                        System.IO.FileInfo[] fiGetFiles = diFolderInfo.GetFiles(@"*.TXT", System.IO.SearchOption.AllDirectories);
+                        System.IO.FileInfo[] fiGetFiles = Array.FindAll(diFolderInfo.GetFiles("*", System.IO.SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".TXT");
                         User_ReadData(fiGetFiles, StrAppStartPath, _strExten, _SetData);
                         User_FileDelete(fiGetFiles);
                         fiGetFiles = null;
@@ -654,7 +654,7 @@ namespace thermograph
                             if (bkReader != null) bkReader.ReportProgress((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100), (((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100)).ToString() + strStrexplain));
                         }
                     }
-                    else if (fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3).ToUpper() == "GRV")//UDAY만 있을경우 체크
+                    else if (fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3).ToUpper() == "GRV" || fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3).ToUpper() == "GRX")//UDAY만 있을경우 체크
                     {
                         if (_rt2001.TalrimexFiledivisionFTPiece(fiGetFiles[i].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata,true))
                         {

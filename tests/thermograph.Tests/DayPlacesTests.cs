@@ -189,6 +189,9 @@ namespace thermograph.Tests
             var root = Tree.Work("ftproot");
             var t = DayTests.Day;
             RecorderFiles.WriteG3T(FtpTests.Put(root, "MDAT", t, "REC0001.bin"), "11AB1111", Enumerable.Range(0, 20).Select(i => RecorderFiles.S(t.AddSeconds(i), 40)));
+            // an upper-case .BIN and a .GRX are analysed as the .bin and the .GRV
+            RecorderFiles.WriteG3T(FtpTests.Put(root, "MDAT", t, "REC0002.BIN"), "22CD2222", Enumerable.Range(0, 20).Select(i => RecorderFiles.S(t.AddSeconds(i), 40)));
+            RecorderFiles.WriteDRV(FtpTests.Put(root, "UDAT", t, "REC0003.GRX"), "44GH4444", Enumerable.Range(0, 16).Select(i => RecorderFiles.S(t.AddSeconds(i), 30)));
             var txt = new[] { TestData.Header("33EF3333") }.Concat(Enumerable.Range(0, 15).Select(i => TestData.Record(t.AddHours(-2).AddSeconds(i), 50))).ToArray();
             File.WriteAllLines(FtpTests.Put(root, "TDAT", t, "20240105-33EF3333.TXT"), txt, Encoding.Default);
             try
@@ -201,14 +204,14 @@ namespace thermograph.Tests
                     Assert.Empty(Texts(day, "Lv_List"));
                     Ui.Click(day, "btnUpdate");
                     Ui.WaitFor(() => Ui.Get<Button>(day, "btnUpdate").Enabled, 120);
-                    Assert.Equal(new[] { "11AB1111", "33EF3333" }, Texts(day, "Lv_List").OrderBy(v => v));
+                    Assert.Equal(new[] { "11AB1111", "22CD2222", "33EF3333", "44GH4444" }, Texts(day, "Lv_List").OrderBy(v => v));
                     Assert.Equal("완료", Ui.Run(() => Ui.Get<Label>(day, "stStatus").Text));
                     Ui.Run(() => p.Dispose());
                 }
                 Assert.Equal(new[] { "Question|서버에서 데이터를 수집할까요?\r\n\r\n비통신형(USB를 통한 데이터 수집) 고객은 취소버튼을 눌러주세요." }, Ui.TakeMessages());
                 Assert.Equal(txt, Tree.Lines("DATA", "20240105", "20240105-33EF3333.TXT"));
-                Assert.Equal(20, Tree.Lines("DATA", "20240105", "20240105-11AB1111.TXT").Length);
-                Assert.Equal(2, Tree.Lines("DAILY", "20240105.DAT").Length);
+                Assert.Equal(21, Tree.Lines("DATA", "20240105", "20240105-11AB1111.TXT").Length);
+                Assert.Equal(4, Tree.Lines("DAILY", "20240105.DAT").Length);
                 Assert.Empty(Directory.GetFiles(FtpTests.Down, "*", SearchOption.AllDirectories));
             }
             finally
