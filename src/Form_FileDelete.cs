@@ -552,9 +552,8 @@ namespace thermograph
             {
                 try
                 {
-                    // The daily statistics are rebuilt only in vehicle-number mode. In the other
-                    // modes the LOG folders are walked without any call.
-                    if (rb_CarSel.Checked)//차량번호로 검색선택
+                    // The daily statistics are rebuilt in every search mode: the delete removed
+                    // each touched day's DAILY file, other vehicles' lines included.
                     {                      
                         // Called once per LOG subfolder, by its folder name, with the startup path
                         // as the base.

@@ -97,6 +97,24 @@ namespace thermograph.Tests
         }
 
         [Fact]
+        public void Deleting_one_vehicles_old_day_keeps_the_other_vehicles_daily_line()
+        {
+            Tree.Reset();
+            var old = DateTime.Today.AddDays(-120);
+            Drive("11AB7777", old);
+            Drive("22CD8888", old);
+            var f = Open();
+            Ui.Run(() => Ui.Get<ListView>(f, "Lv_List").Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "11AB7777").Checked = true);
+            Press(f, "tsb_FileDel");
+            Assert.Equal(new[] { "정보|1개의 파일이 삭제되었습니다." }, Ui.TakeMessages());
+            Ui.WaitFor(() => Ui.Get<ToolStripButton>(f, "tsb_FileSearch").Enabled);
+            Ui.Run(() => f.Close());
+            var daily = Tree.Lines("DAILY", D(old) + ".DAT");
+            Assert.Single(daily);
+            Assert.StartsWith("22CD8888|", daily[0]);
+        }
+
+        [Fact]
         public void Vehicle_search_matches_the_vehicle_not_the_date_and_a_second_click_waits()
         {
             Tree.Reset();
