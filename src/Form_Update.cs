@@ -170,11 +170,15 @@ namespace thermograph
 
             dt = CheckVersion();
 
+            if (dt == null)
+            {
+                this.Invoke(dgSetButton, true);
+                return;
+            }
             if (dt.Rows.Count == 0)
             {
                 MessageBox.Show("최신 버전입니다. 업데이트 대상이 없습니다.");
                 this.Invoke(dgSetButton, true);
-                StartTrusAgent();
                 CloseTrusUpdate();
                 return;
             }
@@ -191,7 +195,7 @@ namespace thermograph
                 // 파일 내려받기
                 try
                 {
-                    UptFileDownLoad(DownLoadURl, UpdatePath);
+                    if (!UptFileDownLoad(DownLoadURl, UpdatePath)) continue;
                 }
                 catch
                 {
@@ -243,7 +247,7 @@ namespace thermograph
         /// <summary>
         /// 서버로부터 버전정보를 XML 로 받은 후 업데이트 항목을 DataTable 구성 후 Return
         /// </summary>
-        /// <returns>업데이트 항목 DataTable</returns>
+        /// <returns>업데이트 항목 DataTable (버전 체크 중 오류 시 null)</returns>
         private DataTable CheckVersion()
         {
             DataTable dtUptList = new DataTable();
@@ -310,6 +314,7 @@ namespace thermograph
             catch (Exception ex)
             {
                 MessageBox.Show("버전 체크 중 오류가 발생하였습니다.\r\n" + ex.Message);
+                return null;
             }
             finally
             {

@@ -16,9 +16,9 @@ namespace thermograph.Tests
 
         /// <summary>The update server stand-in: stubs/update-server served on 127.0.0.1:80
         /// (update-server.example is mapped to 127.0.0.1 by .ci/env.sh).</summary>
-        static Process Serve()
+        static Process Serve(string dir = null)
         {
-            var p = Process.Start(new ProcessStartInfo("python3", "-m http.server 80 --bind 127.0.0.1 --directory \"" + ServerDir + "\"")
+            var p = Process.Start(new ProcessStartInfo("python3", "-m http.server 80 --bind 127.0.0.1 --directory \"" + (dir ?? ServerDir) + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             p.OutputDataReceived += (s, e) => { };
             p.ErrorDataReceived += (s, e) => { };
@@ -85,6 +85,34 @@ namespace thermograph.Tests
         }
 
         [Fact]
+        public void A_file_missing_on_the_server_keeps_its_old_version_to_be_fetched_again()
+        {
+            Tree.Reset();
+            // the stand-in's list with a second file that the server does not have
+            var dir = Tree.Work("server");
+            Directory.CreateDirectory(Path.Combine(dir, "ClientUpdateCD", "Conf"));
+            Directory.CreateDirectory(Path.Combine(dir, "ClientUpdateCD", "2"));
+            File.Copy(Path.Combine(ServerDir, "ClientUpdateCD", "2", "setup.exe"), Path.Combine(dir, "ClientUpdateCD", "2", "setup.exe"));
+            File.WriteAllText(Path.Combine(dir, "ClientUpdateCD", "Conf", "VersionConfig.xml"),
+                File.ReadAllText(Path.Combine(ServerDir, "ClientUpdateCD", "Conf", "VersionConfig.xml"))
+                    .Replace("<List>", "<List>\n    <thermograph.exe path=\"\\Bin\\thermograph.exe\" ver=\"2\" />"));
+            var server = Serve(dir);
+            try
+            {
+                Assert.True(CheckVersion());
+                var f = Ui.Show(() => new Form_Update());
+                Ui.Click(f, "BtnStart");
+                Ui.WaitFor(() => f.IsDisposed);
+            }
+            finally { Stop(server); }
+
+            Assert.Equal("1", Conf("VersionConfig.xml", "/Version/List/thermograph.exe/@ver"));
+            Assert.Equal("2", Conf("VersionConfig.xml", "/Version/List/setup.exe/@ver"));
+            Assert.Contains("|파일을 내려받는 중 오류가 발생하였습니다.", Ui.TakeMessages());
+            Ui.WaitFor(() => File.Exists(Tree.P("Update", "setup.log")), 20);
+        }
+
+        [Fact]
         public void Check_is_skipped_once_and_equal_versions_download_nothing()
         {
             Tree.Reset();
@@ -99,9 +127,15 @@ namespace thermograph.Tests
 
                 Assert.False(CheckVersion());
                 Assert.Equal(new[] { "VersionConfig.xml" }, Directory.GetFiles(Tree.P("Update")).Select(Path.GetFileName).ToArray());
+                Assert.Empty(Ui.TakeMessages());
+
+                // the update window started on an up-to-date program: says so and starts no setup
+                var f = Ui.Show(() => new Form_Update());
+                Ui.Click(f, "BtnStart");
+                Ui.WaitFor(() => f.IsDisposed);
             }
             finally { Stop(server); }
-            Assert.Empty(Ui.TakeMessages());
+            Assert.Equal(new[] { "|최신 버전입니다. 업데이트 대상이 없습니다." }, Ui.TakeMessages());
         }
     }
 }
