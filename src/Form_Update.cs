@@ -239,7 +239,9 @@ namespace thermograph
             Process[] myProcesses = Process.GetProcesses();
             foreach (Process pTmp in myProcesses)
             {
-                if (pTmp.ProcessName == "BlackBox.Agent") return true;
+                // Mono reads the name only now and throws for a process that has exited since
+                // the list was taken (Windows reads the names with the list).
+                try { if (pTmp.ProcessName == "BlackBox.Agent") return true; } catch (InvalidOperationException) { }
             }
             return false;
         }
