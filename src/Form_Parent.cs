@@ -794,9 +794,10 @@ namespace thermograph
                           Talrimex.Properties.Resources.MsgMent001.ToString(), MessageBoxButtons.YesNo,
                           MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        // The form closed is the MDI child whose position in MdiChildren equals
-                        // the selected tab's index.
-                        foreach (Form childForm in MdiChildren)
+                        // The form closed is the one whose position in arrFormList (one entry per
+                        // tab page, in page order) equals the selected tab's index. A copy is walked,
+                        // since closing the form removes its entry from arrFormList.
+                        foreach (Form childForm in arrFormList.ToArray())
                         {
                             if (intIndex == this.tabTitle.SelectedIndex)
                                 childForm.Close();

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -74,6 +74,8 @@ namespace thermograph.Tests
             Tree.Reset();
             var p = Start();
             var tabs = Ui.Get<TabControl>(p, "tabTitle");
+            // a window without a tab, opened before the tab's
+            var chart = Ui.Run(() => { Ui.Call(p, "FormCharttee"); return p.MdiChildren.OfType<Form_ChartTee>().Single(); });
             var month = OpenTab<Form_Monthly>(p, "MONTH");
             // a press inside the "x" box that tabTitle_MouseDown hit-tests in the tab's rectangle
             void PressX() => Ui.Run(() => { var r = tabs.GetTabRect(0); Ui.Call(tabs, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, r.Right - 11, r.Top + 7, 0)); });
@@ -87,7 +89,7 @@ namespace thermograph.Tests
             Ui.Answer = DialogResult.Yes;
             PressX();
             Assert.Equal(new[] { "창 닫기|현재 창을 닫으시겠습니까?" }, Ui.TakeMessages());
-            Assert.True(Ui.Run(() => month.IsDisposed && p.MdiChildren.Length == 0 && tabs.TabPages.Count == 0 && !tabs.Visible));
+            Assert.True(Ui.Run(() => month.IsDisposed && p.MdiChildren.Single() == chart && tabs.TabPages.Count == 0 && !tabs.Visible));
             Ui.Run(() => p.Dispose());
         }
 
