@@ -648,18 +648,15 @@ namespace thermograph
             }
             else
             {
-                // All five copies share one try. The first copy that fails stops the ones after
-                // it, and the earlier copies stay written. The Conf files cruz.cuz and
-                // location.cuz are stored directly in Backup, not in a Conf subfolder.
-                try
-                {
-                    File.Copy(StrDataPath + StrConfigPath, StrDataPath + "\\Backup" + StrConfigPath, true);
-                    File.Copy(StrDataPath + StrDrvPath, StrDataPath + "\\Backup" + StrDrvPath, true);
-                    File.Copy(StrDataPath + StrUserPath, StrDataPath + "\\Backup" + StrUserPath, true);
-                    File.Copy(StrDataPath + StrConfPath + StrCruzPath, StrDataPath + "\\Backup" + StrCruzPath, true);
-                    File.Copy(StrDataPath + StrConfPath + StrLocationPath, StrDataPath + "\\Backup" + StrLocationPath, true);
-                }
-                catch { }
+                // Each copy has its own try, so a file that cannot be copied (Config.G3C does not
+                // exist until a receiving server is chosen) does not stop the others. The Conf
+                // files cruz.cuz and location.cuz are stored directly in Backup, not in a Conf
+                // subfolder.
+                try { File.Copy(StrDataPath + StrConfigPath, StrDataPath + "\\Backup" + StrConfigPath, true); } catch { }
+                try { File.Copy(StrDataPath + StrDrvPath, StrDataPath + "\\Backup" + StrDrvPath, true); } catch { }
+                try { File.Copy(StrDataPath + StrUserPath, StrDataPath + "\\Backup" + StrUserPath, true); } catch { }
+                try { File.Copy(StrDataPath + StrConfPath + StrCruzPath, StrDataPath + "\\Backup" + StrCruzPath, true); } catch { }
+                try { File.Copy(StrDataPath + StrConfPath + StrLocationPath, StrDataPath + "\\Backup" + StrLocationPath, true); } catch { }
     
             }
         }
@@ -689,17 +686,14 @@ namespace thermograph
             }
             else
             {
-                // On a first run with no backup yet, the first copy throws and nothing is
-                // restored. The catch keeps startup going.
-                try
-                {
-                    File.Copy(StrDataPath + "\\Backup" + StrConfigPath, StrDataPath + StrConfigPath, true);
-                    File.Copy(StrDataPath + "\\Backup" + StrDrvPath, StrDataPath + StrDrvPath, true);
-                    File.Copy(StrDataPath + "\\Backup" + StrUserPath, StrDataPath + StrUserPath, true);
-                    File.Copy(StrDataPath + "\\Backup" + StrCruzPath, StrDataPath + StrConfPath + StrCruzPath, true);
-                    File.Copy(StrDataPath + "\\Backup" + StrLocationPath, StrDataPath + StrConfPath + StrLocationPath, true);
-                }
-                catch { }
+                // On a first run with no backup yet, every copy throws and nothing is restored.
+                // Each copy has its own try, so a file missing from Backup does not stop the
+                // others, and the catches keep startup going.
+                try { File.Copy(StrDataPath + "\\Backup" + StrConfigPath, StrDataPath + StrConfigPath, true); } catch { }
+                try { File.Copy(StrDataPath + "\\Backup" + StrDrvPath, StrDataPath + StrDrvPath, true); } catch { }
+                try { File.Copy(StrDataPath + "\\Backup" + StrUserPath, StrDataPath + StrUserPath, true); } catch { }
+                try { File.Copy(StrDataPath + "\\Backup" + StrCruzPath, StrDataPath + StrConfPath + StrCruzPath, true); } catch { }
+                try { File.Copy(StrDataPath + "\\Backup" + StrLocationPath, StrDataPath + StrConfPath + StrLocationPath, true); } catch { }
 
             }
         }

@@ -1,4 +1,4 @@
-﻿using System;
+using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -90,6 +90,23 @@ namespace thermograph.Tests
             PressX();
             Assert.Equal(new[] { "창 닫기|현재 창을 닫으시겠습니까?" }, Ui.TakeMessages());
             Assert.True(Ui.Run(() => month.IsDisposed && p.MdiChildren.Single() == chart && tabs.TabPages.Count == 0 && !tabs.Visible));
+            Ui.Run(() => p.Dispose());
+        }
+
+        [Fact]
+        public void Without_a_server_setting_the_other_settings_are_backed_up_at_close_and_restored_at_start()
+        {
+            Tree.Reset();   // no Config.G3C: no receiving server chosen yet
+            var p = Start();
+            File.WriteAllText(Tree.P("Conf", "location.cuz"), "정류장AAAA;127.1;37.5;\r\n");
+            Ui.Run(() => p.Close());
+            Assert.Equal("정류장AAAA;127.1;37.5;\r\n", File.ReadAllText(SP("Backup/location.cuz")));
+
+            // as an install that puts back the shipped file
+            File.WriteAllText(Tree.P("Conf", "location.cuz"), "");
+            Ui.Seen.Clear();
+            p = Start();
+            Assert.Equal("정류장AAAA;127.1;37.5;\r\n", File.ReadAllText(Tree.P("Conf", "location.cuz")));
             Ui.Run(() => p.Dispose());
         }
 
