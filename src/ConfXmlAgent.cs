@@ -178,7 +178,7 @@ namespace thermograph
 
                 element = xE.SelectSingleNode(strXPath);
 
-                if (element == null)
+                if (element != null)
                 {
                     return true;
                 }

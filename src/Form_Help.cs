@@ -281,7 +281,7 @@ namespace thermograph
 			else if (t >= series.Count)
 				t = series.Count - 1;
 			
-			if (series.Count > 0)
+			if (series.Count > 1)
 			{
 				double deltaX = series.XValues[t] - series.XValues[t-1];
 				double deltaY = series.YValues[t] - series.YValues[t-1];
@@ -294,7 +294,7 @@ namespace thermograph
 				else
 					return 0.0;
 			}
-			// An empty series yields 0.0.
+			// A series with fewer than two points yields 0.0.
 			return 0.0;
 		}
 		
