@@ -74,6 +74,8 @@ namespace thermograph.Tests
             Tree.Reset();
             var p = Start();
             var tabs = Ui.Get<TabControl>(p, "tabTitle");
+            // a window without a tab, opened before the tab's
+            var chart = Ui.Run(() => { Ui.Call(p, "FormCharttee"); return p.MdiChildren.OfType<Form_ChartTee>().Single(); });
             var month = OpenTab<Form_Monthly>(p, "MONTH");
             // a press inside the "x" box that tabTitle_MouseDown hit-tests in the tab's rectangle
             void PressX() => Ui.Run(() => { var r = tabs.GetTabRect(0); Ui.Call(tabs, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, r.Right - 11, r.Top + 7, 0)); });
@@ -87,7 +89,24 @@ namespace thermograph.Tests
             Ui.Answer = DialogResult.Yes;
             PressX();
             Assert.Equal(new[] { "창 닫기|현재 창을 닫으시겠습니까?" }, Ui.TakeMessages());
-            Assert.True(Ui.Run(() => month.IsDisposed && p.MdiChildren.Length == 0 && tabs.TabPages.Count == 0 && !tabs.Visible));
+            Assert.True(Ui.Run(() => month.IsDisposed && p.MdiChildren.Single() == chart && tabs.TabPages.Count == 0 && !tabs.Visible));
+            Ui.Run(() => p.Dispose());
+        }
+
+        [Fact]
+        public void Without_a_server_setting_the_other_settings_are_backed_up_at_close_and_restored_at_start()
+        {
+            Tree.Reset();   // no Config.G3C: no receiving server chosen yet
+            var p = Start();
+            File.WriteAllText(Tree.P("Conf", "location.cuz"), "정류장AAAA;127.1;37.5;\r\n");
+            Ui.Run(() => p.Close());
+            Assert.Equal("정류장AAAA;127.1;37.5;\r\n", File.ReadAllText(SP("Backup/location.cuz")));
+
+            // as an install that puts back the shipped file
+            File.WriteAllText(Tree.P("Conf", "location.cuz"), "");
+            Ui.Seen.Clear();
+            p = Start();
+            Assert.Equal("정류장AAAA;127.1;37.5;\r\n", File.ReadAllText(Tree.P("Conf", "location.cuz")));
             Ui.Run(() => p.Dispose());
         }
 
