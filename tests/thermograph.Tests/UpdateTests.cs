@@ -44,6 +44,14 @@ namespace thermograph.Tests
             return Ui.Run(() => FormVersionChk.CheckVersion());
         }
 
+        /// <summary>As Program.Main: Application.Run(new Form_Update()), started, until the form ends the program.</summary>
+        static void RunUpdate()
+        {
+            var f = Ui.Show(() => new Form_Update());
+            Ui.Click(f, "BtnStart");
+            Ui.WaitFor(() => f.IsDisposed);
+        }
+
         static string Conf(string file, string xpath)
         {
             var d = new XmlDocument();
@@ -69,10 +77,7 @@ namespace thermograph.Tests
                 // no ..\Update yet: the check makes it
                 Assert.True(CheckVersion());
 
-                // as Program.Main: Application.Run(new Form_Update()) until the form ends the program
-                var f = Ui.Show(() => new Form_Update());
-                Ui.Click(f, "BtnStart");
-                Ui.WaitFor(() => f.IsDisposed);
+                RunUpdate();
             }
             finally { Stop(server); }
 
@@ -100,9 +105,7 @@ namespace thermograph.Tests
             try
             {
                 Assert.True(CheckVersion());
-                var f = Ui.Show(() => new Form_Update());
-                Ui.Click(f, "BtnStart");
-                Ui.WaitFor(() => f.IsDisposed);
+                RunUpdate();
             }
             finally { Stop(server); }
 
@@ -130,9 +133,7 @@ namespace thermograph.Tests
                 Assert.Empty(Ui.TakeMessages());
 
                 // the update window started on an up-to-date program: says so and starts no setup
-                var f = Ui.Show(() => new Form_Update());
-                Ui.Click(f, "BtnStart");
-                Ui.WaitFor(() => f.IsDisposed);
+                RunUpdate();
             }
             finally { Stop(server); }
             Assert.Equal(new[] { "|최신 버전입니다. 업데이트 대상이 없습니다." }, Ui.TakeMessages());
