@@ -668,8 +668,9 @@ namespace thermograph
                             {
                                 // Divides by Length - 1, so the last entry of the split listing
                                 // reaches 100. A listing "a.bin\r\nb.bin\r\n" becomes three parts,
-                                // because of the trailing empty one, and b.bin reports 50.
-                                int percent = (int)((((double)index) / ((double)(fileNames.Length - 1))) * 100.0);
+                                // because of the trailing empty one, and b.bin reports 50. A listing
+                                // of one name without a line break divides by 1, not 0.
+                                int percent = (int)((((double)index) / ((double)Math.Max(fileNames.Length - 1, 1))) * 100.0);
                                 // The text must hold exactly one comma. btaWork_ProgressChanged
                                 // splits on it and shows "NN% 다운" in stStatus and the rest in
                                 // lb_ProgMsg.

@@ -1072,7 +1072,7 @@ namespace thermograph
                                 
                                 string _strMsg = "다운로드(" + _strTypex + "):" + _strAdDate.Substring(0, 4) + "년" + _strAdDate.Substring(4, 2) + "월" + _strAdDate.Substring(6, 2) + "일";
                                 if (bkReader != null)
-                                    bkReader.ReportProgress(((int)(((double)i / (double)(_strTypePath.Length - 1)) * 100)), ((int)(((double)i / (double)(_strTypePath.Length - 1)) * 100)).ToString() + "% 다운" + "," + _strMsg);
+                                    bkReader.ReportProgress(((int)(((double)i / (double)Math.Max(_strTypePath.Length - 1, 1)) * 100)), ((int)(((double)i / (double)Math.Max(_strTypePath.Length - 1, 1)) * 100)).ToString() + "% 다운" + "," + _strMsg);
                             }
                         }
 
