@@ -69,17 +69,22 @@ namespace thermograph
             System.IO.FileInfo[] rgFiles = null;
             System.IO.FileInfo[] rgDelFiles = null;
 
-            // A missing folder or a file: the worker has shown the path error; the screen is put
-            // back for another try.
+            // The screen is put back first, also for a missing folder or a file (the worker has
+            // shown the path error), so another try can start.
+            lb_ProgMsg.Text = "";
+            Pg_bar.Value = 0;
+            btnCollect.Enabled = true;
+            Pg_bar.Hide();
+            // The shrink animation blocks the UI thread for about 200 ms plus 21 × 70 ms,
+            // roughly 1.7 s in total.
+            DownDataSectorClose();
+
+            // The window is pinned back to 460×172 because the animation raised MaximumSize.
+            this.MaximumSize = new Size(460, 172);
+            this.MinimumSize = new Size(460, 172);
+
             if (!Directory.Exists(strWorkPath))
             {
-                lb_ProgMsg.Text = "";
-                Pg_bar.Value = 0;
-                btnCollect.Enabled = true;
-                Pg_bar.Hide();
-                DownDataSectorClose();
-                this.MaximumSize = new Size(460, 172);
-                this.MinimumSize = new Size(460, 172);
             }
             else
             {
@@ -102,18 +107,6 @@ namespace thermograph
                     }
                     catch { }
                 }
-
-                lb_ProgMsg.Text = "";
-                Pg_bar.Value = 0;
-                btnCollect.Enabled = true;
-                Pg_bar.Hide();
-                // The shrink animation blocks the UI thread for about 200 ms plus 21 × 70 ms,
-                // roughly 1.7 s in total.
-                DownDataSectorClose();
-
-                // The window is pinned back to 460×172 because the animation raised MaximumSize.
-                this.MaximumSize = new Size(460, 172);
-                this.MinimumSize = new Size(460, 172);
 
                 // Both buttons of the OK/Cancel dialog end the same way: the status text is
                 // cleared.
