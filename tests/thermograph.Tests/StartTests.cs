@@ -22,6 +22,14 @@ namespace thermograph.Tests
             return p;
         }
 
+        /// <summary>Closes the main window as its close box does. Mono ignores a close while the
+        /// modal window just answered (the popup, a message box) is still the active one, so the
+        /// close is asked again until it takes.</summary>
+        static void Close(Form_Parent p)
+        {
+            Ui.WaitFor(() => { p.Close(); return p.IsDisposed; }, 10);
+        }
+
         static T OpenTab<T>(Form_Parent p, string name) where T : Form
         {
             return Ui.Run(() => { Ui.Call(p, "User_NewTabWindows", name, ""); return p.MdiChildren.OfType<T>().Last(); });
@@ -64,7 +72,7 @@ namespace thermograph.Tests
             Ui.WaitFor(() => !Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm"));
 
             File.WriteAllText(Tree.P("Conf", "location.cuz"), "정류장AAAA;127.1;37.5;\r\n");
-            Ui.Run(() => p.Close());
+            Close(p);
             Assert.Equal("정류장AAAA;127.1;37.5;\r\n", File.ReadAllText(SP("Backup/location.cuz")));
         }
 
@@ -99,7 +107,7 @@ namespace thermograph.Tests
             Tree.Reset();   // no Config.G3C: no receiving server chosen yet
             var p = Start();
             File.WriteAllText(Tree.P("Conf", "location.cuz"), "정류장AAAA;127.1;37.5;\r\n");
-            Ui.Run(() => p.Close());
+            Close(p);
             Assert.Equal("정류장AAAA;127.1;37.5;\r\n", File.ReadAllText(SP("Backup/location.cuz")));
 
             // as an install that puts back the shipped file
