@@ -53,7 +53,8 @@ namespace thermograph.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (f == host || !f.Visible) continue;
+                // a disposed window left open (Form_Update disposes itself while it closes) is passed over
+                if (f == host || !f.Visible || f.IsDisposed) continue;
                 if (f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
                 {
                     var text = (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
