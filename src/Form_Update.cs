@@ -52,7 +52,7 @@ namespace thermograph
         /// <summary>
         /// TRUS의 실행여부에 대한 Falg
         /// </summary>
-        private bool _bChk = false;
+        private bool _bStarted = false;
 
         public Form_Update()
         {
@@ -96,7 +96,7 @@ namespace thermograph
 
         private void BtnStart_Click(object sender, EventArgs e)
         {
-            _bChk = true;
+            _bStarted = true;
             backgroundWorker1.RunWorkerAsync();
         }
 
