@@ -111,7 +111,7 @@ namespace thermograph
             this.Invoke(dgSetButton, false);
 
             // TRUS 실행여부 체크
-            if (runTrusAgent())
+            if (IsTrusAgentRunning())
             {
                 MessageBox.Show("BlackBox Agent가 실행중입니다. 종료 후 Update를 진행해 주세요.");
                 this.Invoke(dgSetButton, true);
@@ -234,7 +234,7 @@ namespace thermograph
         /// 프로그램 실행여부 체크
         /// </summary>
         /// <returns></returns>
-        private bool runTrusAgent()
+        private bool IsTrusAgentRunning()
         {
             Process[] myProcesses = Process.GetProcesses();
             foreach (Process pTmp in myProcesses)
