@@ -42,7 +42,7 @@ namespace thermograph
         /// <summary>
         /// setup 파일 이름
         /// </summary>
-        private string _StrDownloadAction = "setup.exe";
+        private string _StrSetupFileName = "setup.exe";
 
         /// <summary>
         /// Install File Path
@@ -227,7 +227,7 @@ namespace thermograph
 
             UpdateVersionFinish(_BringSetUPDownLoadVersion);
             this.Invoke(dgSetButton, true);
-            StartTrusAgent();
+            StartSetup();
         }
 
         /// <summary>
@@ -432,15 +432,15 @@ namespace thermograph
         /// <summary>
         /// TRUS 프로그램을 실행시킨다.
         /// </summary>
-        private void StartTrusAgent()
+        private void StartSetup()
         {
             MessageBox.Show("다운로드가 완료되었습니다. \r\n\r\n업데이트를 위해 다음 실행되는 파일을 설치해주세요.");
 
-            string filePath = Application.StartupPath.ToString() + "\\..\\Update\\" + _StrDownloadAction;
+            string filePath = Application.StartupPath.ToString() + "\\..\\Update\\" + _StrSetupFileName;
 
-            ProcessStartInfo ItnstallApp = new ProcessStartInfo(filePath);
+            ProcessStartInfo installApp = new ProcessStartInfo(filePath);
 
-            Process.Start(ItnstallApp);
+            Process.Start(installApp);
         }
 
         /// <summary>
