@@ -160,11 +160,11 @@ namespace thermograph
             XmlElement xmlBringRootVersion = xmlBringMetaData.DocumentElement;
             // Down Load Path 를 읽어온 후 
             XmlNode xmlBringDownLoadPath = xmlBringRootVersion.SelectSingleNode(_DownNodePath);
-            string _BringFileDownLoadPath = xmlBringDownLoadPath.InnerText;
+            string bringFileDownLoadPath = xmlBringDownLoadPath.InnerText;
             // TRUS 프로그램 버전정보를 읽어온다.
             xmlBringDownLoadPath = xmlBringRootVersion.SelectSingleNode(_AgentVerPath);
-            string _BringSetUPDownLoadVersion = xmlBringDownLoadPath.InnerText;
-            _BringFileDownLoadPath += _StrDownloadPathF + "/" + _BringSetUPDownLoadVersion;
+            string bringAgentVersion = xmlBringDownLoadPath.InnerText;
+            bringFileDownLoadPath += _StrDownloadPathF + "/" + bringAgentVersion;
 
             DataTable dt = null;
 
@@ -186,7 +186,7 @@ namespace thermograph
             for (int i = 0; i < dt.Rows.Count; i++)
             {
 
-                string DownLoadURl = _BringFileDownLoadPath + dt.Rows[i]["FilePath"].ToString().Replace('\\', '/');
+                string DownLoadURl = bringFileDownLoadPath + dt.Rows[i]["FilePath"].ToString().Replace('\\', '/');
                 string SourcePath = Application.StartupPath + "\\" +
                     DownLoadURl.Substring(DownLoadURl.LastIndexOf('/') + 1);
                 string UpdatePath = Application.StartupPath + "\\..\\Update\\" +
@@ -225,7 +225,7 @@ namespace thermograph
 
             }
 
-            UpdateVersionFinish(_BringSetUPDownLoadVersion);
+            UpdateVersionFinish(bringAgentVersion);
             this.Invoke(dgSetButton, true);
             StartSetup();
         }
