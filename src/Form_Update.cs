@@ -155,8 +155,7 @@ namespace thermograph
 
             XmlDocument xmlBringMetaData = new XmlDocument();
 
-            string xmlBringFullPath = _VersionBringPath;
-            xmlBringMetaData.Load(xmlBringFullPath);
+            xmlBringMetaData.Load(_VersionBringPath);
             XmlElement xmlBringRootVersion = xmlBringMetaData.DocumentElement;
             // Down Load Path 를 읽어온 후 
             XmlNode xmlBringDownLoadPath = xmlBringRootVersion.SelectSingleNode(_DownNodePath);
