@@ -119,9 +119,9 @@ namespace thermograph
             }
 
             XmlDocument xmlMetaData = new XmlDocument();
-            string FullPath = Application.StartupPath.ToString() + "\\..\\Conf\\" + _VersionInfoFileName;
+            string FullPath = Application.StartupPath + "\\..\\Conf\\" + _VersionInfoFileName;
             _VersionSavedPath = FullPath;
-            _VersionBringPath = Application.StartupPath.ToString() + "\\..\\Update\\" + _VersionInfoFileName;
+            _VersionBringPath = Application.StartupPath + "\\..\\Update\\" + _VersionInfoFileName;
 
             // 최초 버전정보 XML 파일 경로 체크위한 파일 카피
             if (!File.Exists(FullPath))
@@ -138,7 +138,7 @@ namespace thermograph
             string DownLoadPath = xmlDownLoadPath.InnerText;
 
             // Update 임시 폴더 생성
-            Directory.CreateDirectory(Application.StartupPath.ToString() + "\\..\\Update");
+            Directory.CreateDirectory(Application.StartupPath + "\\..\\Update");
 
             // 버전의 정보를 내려받는다.
             WebClient webBringVersionFile = new WebClient();
@@ -261,8 +261,8 @@ namespace thermograph
             xmlRow = dtUptList.NewRow();
             XmlDocument xmlNewMetaData = new XmlDocument();
             XmlDocument xmlSaveMetaData = new XmlDocument();
-            string GetFullPath = Application.StartupPath.ToString() + "\\..\\Update\\" + _VersionInfoFileName;
-            string SaveFullPath = Application.StartupPath.ToString() + "\\..\\Conf\\" + _VersionInfoFileName;
+            string GetFullPath = Application.StartupPath + "\\..\\Update\\" + _VersionInfoFileName;
+            string SaveFullPath = Application.StartupPath + "\\..\\Conf\\" + _VersionInfoFileName;
             try
             {
                 // 변경 된 버전 정보 파일
@@ -280,21 +280,21 @@ namespace thermograph
                 foreach (XmlNode pChildXmlNode in xmlVersionList.ChildNodes)
                 {
                     // 현재 버전 파일의 같은 이름 노드
-                    xmlSaveVersionList = xmlSaveRootVersion.SelectSingleNode(_ListNodePath + "/" + pChildXmlNode.Name.ToString());
+                    xmlSaveVersionList = xmlSaveRootVersion.SelectSingleNode(_ListNodePath + "/" + pChildXmlNode.Name);
                     if (xmlSaveVersionList != null)
                     {
                         if (pChildXmlNode.Name == xmlSaveVersionList.Name)
                         {
 
-                            string NewVersion = pChildXmlNode.Attributes.GetNamedItem("ver").Value.ToString();
-                            string SaveVersion = xmlSaveVersionList.Attributes.GetNamedItem("ver").Value.ToString();
+                            string NewVersion = pChildXmlNode.Attributes.GetNamedItem("ver").Value;
+                            string SaveVersion = xmlSaveVersionList.Attributes.GetNamedItem("ver").Value;
 
 
                             if (long.Parse(NewVersion) > long.Parse(SaveVersion))
                             {
                                 xmlRow = dtUptList.NewRow();
-                                xmlRow["Version"] = NewVersion.ToString();
-                                xmlRow["FilePath"] = pChildXmlNode.Attributes.GetNamedItem("path").Value.ToString();
+                                xmlRow["Version"] = NewVersion;
+                                xmlRow["FilePath"] = pChildXmlNode.Attributes.GetNamedItem("path").Value;
                                 dtUptList.Rows.Add(xmlRow);
                             }
                         }
@@ -303,8 +303,8 @@ namespace thermograph
                     {
                         //■ 새로운 파일이 생겼을 경우를 위한 코딩 강화 부분
                         xmlRow = dtUptList.NewRow();
-                        xmlRow["Version"] = pChildXmlNode.Attributes.GetNamedItem("ver").Value.ToString();
-                        xmlRow["FilePath"] = pChildXmlNode.Attributes.GetNamedItem("path").Value.ToString();
+                        xmlRow["Version"] = pChildXmlNode.Attributes.GetNamedItem("ver").Value;
+                        xmlRow["FilePath"] = pChildXmlNode.Attributes.GetNamedItem("path").Value;
                         dtUptList.Rows.Add(xmlRow);
                     }
 
@@ -435,7 +435,7 @@ namespace thermograph
         {
             MessageBox.Show("다운로드가 완료되었습니다. \r\n\r\n업데이트를 위해 다음 실행되는 파일을 설치해주세요.");
 
-            string filePath = Application.StartupPath.ToString() + "\\..\\Update\\" + _StrSetupFileName;
+            string filePath = Application.StartupPath + "\\..\\Update\\" + _StrSetupFileName;
 
             ProcessStartInfo installApp = new ProcessStartInfo(filePath);
 
@@ -544,7 +544,7 @@ namespace thermograph
 
             Lines[1] = strOrg + strUpd;
 
-            for (int k = 0; k < Lines.Length; k++) strPlus += Lines[k].ToString() + "\r\n";
+            for (int k = 0; k < Lines.Length; k++) strPlus += Lines[k] + "\r\n";
 
             Byte[] b = (new UTF8Encoding(true)).GetBytes(strPlus);
 
@@ -569,7 +569,7 @@ namespace thermograph
 
 
             XmlDocument xmlMetaData = new XmlDocument();
-            string FullPath = Application.StartupPath.ToString() + "\\..\\Conf\\" + _VersionInfoFileName;
+            string FullPath = Application.StartupPath + "\\..\\Conf\\" + _VersionInfoFileName;
 
             try
             {
@@ -645,7 +645,7 @@ namespace thermograph
         {
 
             XmlDocument xmlMetaData = new XmlDocument();
-            string FullPath = Application.StartupPath.ToString() + "\\..\\Conf\\" + _VersionInfoFileName;
+            string FullPath = Application.StartupPath + "\\..\\Conf\\" + _VersionInfoFileName;
 
             try
             {
