@@ -77,8 +77,8 @@ namespace thermograph
 
                     if (nodeUpt != null)
                     {
-                        string UptVer = nodeUpt.Attributes.GetNamedItem("ver").Value.ToString();
-                        string UptPath = nodeUpt.Attributes.GetNamedItem("path").Value.ToString().Replace("\\", "/");
+                        string UptVer = nodeUpt.Attributes.GetNamedItem("ver").Value;
+                        string UptPath = nodeUpt.Attributes.GetNamedItem("path").Value.Replace("\\", "/");
                         string sVer = string.Empty;
 
                         if (node == null)
@@ -89,7 +89,7 @@ namespace thermograph
                         {
                             try
                             {
-                                sVer = node.Attributes.GetNamedItem("ver").Value.ToString();
+                                sVer = node.Attributes.GetNamedItem("ver").Value;
                             }
                             catch
                             {
@@ -138,15 +138,15 @@ namespace thermograph
                     //Agent DLL 버전체크
                     foreach (XmlNode nodeCh in SelectUpt.ChildNodes)
                     {
-                        node = elem.SelectSingleNode(strSelectPath + "/" + nodeCh.Name.ToString());
+                        node = elem.SelectSingleNode(strSelectPath + "/" + nodeCh.Name);
 
                         //DLL명이 존재 하면 버전비교, 존재하지 않으면 업데이트
                         if (node != null)
                         {
                             if (nodeCh.Name == node.Name)
                             {
-                                string UptVer = nodeCh.Attributes.GetNamedItem("ver").Value.ToString();
-                                string sVer = node.Attributes.GetNamedItem("ver").Value.ToString();
+                                string UptVer = nodeCh.Attributes.GetNamedItem("ver").Value;
+                                string sVer = node.Attributes.GetNamedItem("ver").Value;
                                 if (long.Parse(UptVer) > long.Parse(sVer))
                                 {
                                     return true;
@@ -181,7 +181,7 @@ namespace thermograph
             string strFile = strFilePath.Substring(strFilePath.LastIndexOf('\\') + 1),
                 strPath = strSelectPath + "/" + strFile;
             XmlDocument xmlDoc = new XmlDocument();
-            string strFullPath = Application.StartupPath.ToString() + "\\" + strSrcPath;
+            string strFullPath = Application.StartupPath + "\\" + strSrcPath;
 
             try
             {
