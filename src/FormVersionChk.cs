@@ -37,7 +37,6 @@ namespace thermograph
                     row["OnceCancel"] = "F";
                     Inforparamtable.Rows.Add(row);
 
-                    ConfXmlAgent AgentInfo = new ConfXmlAgent();
                     ConfXmlAgent.confWrite(ConfXmlAgent.ConfType.Agent, "AgentUpdate", Inforparamtable);
                     return false;
                 }
@@ -129,7 +128,6 @@ namespace thermograph
                     rowparam["URL"] = downUrlNode.InnerText;
                     Urlparamtable.Rows.Add(rowparam);
 
-                    ConfXmlAgent UrlInfo = new ConfXmlAgent();
                     ConfXmlAgent.confWrite(ConfXmlAgent.ConfType.Version, "DownLoad", Urlparamtable);
 
                     XmlNode SelectUpt = elemUpt.SelectSingleNode(strSelectPath);
