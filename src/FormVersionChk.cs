@@ -22,7 +22,7 @@ namespace thermograph
             else
             {
                 #endregion
-                string strUptPath = "VersionConfig.xml", strHttpPath = "http://update-server.example/",
+                string strVersionFileName = "VersionConfig.xml", strHttpPath = "http://update-server.example/",
                    strHttpFolder = "ClientUpdateCD";
 
                 ConfXmlAgent OnceAgent = new ConfXmlAgent();
@@ -46,8 +46,8 @@ namespace thermograph
                 try
                 {
                     Directory.CreateDirectory(Application.StartupPath + @"\..\Update");
-                    webClient.DownloadFile(strHttpPath + strHttpFolder + "/Conf/" + strUptPath,
-                        Application.StartupPath + @"\..\Update\" + strUptPath);
+                    webClient.DownloadFile(strHttpPath + strHttpFolder + "/Conf/" + strVersionFileName,
+                        Application.StartupPath + @"\..\Update\" + strVersionFileName);
                 }
                 catch (Exception)
                 {
@@ -64,8 +64,8 @@ namespace thermograph
                 try
                 {
                     di = new DirectoryInfo(@System.Configuration.ConfigurationSettings.AppSettings["StartupPath"]);
-                    xmlDoc.Load(di.Parent.FullName + "\\Conf\\" + strUptPath);
-                    xmlDocUpt.Load(di.Parent.FullName + "\\Update\\" + strUptPath);
+                    xmlDoc.Load(di.Parent.FullName + "\\Conf\\" + strVersionFileName);
+                    xmlDocUpt.Load(di.Parent.FullName + "\\Update\\" + strVersionFileName);
 
                     XmlElement elemUpt = xmlDocUpt.DocumentElement;
                     XmlElement elem = xmlDoc.DocumentElement;
