@@ -174,7 +174,7 @@ namespace thermograph
                 xDoc.Load(DirInfo.Parent.FullName + System.Configuration.ConfigurationSettings.AppSettings[pConfType.ToString()]);
                 XmlElement xE = xDoc.DocumentElement;
 
-                XmlNode element = (XmlNode)xE;
+                XmlNode element = xE;
 
                 element = xE.SelectSingleNode(strXPath);
 
