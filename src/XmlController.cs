@@ -80,10 +80,10 @@ namespace thermograph
                 
                 //2. 설정값 저장하기 
                 //XML 최상위 노드자식들(<TANK>, <NEXT>) - strTank, strNext, strSave
-                XmlNode xmlNodes1 = XmlDoc.DocumentElement;
+                XmlNode xmlRoot = XmlDoc.DocumentElement;
 
                 // Only direct children of the root are sections, and names match case-sensitively.
-                foreach (XmlNode node in xmlNodes1.ChildNodes)
+                foreach (XmlNode node in xmlRoot.ChildNodes)
                 {
                     //3. 섹션 선택 "TANK"
                     if (node.Name == pSection)  // "TANK"
