@@ -49,7 +49,7 @@ namespace thermograph
             // columns.
             for (int i = 0; i < 14; i++)
             { 
-                dbDataTable.Columns.Add(strColumn[i].ToString());    
+                dbDataTable.Columns.Add(strColumn[i]);    
             }
 
             return dbDataTable;
