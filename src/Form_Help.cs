@@ -45,10 +45,10 @@ namespace thermograph
         {
             // Navigation happens only on double-click; selecting a node alone does not change the
             // page.
-            treeViewPashing();
+            treeViewNavigate();
         }
 
-        private void treeViewPashing()
+        private void treeViewNavigate()
         {
             // Double-clicking with no node selected does nothing.
             if (this.treeView1.SelectedNode == null)
