@@ -58,7 +58,7 @@ namespace thermograph
 
             string seltext = this.treeView1.SelectedNode.Text;
 
-            // Matching is by exact node text, so renaming a node in treeviewlist needs the same
+            // Matching is by exact node text, so renaming a node in treeViewFill needs the same
             // change here. Text that matches no branch leaves the browser on its current page.
             if (seltext =="업그레이드 정보")
             {
@@ -195,7 +195,7 @@ namespace thermograph
             
         }
 
-        private void treeviewlist()
+        private void treeViewFill()
         {
             // Every topic becomes a child of the single root node at index 0. This assumes the
             // tree is empty when the method runs.
@@ -233,7 +233,7 @@ namespace thermograph
 		{
             // The tree is filled on each Load, so a second load on the same instance would add a
             // second root.
-            treeviewlist();
+            treeViewFill();
 		}
 		private void Form_Help_Activated(object sender, System.EventArgs e)
 		{
