@@ -586,7 +586,7 @@ namespace thermograph
 			Form_Parent referForm = (Form_Parent)this.ParentForm;
 			// The parent form is cast directly, so this form has to be an MDI child of
 			// Form_Parent.
-			referForm.User_DeleteTabWiondows();
+			referForm.User_DeleteTabWindows();
 
 			// The tab page for this form is disposed here. The shared tab control is hidden once
 			// no pages remain.

@@ -251,7 +251,7 @@ namespace thermograph
 			Form_Parent fparent;
 			// ParentForm must be a Form_Parent; if it is null, the next call throws.
 			fparent = (Form_Parent) this.ParentForm;
-			fparent.User_DeleteTabWiondows();
+			fparent.User_DeleteTabWindows();
 			// Disposing the page removes it from tabCtrl, so the HasChildren check below counts
 			// only the pages that remain. The tab strip is hidden once the last page is gone.
 			tabPag.Dispose();

@@ -611,7 +611,7 @@ namespace thermograph
             }
         }
 
-        public void User_DeleteTabWiondows()
+        public void User_DeleteTabWindows()
         {
             if (this.tabTitle.SelectedIndex >= 0)
             {

@@ -40,7 +40,7 @@ namespace thermograph
         private void Form_Tab_FormClosing(object sender, FormClosingEventArgs e)
         {
             Form_Parent fparent = (Form_Parent)this.ParentForm;
-            fparent.User_DeleteTabWiondows();
+            fparent.User_DeleteTabWindows();
             tabPag.Dispose();
             if (!tabCtrl.HasChildren)
             {
