@@ -64,7 +64,7 @@ namespace thermograph
         /// <summary>
         /// 신규월 존재여부 Flag
         /// </summary>
-        private int _NewMonthTabTrue = 0;
+        private int _NewMonthTabCount = 0;
         /// <summary>
         ///  폼 로드 실행 Flag
         /// </summary>
@@ -329,7 +329,7 @@ namespace thermograph
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
             // Counts the monthly tabs opened in this session.
-            _NewMonthTabTrue++;
+            _NewMonthTabCount++;
 
   
             User_NewTabWindows("MONTH","");
