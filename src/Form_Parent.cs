@@ -891,34 +891,34 @@ namespace thermograph
             // The cutoff is 180 days before today, written as yyyyMMdd. An eight-digit number of
             // this form fits in an int, so Convert.ToInt32 cannot overflow on it.
             dt = dt.AddDays(-180);
-            string dirDiskDate = dt.ToString("yyyyMMdd"); 
+            string strCutoffDate = dt.ToString("yyyyMMdd"); 
             string strPath = Application.StartupPath;
             strPath += "\\..\\DAILY";
             DirectoryInfo diDirectory = Directory.CreateDirectory(strPath);
             FileInfo[] fi = diDirectory.GetFiles("*.*");
-            bool blTureChk = false;
-            // With one file or none, no age check is made and blTureChk stays false.
+            bool blOldFileFound = false;
+            // With one file or none, no age check is made and blOldFileFound stays false.
             if (fi.Length > 1)
             {
                 for (int i = 0; i < fi.Length; i++)
                 {
-                    string sss = fi[i].Name.ToString();
+                    string strFileName = fi[i].Name.ToString();
                     try
                     {
                         // Only names starting with "20" are compared, and their first eight
                         // characters are read as yyyyMMdd. Names shorter than eight characters or
                         // not numeric throw here, and the throw is caught, so those files are
                         // skipped.
-                        if (sss.Substring(0, 2) == "20")
+                        if (strFileName.Substring(0, 2) == "20")
                         {
-                            if (Convert.ToInt32(dirDiskDate) > Convert.ToInt32(sss.Substring(0, 8))) blTureChk = true;
+                            if (Convert.ToInt32(strCutoffDate) > Convert.ToInt32(strFileName.Substring(0, 8))) blOldFileFound = true;
                         }
                     }
                     catch { }
                 }
             }
 
-            if (blTureChk)
+            if (blOldFileFound)
             { 
                 // An old file alone does not prompt. DAILY must also hold more than 90 files. When
                 // an old file is found, the DATA count below is not checked at all.
