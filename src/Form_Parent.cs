@@ -222,16 +222,16 @@ namespace thermograph
         private void Event_XmlLoad()
         {
             DateTime DT = DateTime.Now;
-            string Dtl = DT.ToString("yyMMdd");
+            string strToday = DT.ToString("yyMMdd");
  
             try
             {
                 string FileName = "Event.Xml";
-                string FileName1 = Application.StartupPath + "\\..\\Conf\\" + FileName;
+                string FilePath = Application.StartupPath + "\\..\\Conf\\" + FileName;
                 
                 string StrSetVal = "";
 
-                if (!File.Exists(FileName1))
+                if (!File.Exists(FilePath))
                 {
                    
                 }
@@ -241,7 +241,7 @@ namespace thermograph
                     // With no resolver, external DTDs and entities in Event.Xml are not fetched
                     // while loading.
                     xDoc.XmlResolver = null;
-                    xDoc.Load(FileName1);
+                    xDoc.Load(FilePath);
                     XmlElement xE = xDoc.DocumentElement;
                     XmlNode xNode = xE.SelectSingleNode("/EVENT/EventAct/EventDate");
                     StrSetVal = xNode.InnerText;
@@ -252,7 +252,7 @@ namespace thermograph
                 // missing EventDate node throws on InnerText. The catch swallows both, so in
                 // either case no popup is flagged.
                 if (StrSetVal == "0") { _blPoPup = true; }
-                else if (Double.Parse(StrSetVal) < Double.Parse(Dtl)) { _blPoPup = true; }
+                else if (Double.Parse(StrSetVal) < Double.Parse(strToday)) { _blPoPup = true; }
                 else { }
             }
             catch { }
