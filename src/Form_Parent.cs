@@ -275,7 +275,7 @@ namespace thermograph
 
         private void TSMI_Analy_Click(object sender, EventArgs e)
         {
-            FormDataCollect1();
+            FormDataCollect();
         }
         private void TSB_About_Click(object sender, EventArgs e)
         {
@@ -401,7 +401,7 @@ namespace thermograph
         {
             User_NewTabWindows("DAY", "");
         }
-        private void FormDataCollect1()
+        private void FormDataCollect()
         {
           Form_DataCollectNew Frm = new Form_DataCollectNew();
           Frm.ShowDialog();
@@ -476,7 +476,7 @@ namespace thermograph
 
         private void TSMI_USBDataLoad_Click(object sender, EventArgs e)
         {
-            FormDataCollect1();
+            FormDataCollect();
         }
       
         private void TSMI_WIFIDataLoad_Click(object sender, EventArgs e)
