@@ -726,7 +726,7 @@ namespace thermograph
 
         private void bkWork1_DoWork(object sender, DoWorkEventArgs e)
         {
-            bWork1_DataExportWoks(bkWork1);
+            bkWork1_DataExportWorks(bkWork1);
         }
 
         private void bkWork1_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -740,8 +740,8 @@ namespace thermograph
         /// <summary>
         /// 백그라운드 작업
         /// </summary>
-        /// <param name="bbWoker"></param>
-        private void bWork1_DataExportWoks(BackgroundWorker bbWoker)
+        /// <param name="bgWorker"></param>
+        private void bkWork1_DataExportWorks(BackgroundWorker bgWorker)
         {
             
         }
