@@ -202,11 +202,10 @@ namespace thermograph
             // The full load message, not just its first token, goes into the window title.
             this.Text = string.Concat("디지털운행기록계 분석시스템 - ", _CorpNO);
 
-            string strTmpCorpNo = _CorpNO;
             // Only the first space-separated token of the load message becomes StrCorpNum. Split
             // always returns at least one element, so strTmp[0] exists even when the message is
             // empty.
-            string[] strTmp = strTmpCorpNo.Split(' ');
+            string[] strTmp = _CorpNO.Split(' ');
 
             if (strTmp[0] == "")               StrCorpNum = strTmp[0];
             else               StrCorpNum = strTmp[0];
@@ -513,7 +512,7 @@ namespace thermograph
                Page.Parent = this.tabTitle;
                // The trailing spaces widen the tab so the drawn "x" does not overlap the title
                // text.
-               Page.Text = NewMdiForm.Text + "     x".ToString();
+               Page.Text = NewMdiForm.Text + "     x";
                Page.Show();
 
                NewMdiForm.TabPag = Page;
@@ -783,9 +782,8 @@ namespace thermograph
                 Rectangle closeButton = new Rectangle(r.Right - 15, r.Top + 4, 9, 7);
                 if (closeButton.Contains(e.Location))
                 {
-                    string strTmp = Talrimex.Properties.Resources.Msg0001.ToString();
-                       if (MessageBox.Show(strTmp.ToString(),
-                          Talrimex.Properties.Resources.MsgMent001.ToString(), MessageBoxButtons.YesNo,
+                       if (MessageBox.Show(Talrimex.Properties.Resources.Msg0001,
+                          Talrimex.Properties.Resources.MsgMent001, MessageBoxButtons.YesNo,
                           MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // The form closed is the one whose position in arrFormList (one entry per
@@ -902,7 +900,7 @@ namespace thermograph
             {
                 for (int i = 0; i < fi.Length; i++)
                 {
-                    string strFileName = fi[i].Name.ToString();
+                    string strFileName = fi[i].Name;
                     try
                     {
                         // Only names starting with "20" are compared, and their first eight
