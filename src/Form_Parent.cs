@@ -416,9 +416,9 @@ namespace thermograph
             
             // Opened here, this form gets no tab page and no arrFormList entry, unlike the FPIS
             // tab opened through User_NewTabWindows.
-            Form_FPIS mdiMain = new Form_FPIS();
-            mdiMain.MdiParent = this;
-            mdiMain.Show();
+            Form_FPIS frmFPIS = new Form_FPIS();
+            frmFPIS.MdiParent = this;
+            frmFPIS.Show();
         }
         private void FileDel()
         { 
