@@ -33,12 +33,12 @@ namespace thermograph
         /// <summary>
         /// 다운로드 경로 Reference
         /// </summary>
-        private string _StrDownloadPathR = "/Conf/";
+        private string _StrDownloadConfPath = "/Conf/";
 
         /// <summary>
         /// 다운로드 경로
         /// </summary>
-        private string _StrDownloadPathF = "ClientUpdateCD";
+        private string _StrDownloadFolder = "ClientUpdateCD";
         /// <summary>
         /// setup 파일 이름
         /// </summary>
@@ -144,7 +144,7 @@ namespace thermograph
             WebClient webBringVersionFile = new WebClient();
             try
             {
-                webBringVersionFile.DownloadFile(DownLoadPath + _StrDownloadPathF + _StrDownloadPathR + _VersionInfoFileName, _VersionBringPath);
+                webBringVersionFile.DownloadFile(DownLoadPath + _StrDownloadFolder + _StrDownloadConfPath + _VersionInfoFileName, _VersionBringPath);
             }
             catch
             {
@@ -163,7 +163,7 @@ namespace thermograph
             // TRUS 프로그램 버전정보를 읽어온다.
             xmlBringDownLoadPath = xmlBringRootVersion.SelectSingleNode(_AgentVerPath);
             string bringAgentVersion = xmlBringDownLoadPath.InnerText;
-            bringFileDownLoadPath += _StrDownloadPathF + "/" + bringAgentVersion;
+            bringFileDownLoadPath += _StrDownloadFolder + "/" + bringAgentVersion;
 
             DataTable dt = null;
 
