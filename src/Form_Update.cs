@@ -186,8 +186,6 @@ namespace thermograph
             {
 
                 string DownLoadURl = bringFileDownLoadPath + dt.Rows[i]["FilePath"].ToString().Replace('\\', '/');
-                string SourcePath = Application.StartupPath + "\\" +
-                    DownLoadURl.Substring(DownLoadURl.LastIndexOf('/') + 1);
                 string UpdatePath = Application.StartupPath + "\\..\\Update\\" +
                     DownLoadURl.Substring(DownLoadURl.LastIndexOf('/') + 1);
 
