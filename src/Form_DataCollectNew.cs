@@ -19,9 +19,9 @@ namespace thermograph
         int cnt = 0;
         int cnt1 = 0;
         bool blChekAnaly = false;
-        AnalysisUENC _rt2001 = new AnalysisUENC();
-        AnalysisG3T _rt2002 = new AnalysisG3T();
-        AnalysisDRV _rt2003 = new AnalysisDRV();
+        AnalysisUENC _AnalysisUENC = new AnalysisUENC();
+        AnalysisG3T _AnalysisG3T = new AnalysisG3T();
+        AnalysisDRV _AnalysisDRV = new AnalysisDRV();
 
         public Form_DataCollectNew()
         {
@@ -236,7 +236,7 @@ namespace thermograph
                 string _modiFilePath = edFilePath.Text.ToString();
                 string _strLoadPath = Application.StartupPath; //경로
                 // This one result is handed to every converter and to the .TXT pass.
-                string _InfoLoadingFileName = _rt2001.SetInfLoading(_strLoadPath);
+                string _InfoLoadingFileName = _AnalysisUENC.SetInfLoading(_strLoadPath);
                 bkReader.ReportProgress(30, "변환중");
                 string strBin = "bin";
                 DirectoryInfo di = new DirectoryInfo(_modiFilePath);
@@ -255,7 +255,7 @@ namespace thermograph
                     {
                         for (int i_uen = 0; i_uen < rgFiles.Length; i_uen++)
                         {
-                            if (_rt2001.TalrimexFiledivisionFTPiece(rgFiles[i_uen].FullName.ToString(), _strLoadPath, strBin, _InfoLoadingFileName, true))
+                            if (_AnalysisUENC.TalrimexFiledivisionFTPiece(rgFiles[i_uen].FullName.ToString(), _strLoadPath, strBin, _InfoLoadingFileName, true))
                             {
                                 // The percentage is index / count × 100 and is taken before the
                                 // file counts as done. With 4 files it reports 0, 25, 50 and 75,
@@ -281,7 +281,7 @@ namespace thermograph
                         // suffix check keeps only names ending in "G3T".
                         if (rgFiles[k].Name.Substring(rgFiles[k].Name.Length - 3, 3) == "G3T")
                         {
-                            if (_rt2002.G3TFileProcess(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _InfoLoadingFileName, true))
+                            if (_AnalysisG3T.G3TFileProcess(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _InfoLoadingFileName, true))
                             {
                                 if (bAWoker != null) bAWoker.ReportProgress((int)((double)k / (double)rgFiles.Length * 100), "분석중");
                                 blChekAnaly = true;
@@ -299,7 +299,7 @@ namespace thermograph
                         {
                             // This call gets the whole folder, not one file. It runs once when at
                             // least one .DRV file exists.
-                            if (_rt2003.TalrimexFiledDRV(_modiFilePath, _strLoadPath, strBin, _InfoLoadingFileName, true))
+                            if (_AnalysisDRV.TalrimexFiledDRV(_modiFilePath, _strLoadPath, strBin, _InfoLoadingFileName, true))
                             {
 
                             }
@@ -326,7 +326,7 @@ namespace thermograph
                         rgFiles = di.GetFiles("*.TXT", System.IO.SearchOption.AllDirectories);
                         for (int k = 0; k < rgFiles.Length; k++)
                         {
-                            if (_rt2002.DATA_TXT_FILE(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _InfoLoadingFileName, true, rgFiles[k].Name.ToString()))
+                            if (_AnalysisG3T.DATA_TXT_FILE(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _InfoLoadingFileName, true, rgFiles[k].Name.ToString()))
                             {
                             }
                             else
