@@ -236,7 +236,7 @@ namespace thermograph
                 string _modiFilePath = edFilePath.Text.ToString();
                 string _strLoadPath = Application.StartupPath; //경로
                 // This one result is handed to every converter and to the .TXT pass.
-                string _InfoLoadingFileName = _AnalysisUENC.SetInfLoading(_strLoadPath);
+                string _strSetInfData = _AnalysisUENC.SetInfLoading(_strLoadPath);
                 bkReader.ReportProgress(30, "변환중");
                 string strBin = "bin";
                 DirectoryInfo di = new DirectoryInfo(_modiFilePath);
@@ -255,7 +255,7 @@ namespace thermograph
                     {
                         for (int i_uen = 0; i_uen < rgFiles.Length; i_uen++)
                         {
-                            if (_AnalysisUENC.TalrimexFiledivisionFTPiece(rgFiles[i_uen].FullName.ToString(), _strLoadPath, strBin, _InfoLoadingFileName, true))
+                            if (_AnalysisUENC.TalrimexFiledivisionFTPiece(rgFiles[i_uen].FullName.ToString(), _strLoadPath, strBin, _strSetInfData, true))
                             {
                                 // The percentage is index / count × 100 and is taken before the
                                 // file counts as done. With 4 files it reports 0, 25, 50 and 75,
@@ -281,7 +281,7 @@ namespace thermograph
                         // suffix check keeps only names ending in "G3T".
                         if (rgFiles[k].Name.Substring(rgFiles[k].Name.Length - 3, 3) == "G3T")
                         {
-                            if (_AnalysisG3T.G3TFileProcess(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _InfoLoadingFileName, true))
+                            if (_AnalysisG3T.G3TFileProcess(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _strSetInfData, true))
                             {
                                 if (bAWoker != null) bAWoker.ReportProgress((int)((double)k / (double)rgFiles.Length * 100), "분석중");
                                 blChekAnaly = true;
@@ -299,7 +299,7 @@ namespace thermograph
                         {
                             // This call gets the whole folder, not one file. It runs once when at
                             // least one .DRV file exists.
-                            if (_AnalysisDRV.TalrimexFiledDRV(_modiFilePath, _strLoadPath, strBin, _InfoLoadingFileName, true))
+                            if (_AnalysisDRV.TalrimexFiledDRV(_modiFilePath, _strLoadPath, strBin, _strSetInfData, true))
                             {
 
                             }
@@ -326,7 +326,7 @@ namespace thermograph
                         rgFiles = di.GetFiles("*.TXT", System.IO.SearchOption.AllDirectories);
                         for (int k = 0; k < rgFiles.Length; k++)
                         {
-                            if (_AnalysisG3T.DATA_TXT_FILE(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _InfoLoadingFileName, true, rgFiles[k].Name.ToString()))
+                            if (_AnalysisG3T.DATA_TXT_FILE(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _strSetInfData, true, rgFiles[k].Name.ToString()))
                             {
                             }
                             else
