@@ -18,7 +18,7 @@ namespace thermograph
         /// </summary>
         int cnt = 0;
         int cnt1 = 0;
-        bool blChekAnaly = false;
+        bool blAnalysed = false;
         AnalysisUENC _AnalysisUENC = new AnalysisUENC();
         AnalysisG3T _AnalysisG3T = new AnalysisG3T();
         AnalysisDRV _AnalysisDRV = new AnalysisDRV();
@@ -110,7 +110,7 @@ namespace thermograph
 
                 // Both buttons of the OK/Cancel dialog end the same way: the status text is
                 // cleared.
-                if (!blChekAnaly)
+                if (!blAnalysed)
                 {
                     MessageBox.Show("데이터 수집이 완료되었습니다.", "분석완료", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -231,7 +231,7 @@ namespace thermograph
             {
                 // This is reset on every run. RunWorkerCompleted reads it to pick the closing
                 // dialog.
-                blChekAnaly = false;
+                blAnalysed = false;
 
                 string _modiFilePath = edFilePath.Text.ToString();
                 string _strLoadPath = Application.StartupPath; //경로
@@ -261,7 +261,7 @@ namespace thermograph
                                 // file counts as done. With 4 files it reports 0, 25, 50 and 75,
                                 // so it never reaches 100 here.
                                 if (bAWoker != null) bAWoker.ReportProgress((int)((double)i_uen / (double)rgFiles.Length * 100), "분석중");
-                                blChekAnaly = true;
+                                blAnalysed = true;
                             }
                         }
                     }
@@ -284,7 +284,7 @@ namespace thermograph
                             if (_AnalysisG3T.G3TFileProcess(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _strSetInfData, true))
                             {
                                 if (bAWoker != null) bAWoker.ReportProgress((int)((double)k / (double)rgFiles.Length * 100), "분석중");
-                                blChekAnaly = true;
+                                blAnalysed = true;
                             }
                         }
 
@@ -310,7 +310,7 @@ namespace thermograph
                         Getcount += rgFiles.Length;
                     }
                     //파일삭제
-                    if (blChekAnaly) LoadFileDelete(_modiFilePath);
+                    if (blAnalysed) LoadFileDelete(_modiFilePath);
 
                     // This counts .bin and .DRV files seen on or after the cut-off.
                     if (Getcount > 0)
