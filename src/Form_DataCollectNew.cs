@@ -13,11 +13,8 @@ namespace thermograph
 {
     public partial class Form_DataCollectNew : Form
     {
-        /// <summary>
-        /// cnt counts timer ticks and cnt1 is the banner index.
-        /// </summary>
-        int cnt = 0;
-        int cnt1 = 0;
+        int tickCnt = 0;
+        int bannerIdx = 0;
         bool blAnalysed = false;
         AnalysisUENC _AnalysisUENC = new AnalysisUENC();
         AnalysisG3T _AnalysisG3T = new AnalysisG3T();
@@ -192,25 +189,25 @@ namespace thermograph
             string strTime = DateTime.Now.ToString("ss");
             try
             {
-                cnt++;
+                tickCnt++;
                 // The timer ticks every 1000 ms, so the banner changes every 10 s.
-                if (cnt == 10)
+                if (tickCnt == 10)
                 {
-                    cnt = 0;
-                    lb_Ment.Text = strStState[cnt1].ToString();
-                    lb_Object.Text = strStObject[cnt1].ToString();
+                    tickCnt = 0;
+                    lb_Ment.Text = strStState[bannerIdx].ToString();
+                    lb_Object.Text = strStObject[bannerIdx].ToString();
 
-                    // cnt1 runs from 0 to 6 and indexes both tip arrays, which must stay at seven
+                    // bannerIdx runs from 0 to 6 and indexes both tip arrays, which must stay at seven
                     // entries each. Index 6 is shown before the index wraps to 0.
-                    if (cnt1 == 6)
+                    if (bannerIdx == 6)
                     {
-                        lb_Ment.Text = strStState[cnt1].ToString();
-                        lb_Object.Text = strStObject[cnt1].ToString();
-                        cnt1 = 0;
+                        lb_Ment.Text = strStState[bannerIdx].ToString();
+                        lb_Object.Text = strStObject[bannerIdx].ToString();
+                        bannerIdx = 0;
                     }
                     else
                     {
-                        cnt1++;
+                        bannerIdx++;
                     }
                 }
             }
