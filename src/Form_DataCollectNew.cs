@@ -131,9 +131,9 @@ namespace thermograph
 
         private void Btn_Download_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog _filder = new FolderBrowserDialog();
-            _filder.Description = "파일열기";
-            if (_filder.ShowDialog() == DialogResult.OK) edFilePath.Text = _filder.SelectedPath;
+            FolderBrowserDialog _folderDialog = new FolderBrowserDialog();
+            _folderDialog.Description = "파일열기";
+            if (_folderDialog.ShowDialog() == DialogResult.OK) edFilePath.Text = _folderDialog.SelectedPath;
 
         }
 
