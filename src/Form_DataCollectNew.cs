@@ -186,7 +186,6 @@ namespace thermograph
                                  "냉온차량을 위한 컨버전기능",
                                  "회사 전사적자원화 지원"
                                  };
-            string strTime = DateTime.Now.ToString("ss");
             try
             {
                 tickCnt++;
