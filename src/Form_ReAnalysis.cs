@@ -63,7 +63,7 @@ namespace thermograph
             string spath = Application.StartupPath; // 스타트 경로는 debug 폴더이므로 DATA 는 debug상 상위로 가야 나옴. 
             AnalysisUENC _AsUENC = new AnalysisUENC();
             // Settings load from the startup path, so this runs before spath is changed below.
-            var SShareN = _AsUENC.SetInfLoading(spath);
+            var strSetInfData = _AsUENC.SetInfLoading(spath);
             spath = spath + "//..//DATA//";
             System.IO.DirectoryInfo dirByRoot = new System.IO.DirectoryInfo(spath);
             FileInfo[] fileInfos = null;
@@ -83,7 +83,7 @@ namespace thermograph
                 // Reported before DataProCess, so the shown index is the file now being analysed,
                 // counted from zero.
                 this.bkReader.ReportProgress(Nper, (Object)iPer.ToString());
-                _AsUENC.DataProCess(fileInfos[i].FullName.ToString(), SShareN);
+                _AsUENC.DataProCess(fileInfos[i].FullName.ToString(), strSetInfData);
             }
         }
         private void Btn_Close_Click(object sender, EventArgs e)
