@@ -57,7 +57,7 @@ namespace thermograph
         private void bkReader_DataExportWoks(BackgroundWorker bAWoker)
         {
             int Nper;
-            string iPer = String.Empty;
+            string strState = String.Empty;
             string nFile = String.Empty;
             string sExtention = "*.TXT";
             string spath = Application.StartupPath; // 스타트 경로는 debug 폴더이므로 DATA 는 debug상 상위로 가야 나옴. 
@@ -76,13 +76,13 @@ namespace thermograph
                 // Computed before file i is processed, so the last report for 10 files is 90; with
                 // no files the loop never runs.
                 Nper = (int)(((double)i / fileInfos.Length) * 100);
-                iPer = System.Convert.ToString(Nper);
+                strState = System.Convert.ToString(Nper);
                 // The state string is "percent%/total/index", split on '/' in
                 // bkReader_ProgressChanged; with 10 files, i = 3 gives "30%/10/3" and 7 remaining.
-                iPer = iPer + "%" + "/" + nFile + "/" + System.Convert.ToString(i);
+                strState = strState + "%" + "/" + nFile + "/" + System.Convert.ToString(i);
                 // Reported before DataProCess, so the shown index is the file now being analysed,
                 // counted from zero.
-                this.bkReader.ReportProgress(Nper, (Object)iPer.ToString());
+                this.bkReader.ReportProgress(Nper, (Object)strState.ToString());
                 _AsUENC.DataProCess(fileInfos[i].FullName.ToString(), strSetInfData);
             }
         }
