@@ -82,7 +82,7 @@ namespace thermograph
                 strState = strState + "%" + "/" + nFile + "/" + System.Convert.ToString(i);
                 // Reported before DataProCess, so the shown index is the file now being analysed,
                 // counted from zero.
-                this.bkReader.ReportProgress(Nper, (Object)strState.ToString());
+                this.bkReader.ReportProgress(Nper, strState);
                 _AsUENC.DataProCess(fileInfos[i].FullName.ToString(), strSetInfData);
             }
         }
