@@ -14,9 +14,7 @@ namespace thermograph
 
         private void Form_ReAnalysis_Load(object sender, EventArgs e)
         {
-            DateTime StrTime = System.DateTime.Now;
-            string stStrime = StrTime.ToString();
-            this.lb_StrTime.Text = "분석 시작시간 : " + stStrime;
+            this.lb_StrTime.Text = "분석 시작시간 : " + System.DateTime.Now.ToString();
             this.Btn_Close.Visible = false;
             this.bkReader.RunWorkerAsync();
         }
