@@ -24,7 +24,7 @@ namespace thermograph
         string _strIdle = string.Empty;
         string _strDrving = string.Empty;
         string _strTrip = string.Empty;
-        protected string _strApplstatrupPah = string.Empty;
+        protected string _strAppStartupPath = string.Empty;
         string _strGetFilePath = string.Empty;
         protected int _intOverSpeedLimit = 0;
         protected int _intQuickSpdLimit = 0;
@@ -95,7 +95,7 @@ namespace thermograph
             _intIdleLimit       = Convert.ToInt32(stArr[4]);    
 
             _strGetFilePath = _filePath;
-            _strApplstatrupPah = _strStartPoint;
+            _strAppStartupPath = _strStartPoint;
 
             long _intFileSize = 0 ;
 
@@ -535,7 +535,7 @@ namespace thermograph
             {
                 string _getCmp = "20" + _strtmp;
 
-                string _strAppPath = _strApplstatrupPah ;
+                string _strAppPath = _strAppStartupPath ;
                 string _strPaths =  _strGetFilePath.ToString() ;
                 // The folder and file names start with "20", so the 6-digit date becomes an
                 // 8-digit year-month-day.
@@ -578,7 +578,7 @@ namespace thermograph
         protected void LogFileSavingProcess(string _getCmp, string _strSetInfData)
         {
             {
-                string _strAppPath = _strApplstatrupPah ;
+                string _strAppPath = _strAppStartupPath ;
                 string _strFNTmpFol = _strAppPath + "\\..\\LOG\\" + _getCmp;
                 string _strFpath =  _strFNTmpFol + "\\" + _StrSaveFileName.ToString() + ".LOG";
 

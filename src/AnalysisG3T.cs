@@ -23,7 +23,7 @@ namespace thermograph
             double _Timetmp = 0;
             string _bkDate = "";
             string _strSaveName = "";
-            _strApplstatrupPah = _strStartPoint;
+            _strAppStartupPath = _strStartPoint;
             _iSaveCnt = 0;
             try
             {
@@ -87,7 +87,7 @@ namespace thermograph
             string[] _strRel = _strRelName.Split('\\');
             string _strName = _strRel[_strRel.Length - 1];
 
-            _strApplstatrupPah = _strStartPath;
+            _strAppStartupPath = _strStartPath;
             _StrFileHeader = _strLines[0];
             _StrSaveFileName = _strName.Substring(0, _strName.LastIndexOf('.'));
             _iSaveCnt = 0;
