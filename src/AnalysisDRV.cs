@@ -624,14 +624,14 @@ namespace thermograph
 
                 for (int _intI = 0; _intI < _iSaveCnt; _intI++)
                 {
-                    string phs = _ArySaveData[_intI].ToString();
+                    string strRec = _ArySaveData[_intI].ToString();
                     // These offsets follow the record layout built in TalrimexFiledDRV: 14..17 =
                     // _Get9, 25..27 = _Get14 (speed), 28..31 = _Get15.
-                    String strGetTimestamp = phs.Substring(0, 6);
-                    string strGetDrvTm = phs.Substring(6, 2) + phs.Substring(8, 2) + phs.Substring(10, 2);
-                    _dblGetClac = System.Convert.ToDouble(phs.Substring(14, 4).ToString());
-                    _dblGetSpeed1 = System.Convert.ToDouble(phs.Substring(25, 3).ToString());
-                    _dblGetSpeed2 = System.Convert.ToDouble(phs.Substring(28, 4).ToString());
+                    String strGetTimestamp = strRec.Substring(0, 6);
+                    string strGetDrvTm = strRec.Substring(6, 2) + strRec.Substring(8, 2) + strRec.Substring(10, 2);
+                    _dblGetClac = System.Convert.ToDouble(strRec.Substring(14, 4).ToString());
+                    _dblGetSpeed1 = System.Convert.ToDouble(strRec.Substring(25, 3).ToString());
+                    _dblGetSpeed2 = System.Convert.ToDouble(strRec.Substring(28, 4).ToString());
                     //시간초 변환
 
                     _intNowTM = System.Convert.ToInt32(strGetDrvTm.Substring(0, 2)) * 3600 + Convert.ToInt32(strGetDrvTm.Substring(2, 2)) * 60 + Convert.ToInt32(strGetDrvTm.Substring(4, 2));
@@ -642,7 +642,7 @@ namespace thermograph
                         //과속알림 _intBackTM 이전초 _intNowTM 현재초
                         ++_intOspd;
                         ++_intAcc;
-                        _strOspd = _strOspd + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_dblBackSpeed) + "|" + Convert.ToString(_intNowTM) + "|" + Convert.ToString(Convert.ToDouble(phs.Substring(25, 3).ToString())) + ";";
+                        _strOspd = _strOspd + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_dblBackSpeed) + "|" + Convert.ToString(_intNowTM) + "|" + Convert.ToString(Convert.ToDouble(strRec.Substring(25, 3).ToString())) + ";";
 
                     }
                     else
@@ -660,22 +660,22 @@ namespace thermograph
                     }
 
                     //급가속
-                    if (Convert.ToDouble(phs.Substring(25, 3).ToString()) >= _dblBackSpeed + _intQuickSpdLimit && Convert.ToDouble(phs.Substring(25, 3).ToString()) < _dblBackSpeed + _intQuickSpdLimit + 15) // 백업속도
+                    if (Convert.ToDouble(strRec.Substring(25, 3).ToString()) >= _dblBackSpeed + _intQuickSpdLimit && Convert.ToDouble(strRec.Substring(25, 3).ToString()) < _dblBackSpeed + _intQuickSpdLimit + 15) // 백업속도
                     {
                         ++_intQOspd;
                         _strQOspd = _strQOspd + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_dblBackSpeed) +
-                            "|" + Convert.ToString(_intNowTM) + "|" + Convert.ToString(Convert.ToDouble(phs.Substring(25, 3).ToString())) + ";";
+                            "|" + Convert.ToString(_intNowTM) + "|" + Convert.ToString(Convert.ToDouble(strRec.Substring(25, 3).ToString())) + ";";
                     }
 
                     // 급감속
-                    if (Convert.ToDouble(phs.Substring(25, 3).ToString()) <= _dblBackSpeed - _intQuickStpLimit ) //백업속도
+                    if (Convert.ToDouble(strRec.Substring(25, 3).ToString()) <= _dblBackSpeed - _intQuickStpLimit ) //백업속도
                     {
                         ++_intQStp;
-                        _strQStp = _strQStp + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_dblBackSpeed) + "|" + Convert.ToString(_intNowTM) + "|" + Convert.ToString(Convert.ToDouble(phs.Substring(25, 3).ToString())) + ";";
+                        _strQStp = _strQStp + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_dblBackSpeed) + "|" + Convert.ToString(_intNowTM) + "|" + Convert.ToString(Convert.ToDouble(strRec.Substring(25, 3).ToString())) + ";";
                     }
 
                     //공회전  
-                    if (_intNowTM - _intBackTM == 1 && Convert.ToDouble(phs.Substring(25, 3).ToString()) == 0 && Convert.ToDouble(phs.Substring(28, 4).ToString()) > 0)
+                    if (_intNowTM - _intBackTM == 1 && Convert.ToDouble(strRec.Substring(25, 3).ToString()) == 0 && Convert.ToDouble(strRec.Substring(28, 4).ToString()) > 0)
                     {
                         ++_intIdleCnt;
                     }
