@@ -610,10 +610,10 @@ namespace thermograph
                 int _intRecCnt = 0;
 
                 double _dblBackSpeed = 0;
-                double _dblBackSpeed2 = 0;
+                double _dblBackRpm = 0;
 
                 double _dblGetSpeed1 = 0;
-                double _dblGetSpeed2 = 0;
+                double _dblGetRpm = 0;
                 double _dblGetClac = 0;
 
                 _strOspd = "";
@@ -631,7 +631,7 @@ namespace thermograph
                     string strGetDrvTm = strRec.Substring(6, 2) + strRec.Substring(8, 2) + strRec.Substring(10, 2);
                     _dblGetClac = System.Convert.ToDouble(strRec.Substring(14, 4).ToString());
                     _dblGetSpeed1 = System.Convert.ToDouble(strRec.Substring(25, 3).ToString());
-                    _dblGetSpeed2 = System.Convert.ToDouble(strRec.Substring(28, 4).ToString());
+                    _dblGetRpm = System.Convert.ToDouble(strRec.Substring(28, 4).ToString());
                     //시간초 변환
 
                     _intNowTM = System.Convert.ToInt32(strGetDrvTm.Substring(0, 2)) * 3600 + Convert.ToInt32(strGetDrvTm.Substring(2, 2)) * 60 + Convert.ToInt32(strGetDrvTm.Substring(4, 2));
@@ -720,7 +720,7 @@ namespace thermograph
                         _strDrving = _strDrving + Convert.ToString(_intDrvStTime) + "|" + Convert.ToString(_intNowTM + 1) + ";";
                     }
                     _intBackTM = _intNowTM;
-                    _dblBackSpeed2 = _dblGetSpeed2;
+                    _dblBackRpm = _dblGetRpm;
                     _dblBackSpeed = _dblGetSpeed1;
                 }
 
