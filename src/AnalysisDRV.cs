@@ -620,7 +620,7 @@ namespace thermograph
                 _strQOspd = "";
                 _strLong = "";
 
-                int _intAcc = 0;
+                int _intOspdRun = 0;
 
                 for (int _intI = 0; _intI < _iSaveCnt; _intI++)
                 {
@@ -641,7 +641,7 @@ namespace thermograph
                     {
                         //과속알림 _intBackTM 이전초 _intNowTM 현재초
                         ++_intOspd;
-                        ++_intAcc;
+                        ++_intOspdRun;
                         _strOspd = _strOspd + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_dblBackSpeed) + "|" + Convert.ToString(_intNowTM) + "|" + Convert.ToString(Convert.ToDouble(strRec.Substring(25, 3).ToString())) + ";";
 
                     }
@@ -650,12 +650,12 @@ namespace thermograph
                         // A run of consecutive over-speed seconds ends here. It counts as long
                         // over-speed only when it lasted more seconds than the limit. The entry is
                         // stamped with the previous record's time.
-                        if (_intAcc > _intLongOvrSpdLmt)
+                        if (_intOspdRun > _intLongOvrSpdLmt)
                         {
-                            _strLong = _strLong + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_intAcc) + ";";
+                            _strLong = _strLong + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_intOspdRun) + ";";
                             ++_intLong;
                         }
-                        _intAcc = 0;
+                        _intOspdRun = 0;
 
                     }
 
