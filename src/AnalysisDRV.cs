@@ -579,8 +579,8 @@ namespace thermograph
         {
             {
                 string _strAppPath = _strAppStartupPath ;
-                string _strFNTmpFol = _strAppPath + "\\..\\LOG\\" + _getCmp;
-                string _strFpath =  _strFNTmpFol + "\\" + _StrSaveFileName.ToString() + ".LOG";
+                string _strLogFolder = _strAppPath + "\\..\\LOG\\" + _getCmp;
+                string _strFpath =  _strLogFolder + "\\" + _StrSaveFileName.ToString() + ".LOG";
 
                 int _intOspd = 0;
                 int _intQOspd = 0;
@@ -736,7 +736,7 @@ namespace thermograph
 
                 // Trip value taken from the last processed record.
                 _strTrip = "TRP^" + string.Format("{0:000.0}", _dblGetClac)  + "^";
-                if (!Directory.Exists(_strFNTmpFol)) Directory.CreateDirectory(_strFNTmpFol);
+                if (!Directory.Exists(_strLogFolder)) Directory.CreateDirectory(_strLogFolder);
                 using (FileStream fsMsgFile = new FileStream((_strFpath.ToString()), FileMode.Create, FileAccess.Write))
                 {
                     String[] _sts = new String[10];
