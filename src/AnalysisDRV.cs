@@ -614,7 +614,7 @@ namespace thermograph
 
                 double _dblGetSpeed1 = 0;
                 double _dblGetRpm = 0;
-                double _dblGetClac = 0;
+                double _dblGetTrip = 0;
 
                 _strOspd = "";
                 _strQOspd = "";
@@ -629,7 +629,7 @@ namespace thermograph
                     // _Get9, 25..27 = _Get14 (speed), 28..31 = _Get15.
                     String strGetTimestamp = strRec.Substring(0, 6);
                     string strGetDrvTm = strRec.Substring(6, 2) + strRec.Substring(8, 2) + strRec.Substring(10, 2);
-                    _dblGetClac = System.Convert.ToDouble(strRec.Substring(14, 4).ToString());
+                    _dblGetTrip = System.Convert.ToDouble(strRec.Substring(14, 4).ToString());
                     _dblGetSpeed1 = System.Convert.ToDouble(strRec.Substring(25, 3).ToString());
                     _dblGetRpm = System.Convert.ToDouble(strRec.Substring(28, 4).ToString());
                     //시간초 변환
@@ -735,7 +735,7 @@ namespace thermograph
                 _strDrving = "DRV^" + Convert.ToString(_intDrv) + "^" + _strDrving + "^";
 
                 // Trip value taken from the last processed record.
-                _strTrip = "TRP^" + string.Format("{0:000.0}", _dblGetClac)  + "^";
+                _strTrip = "TRP^" + string.Format("{0:000.0}", _dblGetTrip)  + "^";
                 if (!Directory.Exists(_strLogFolder)) Directory.CreateDirectory(_strLogFolder);
                 using (FileStream fsMsgFile = new FileStream((_strFpath.ToString()), FileMode.Create, FileAccess.Write))
                 {
