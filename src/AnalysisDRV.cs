@@ -849,8 +849,8 @@ namespace thermograph
             string strQSP = "";
             string strLong = "";
             string strIdle = "";
-            string strDrv = "";
-            string stTrip = "";
+            string strDrvStart = "";
+            string strDrvEnd = "";
             string strTRP = "";
             int _intHour = 0;
             int _intM = 0;
@@ -910,15 +910,15 @@ namespace thermograph
                                     string _strHHD = System.Convert.ToInt32(_intHour).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intM).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intS).ToString().PadLeft(2, '0');
 
                                     string _strHHE = "";
-                                    // Start of the first driving period, while stTrip below ends
+                                    // Start of the first driving period, while strDrvEnd below ends
                                     // up as the end of the last one.
-                                    if (st == 0) strDrv = _strHHD;
+                                    if (st == 0) strDrvStart = _strHHD;
                                     _intHour = System.Convert.ToInt32(Times[1]) / 60;
                                     _intS = System.Convert.ToInt32(Times[1]) % 60;
                                     _intM = _intHour % 60;
                                     _intHour = _intHour / 60;
                                     _strHHE = System.Convert.ToInt32(_intHour).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intM).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intS).ToString().PadLeft(2, '0');
-                                    stTrip = _strHHE;
+                                    strDrvEnd = _strHHE;
                                     // Total driving seconds is the sum of (end − start) over all
                                     // periods.
                                     _intC = _intC + (Convert.ToInt32(Times[1]) - Convert.ToInt32(Times[0]));
@@ -973,8 +973,8 @@ namespace thermograph
             _str = strBarNm + "|";  //차량번호판
             _str = _str + strDate1 + "|";
             _str = _str + strDate + "|";
-            _str = _str + strDrv + "|";    //운행 시작
-            _str = _str + stTrip + "|";    //운행 종료
+            _str = _str + strDrvStart + "|";    //운행 시작
+            _str = _str + strDrvEnd + "|";    //운행 종료
             _str = _str + strHHDAIL + "|"; //총 운행시간
             _str = _str + strHHDLY + "|";  //운행 횟수
             _str = _str + strTRP + "|";    //주행거리
