@@ -839,9 +839,9 @@ namespace thermograph
             string strDate1 = "";
             string strBarnm1 = "";
             string strBarNm = "";
-            string HHDAIL = "";
-            string strHHDLY = "";
-            string strHHDAIL = "";
+            string strIdleTime = "";
+            string strDrvCnt = "";
+            string strDrvTime = "";
             string strDriver = "";
             string strBarCode = "";
             string strOSPD = "";
@@ -894,7 +894,7 @@ namespace thermograph
                         {
                             if (stArr[0] == "DRV")
                             {
-                                strHHDLY = stArr[1].ToString();
+                                strDrvCnt = stArr[1].ToString();
                                 string[] strHHDE = stArr[2].Split(';');
                                 _intC = 0;
                                 // Length − 1 skips the empty piece after the trailing ';'.
@@ -927,7 +927,7 @@ namespace thermograph
                                 _intS = _intC % 60;
                                 _intM = _intHour % 60;
                                 _intHour = _intHour / 60;
-                                strHHDAIL = System.Convert.ToInt32(_intHour).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intM).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intS).ToString().PadLeft(2, '0');
+                                strDrvTime = System.Convert.ToInt32(_intHour).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intM).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intS).ToString().PadLeft(2, '0');
                             }
                             if (stArr[0] == "OSP") strOSPD = stArr[1].ToString();
                             if (stArr[0] == "QST") strQST = stArr[1].ToString();
@@ -945,7 +945,7 @@ namespace thermograph
                                 // time is "00:00:00".
                                 if (strIdle == "0")
                                 {
-                                    HHDAIL = "00:00:00";
+                                    strIdleTime = "00:00:00";
                                 }
                                 else
                                 {
@@ -955,7 +955,7 @@ namespace thermograph
                                     _intM = _intHour % 60;
                                     _intHour = _intHour / 60;
                                     string _strHHD = System.Convert.ToInt32(_intHour).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intM).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intS).ToString().PadLeft(2, '0');
-                                    HHDAIL = _strHHD;
+                                    strIdleTime = _strHHD;
                                 }
                             }
                         }
@@ -975,15 +975,15 @@ namespace thermograph
             _str = _str + strDate + "|";
             _str = _str + strDrvStart + "|";    //운행 시작
             _str = _str + strDrvEnd + "|";    //운행 종료
-            _str = _str + strHHDAIL + "|"; //총 운행시간
-            _str = _str + strHHDLY + "|";  //운행 횟수
+            _str = _str + strDrvTime + "|"; //총 운행시간
+            _str = _str + strDrvCnt + "|";  //운행 횟수
             _str = _str + strTRP + "|";    //주행거리
             _str = _str + strOSPD + "|";  //OSPEED 과속
             _str = _str + strQST + "|";   //QSTPD   급가속
             _str = _str + strQSP + "|";   //QSPD 급감속
             _str = _str + strLong + "|";  //장기 과속
             _str = _str + strIdle + "|";  //공회전  횟수
-            _str = _str + HHDAIL + "|";   //공회전 시간
+            _str = _str + strIdleTime + "|";   //공회전 시간
             return _str;
         }
     }
