@@ -949,9 +949,9 @@ namespace thermograph
                                 }
                                 else
                                 {
-                                    int _ipdle = Convert.ToInt32(stArr[2].ToString());
-                                    _intHour = _ipdle / 60;
-                                    _intS = _ipdle % 60;
+                                    int _intIdleSec = Convert.ToInt32(stArr[2].ToString());
+                                    _intHour = _intIdleSec / 60;
+                                    _intS = _intIdleSec % 60;
                                     _intM = _intHour % 60;
                                     _intHour = _intHour / 60;
                                     string _strHHD = System.Convert.ToInt32(_intHour).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intM).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intS).ToString().PadLeft(2, '0');
