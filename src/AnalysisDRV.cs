@@ -60,14 +60,13 @@ namespace thermograph
         /// </summary>
         public Boolean TalrimexFiledDRV(string _filePath, string _strStartPoint, string _strExtention, string _strSetInfData, Boolean _strData)
         {
-            string tmpFileName = _strExtention;
-            string _strDATFileSearching = "*." + tmpFileName;
+            string _strDATFileSearching = "*." + _strExtention;
 
             DirectoryInfo dir = new DirectoryInfo(_filePath);
             // Creates the folder when it is missing, so an empty search returns no files instead
             // of throwing.
             if (!Directory.Exists(_filePath)) Directory.CreateDirectory(_filePath);
-            FileInfo[] f = dir.GetFiles((_strDATFileSearching.ToString()), SearchOption.AllDirectories);
+            FileInfo[] f = dir.GetFiles(_strDATFileSearching, SearchOption.AllDirectories);
             return TalrimexFilesDRV(f, _filePath, _strStartPoint, _strSetInfData);
         }
 
