@@ -78,12 +78,10 @@ namespace thermograph
         protected Boolean TalrimexFilesDRV(FileInfo[] f, string _filePath, string _strStartPoint, string _strSetInfData)
         {
             double _Timetmp = 0;
-            String _SetInfDataTm;
 
              //SetData 
              //OverSpeedLimit|QuickSpdLimit|QuickStopLimit|LongOverSpeedLimit|IdleLimit
-             _SetInfDataTm =  _strSetInfData;
-             string[] stArr = _SetInfDataTm.Split('|');
+             string[] stArr = _strSetInfData.Split('|');
 
             // Order of the fields is fixed: over-speed, quick-acceleration, quick-stop,
             // long-over-speed run length, idle seconds.
@@ -465,7 +463,6 @@ namespace thermograph
             _bkDate = null;
             _Get25 = null;
             _Get27 = null;
-            _SetInfDataTm = null;
             _getCK = null;
             _getDrv = null;
             _Get28 = null;
