@@ -100,7 +100,7 @@ namespace thermograph
             Boolean _boolAllRead = true;
 
             string _getFileHeader = string.Empty;
-            string _bkDate = "", _getDrv = "", _getTmp = "", _strSaveName = "";
+            string _bkDate = "", _getTmp = "", _strSaveName = "";
             string _getCK = string.Empty;
             string _Get4 = string.Empty, _Get9 = string.Empty, _Get13 = string.Empty, _Get19 = string.Empty, _Get21 = string.Empty;
             string _Get22 = string.Empty, _Get23 = string.Empty, _Get25 = string.Empty, _Get26 = string.Empty, _Get27 = string.Empty, _Get28 = string.Empty, _Get29 = string.Empty;
@@ -373,8 +373,7 @@ namespace thermograph
                                                     _Get29 = (_getTmp + _Get4 + _Get9 + _Get11 + _Get14 + _Get15 + _Get16 + "01.2" + _LonLong + _LonLat + _Get22 + _Get19 + _Get21 + _Get28 + 
                                                         "+99.9+99.905.7+000099.9110000");
 
-                                                    _getDrv = _Get29;
-                                                    KeepRecord(_getDrv, _Get4, _Get14, _Get15, _LonLat, _LonLong, ref _Timetmp);
+                                                    KeepRecord(_Get29, _Get4, _Get14, _Get15, _LonLat, _LonLong, ref _Timetmp);
                                                 }
                                             }
                                         }
@@ -464,7 +463,6 @@ namespace thermograph
             _Get25 = null;
             _Get27 = null;
             _getCK = null;
-            _getDrv = null;
             _Get28 = null;
             _Get21 = null;
             _Get22 = null;
