@@ -160,8 +160,8 @@ namespace thermograph
 
                         // The blocks after the 2048-byte head; integer division, so a trailing part
                         // shorter than 512 bytes never forms a block.
-                        int _intts = (int)(_intFileSize - 2048) / _intSizeBytes;
-                        for (int _inFSI = 0; _inFSI < _intts; _inFSI++)
+                        int _intBlockCnt = (int)(_intFileSize - 2048) / _intSizeBytes;
+                        for (int _inFSI = 0; _inFSI < _intBlockCnt; _inFSI++)
                         {
                             _BTBytes = br.ReadBytes(_intSizeBytes); // 앞에 byte 읽음
                             byte[] _bthmc = new byte[3] { _BTBytes[0], _BTBytes[1], _BTBytes[2] }; // if MHC in Stamp 0,1,2
