@@ -170,11 +170,11 @@ namespace thermograph
 
                             byte[] BT13 = new byte[2] { _BTBytes[291], _BTBytes[292] };
                             byte[] BT19 = new byte[2] { _BTBytes[298], _BTBytes[299] };
-                            string _getfline = en.GetString(_bthmc);
+                            string _strBlockTag = en.GetString(_bthmc);
                             // A block that starts with the ASCII text "HMC" is a header block, not
                             // data. It sets the vehicle name, the file name part and the date
                             // fields used by the data blocks that follow.
-                            if (_getfline.ToString() == "HMC") //HMC == "HMC" cmp
+                            if (_strBlockTag.ToString() == "HMC") //HMC == "HMC" cmp
                             {
                                 _boolGetHmc = true;
                                 // Copies the first 79 bytes of the header block. Trailing NULs are
@@ -201,7 +201,7 @@ namespace thermograph
                             // Data blocks seen before the first header block are ignored.
                             if (_boolGetHmc == true)
                             {
-                                if (_getfline.ToString() != "HMC")
+                                if (_strBlockTag.ToString() != "HMC")
                                 {
                                     // 512 바이트 블록당 32바이트 데이타 16개
                                     int _intI2 = 0;
