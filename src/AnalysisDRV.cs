@@ -174,7 +174,7 @@ namespace thermograph
                             // A block that starts with the ASCII text "HMC" is a header block, not
                             // data. It sets the vehicle name, the file name part and the date
                             // fields used by the data blocks that follow.
-                            if (_strBlockTag.ToString() == "HMC") //HMC == "HMC" cmp
+                            if (_strBlockTag == "HMC") //HMC == "HMC" cmp
                             {
                                 _boolGetHmc = true;
                                 // Copies the first 79 bytes of the header block. Trailing NULs are
@@ -201,7 +201,7 @@ namespace thermograph
                             // Data blocks seen before the first header block are ignored.
                             if (_boolGetHmc == true)
                             {
-                                if (_strBlockTag.ToString() != "HMC")
+                                if (_strBlockTag != "HMC")
                                 {
                                     // 512 바이트 블록당 32바이트 데이타 16개
                                     int _intI2 = 0;
