@@ -428,7 +428,7 @@ namespace thermograph
                     }
                     finally
                     {
-                        if (fs != null) ((IDisposable)fs).Dispose();
+                        if (fs != null) fs.Dispose();
                     }
 
                     // Flushes what is left of the last day in this file. This runs only after the
