@@ -530,7 +530,6 @@ namespace thermograph
                 string _getCmp = "20" + _strtmp;
 
                 string _strAppPath = _strAppStartupPath ;
-                string _strPaths =  _strGetFilePath.ToString() ;
                 // The folder and file names start with "20", so the 6-digit date becomes an
                 // 8-digit year-month-day.
                 string strPath1 = _strAppPath + "\\..\\DATA\\" + _getCmp + "\\" + _StrSaveFileName.ToString();
@@ -621,7 +620,6 @@ namespace thermograph
                     string strRec = _ArySaveData[_intI].ToString();
                     // These offsets follow the record layout built in TalrimexFiledDRV: 14..17 =
                     // _Get9, 25..27 = _Get14 (speed), 28..31 = _Get15.
-                    String strGetTimestamp = strRec.Substring(0, 6);
                     string strGetDrvTm = strRec.Substring(6, 2) + strRec.Substring(8, 2) + strRec.Substring(10, 2);
                     _dblGetTrip = System.Convert.ToDouble(strRec.Substring(14, 4).ToString());
                     _dblGetSpeed1 = System.Convert.ToDouble(strRec.Substring(25, 3).ToString());
@@ -733,7 +731,6 @@ namespace thermograph
                 if (!Directory.Exists(_strLogFolder)) Directory.CreateDirectory(_strLogFolder);
                 using (FileStream fsMsgFile = new FileStream((_strFpath.ToString()), FileMode.Create, FileAccess.Write))
                 {
-                    String[] _sts = new String[10];
                     using (StreamWriter m_streamWriter1 = new StreamWriter(fsMsgFile, System.Text.Encoding.Default)) // 한글 되도록 인코딩 처리 
                     {
                         // Line order matters: LoadDataInf reads the first line as the header and
@@ -853,9 +850,7 @@ namespace thermograph
 
             // The log file name begins with the 8-digit date.
             strDate = strFileName.Substring(0, 8);
-            string strFilemo = strFilePath;
             string readfiled = string.Empty;
-            string appStartPoint = (strStartPath);
 
             try
             {
