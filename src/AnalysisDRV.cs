@@ -331,14 +331,14 @@ namespace thermograph
                                             // 0.301234 × 100 / 60 = 37.50205667. × 1e6 gives
                                             // "37502056.67", which is cut to 9 characters, has the
                                             // dot removed and is padded to "037502056".
-                                            double _dblLon3 = Convert.ToInt32(_LonLat) / 1000000;
-                                            double _dblLon4 = _dblLon3 + ((double.Parse(_LonLat) / 1000000) - _dblLon3) * 100 / 60;
-                                            double _dblLon5 = Convert.ToInt32(_LonLong) / 1000000;
-                                            double _dblLon6 = _dblLon5 + ((double.Parse(_LonLong) / 1000000) - _dblLon5) * 100 / 60;
-                                            _dblLon4 = _dblLon4 * 1000000;
-                                            _dblLon6 = _dblLon6 * 1000000;
-                                            _LonLat = string.Format("{0:000000000}", (_dblLon4.ToString())).PadLeft(9, '0');
-                                            _LonLong = string.Format("{0:000000000}", (_dblLon6.ToString())).PadLeft(9, '0');
+                                            double _dblLatDeg = Convert.ToInt32(_LonLat) / 1000000;
+                                            double _dblLat = _dblLatDeg + ((double.Parse(_LonLat) / 1000000) - _dblLatDeg) * 100 / 60;
+                                            double _dblLongDeg = Convert.ToInt32(_LonLong) / 1000000;
+                                            double _dblLong = _dblLongDeg + ((double.Parse(_LonLong) / 1000000) - _dblLongDeg) * 100 / 60;
+                                            _dblLat = _dblLat * 1000000;
+                                            _dblLong = _dblLong * 1000000;
+                                            _LonLat = string.Format("{0:000000000}", (_dblLat.ToString())).PadLeft(9, '0');
+                                            _LonLong = string.Format("{0:000000000}", (_dblLong.ToString())).PadLeft(9, '0');
                                             // Keeps the field at exactly 9 characters so that the
                                             // record stays at 101 characters.
                                             if (_LonLat.Length > 9) _LonLat = _LonLat.Substring(0, 9).Replace(".", "").PadLeft(9, '0');
