@@ -286,20 +286,20 @@ namespace thermograph
                                             // Values above 32767 are negative: 0xFFF6 = 65526 →
                                             // 65536 − 65526 = 10 → "-001.0". For a positive value,
                                             // 0x0019 = 25 → "+002.5".
-                                            double _iHex2 = (int.Parse(_Get23, System.Globalization.NumberStyles.HexNumber));
-                                            _Get25 = string.Format("{0:000.0}", Math.Abs(_iHex2));
+                                            double _dblGvX = (int.Parse(_Get23, System.Globalization.NumberStyles.HexNumber));
+                                            _Get25 = string.Format("{0:000.0}", Math.Abs(_dblGvX));
 
                                             _Get26 = "";
-                                            if (_iHex2 > 32767)
+                                            if (_dblGvX > 32767)
                                             {
-                                                _iHex2 = BTHexU2 - _iHex2;
-                                                _iHex2 = _iHex2 / 10;
-                                                _Get26 = "-" + string.Format("{0:000.0}", Math.Abs(_iHex2));
+                                                _dblGvX = BTHexU2 - _dblGvX;
+                                                _dblGvX = _dblGvX / 10;
+                                                _Get26 = "-" + string.Format("{0:000.0}", Math.Abs(_dblGvX));
                                             }
                                             else
                                             {
-                                                _iHex2 = _iHex2 / 10;
-                                                _Get26 = "+" + string.Format("{0:000.0}", (_iHex2));
+                                                _dblGvX = _dblGvX / 10;
+                                                _Get26 = "+" + string.Format("{0:000.0}", (_dblGvX));
                                             }
                                             // The acceleration goes into the record's slot for
                                             // _Get19, replacing the value taken from the header
@@ -307,21 +307,21 @@ namespace thermograph
                                             _Get19 = _Get26;
                                             //횡가속도
                                             _Get23 = System.BitConverter.ToString(BT27).Replace("-", "");
-                                            double _iHex3 = (int.Parse(_Get23, System.Globalization.NumberStyles.HexNumber));
+                                            double _dblGvY = (int.Parse(_Get23, System.Globalization.NumberStyles.HexNumber));
                                             _Get23 = null;
 
                                             _Get26 = "";
-                                            _Get27 = string.Format("{0:000.0}", Math.Abs(_iHex3));
-                                            if (_iHex3 > 32767)
+                                            _Get27 = string.Format("{0:000.0}", Math.Abs(_dblGvY));
+                                            if (_dblGvY > 32767)
                                             {
-                                                _iHex3 = BTHexU2 - _iHex3;
-                                                _iHex3 = _iHex3 / 10;
-                                                _Get26 = "-" + string.Format("{0:000.0}", Math.Abs(_iHex3));
+                                                _dblGvY = BTHexU2 - _dblGvY;
+                                                _dblGvY = _dblGvY / 10;
+                                                _Get26 = "-" + string.Format("{0:000.0}", Math.Abs(_dblGvY));
                                             }
                                             else
                                             {
-                                                _iHex3 = _iHex3 / 10;
-                                                _Get26 = "+" + string.Format("{0:000.0}", (_iHex3));
+                                                _dblGvY = _dblGvY / 10;
+                                                _Get26 = "+" + string.Format("{0:000.0}", (_dblGvY));
                                             }
                                             _Get21 = _Get26;
 
