@@ -51,16 +51,16 @@ namespace thermograph
                 // Only the first 8 characters are kept as the read date. If fewer than 8 remain
                 // after trimming, Substring throws and the method returns false.
                 _strReadDate = strTime.Substring(0, 8);
-                byte[] byteTest;
-                byteTest = myData.ReadBytes(7);
+                byte[] byteTime;
+                byteTime = myData.ReadBytes(7);
 
                 // Byte 0 is the hour and byte 1 the minute. FF means unset and becomes 00. For
                 // example 0x0E and 0x1E give "1430".
-                string strRH = BitConverter.ToString(byteTest, 0, 1).Replace("-", "");
+                string strRH = BitConverter.ToString(byteTime, 0, 1).Replace("-", "");
                 if (strRH == "FF")
                     strRH = "00";
                 strRH = string.Format("{0:00}", Int32.Parse(strRH, System.Globalization.NumberStyles.HexNumber));
-                string strRM = BitConverter.ToString(byteTest, 1, 1).Replace("-", "");
+                string strRM = BitConverter.ToString(byteTime, 1, 1).Replace("-", "");
                 if (strRM == "FF")
                     strRM = "00";
                 strRM = string.Format("{0:00}", Int32.Parse(strRM, System.Globalization.NumberStyles.HexNumber));
