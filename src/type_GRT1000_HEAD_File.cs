@@ -65,9 +65,8 @@ namespace thermograph
                     strRM = "00";
                 strRM = string.Format("{0:00}", Int32.Parse(strRM, System.Globalization.NumberStyles.HexNumber));
 
-                byte[] byteTest1;
                 // These two bytes are read only to advance the stream past them.
-                byteTest1 = myData.ReadBytes(2);
+                myData.ReadBytes(2);
                 _strReadTime = strRH + strRM;
                 // Char 63735 is U+F8F7. A '?' or this char in a field marks bytes that the default
                 // code page could not decode.
