@@ -139,17 +139,17 @@ namespace thermograph
         /// The header is valid only if model, body number and corporate number are all non-empty
         /// after U+F8F7 is removed. The cleaned fields are kept.
         /// </summary>
-        public Boolean isTrue()
+        public Boolean IsValid()
         {
-            Boolean isTemp = true;
+            Boolean bValid = true;
 
             _strModel = _strModel.Replace("\uF8F7", "");
             _strBodyNo = _strBodyNo.Replace("\uF8F7", "");
             _strCorpNo = _strCorpNo.Replace("\uF8F7", "");
 
             if ((_strModel == "") || (_strBodyNo == "") || (_strCorpNo == ""))
-                isTemp = false;
-            return isTemp;
+                bValid = false;
+            return bValid;
         }
     }
 }
