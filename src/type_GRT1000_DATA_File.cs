@@ -287,12 +287,12 @@ namespace thermograph
             if (str == "FF")
                 str = "00";
             string strTemper = "";
-            int bTemper1 = Int32.Parse(str, System.Globalization.NumberStyles.HexNumber);
+            int iTemper2 = Int32.Parse(str, System.Globalization.NumberStyles.HexNumber);
             // Values above 60 are returned as "0".
-            if (bTemper1 > 60)
+            if (iTemper2 > 60)
                 str = "0";
             else
-                str = bTemper1.ToString();
+                str = iTemper2.ToString();
             return str;
         }
         public double Get_VOL()
