@@ -286,7 +286,6 @@ namespace thermograph
             string str = BitConverter.ToString(_bTemper2).Replace("-", "");
             if (str == "FF")
                 str = "00";
-            string strTemper = "";
             int iTemper2 = Int32.Parse(str, System.Globalization.NumberStyles.HexNumber);
             // Values above 60 are returned as "0".
             if (iTemper2 > 60)
