@@ -247,11 +247,11 @@ namespace thermograph
         }
 
         /// <summary>
-        /// ExcuteQuery
+        /// ExecuteQuery
         /// </summary>
         /// <param name="strSql"></param>
         /// <returns></returns>
-        public DataSet ExcuteQuery(String strSql)
+        public DataSet ExecuteQuery(String strSql)
         {
             DataSet ds = new DataSet();
             try

@@ -24,7 +24,7 @@ namespace thermograph
             // {0} placeholder.
             strInterInfo = querymanage.User_GetQuery("DAY", "D0");
             strQuery = String.Format(strInterInfo, strStartDate);
-            getDS = this._myConnect.ExcuteQuery(strQuery);
+            getDS = this._myConnect.ExecuteQuery(strQuery);
             if (getDS != null)
             {
                 System.Windows.Forms.MessageBox.Show("Null 아님");
