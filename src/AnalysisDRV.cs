@@ -368,7 +368,7 @@ namespace thermograph
                                                     // The fixed layout is date(6) time(8) _Get9(4)
                                                     // _Get11(7) _Get14(3) _Get15(4) _Get16, then the
                                                     // fixed text and the remaining fields. The analysis
-                                                    // in USBFileTXTFileSavingProcess reads these fixed
+                                                    // in LogFileSavingProcess reads these fixed
                                                     // offsets.
                                                     _Get29 = (_getTmp + _Get4 + _Get9 + _Get11 + _Get14 + _Get15 + _Get16 + "01.2" + _LonLong + _LonLat + _Get22 + _Get19 + _Get21 + _Get28 + 
                                                         "+99.9+99.905.7+000099.9110000");
@@ -618,7 +618,7 @@ namespace thermograph
                 for (int _intI = 0; _intI < _iSaveCnt; _intI++)
                 {
                     string strRec = _ArySaveData[_intI].ToString();
-                    // These offsets follow the record layout built in TalrimexFiledDRV: 14..17 =
+                    // These offsets follow the record layout built in TalrimexFilesDRV: 14..17 =
                     // _Get9, 25..27 = _Get14 (speed), 28..31 = _Get15.
                     string strGetDrvTm = strRec.Substring(6, 2) + strRec.Substring(8, 2) + strRec.Substring(10, 2);
                     _dblGetTrip = System.Convert.ToDouble(strRec.Substring(14, 4).ToString());
