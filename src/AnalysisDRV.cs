@@ -165,7 +165,7 @@ namespace thermograph
                         {
                             _BTBytes = br.ReadBytes(_intSizeBytes); // 앞에 byte 읽음
                             byte[] _bthmc = new byte[3] { _BTBytes[0], _BTBytes[1], _BTBytes[2] }; // if MHC in Stamp 0,1,2
-                            byte[] _btlon = new byte[12] { _BTBytes[39], _BTBytes[40], _BTBytes[41], _BTBytes[42], _BTBytes[43], _BTBytes[44], _BTBytes[45], _BTBytes[46],
+                            byte[] _btVehicleName = new byte[12] { _BTBytes[39], _BTBytes[40], _BTBytes[41], _BTBytes[42], _BTBytes[43], _BTBytes[44], _BTBytes[45], _BTBytes[46],
                                                             _BTBytes[47], _BTBytes[48], _BTBytes[49], _BTBytes[50]};
 
                             byte[] BT13 = new byte[2] { _BTBytes[291], _BTBytes[292] };
@@ -191,7 +191,7 @@ namespace thermograph
                                 // The vehicle name taken from bytes 39..50 becomes part of the
                                 // output file name, so '#' and characters invalid in Windows file
                                 // names are replaced first.
-                                _strSaveName = ToFileNamePart(en.GetString(_btlon).Replace("#", ""));
+                                _strSaveName = ToFileNamePart(en.GetString(_btVehicleName).Replace("#", ""));
 
                                 _getTmp = string.Format("{0}{1}{2}", _BTBytes[288].ToString("00"), _BTBytes[289].ToString("00"), _BTBytes[290].ToString("00"));
                                 _Get13 = string.Format("{0}{1}", _BTBytes[291].ToString("00"), _BTBytes[292].ToString("00"));
