@@ -24,7 +24,7 @@ namespace thermograph
         string _strIdle = string.Empty;
         string _strDrving = string.Empty;
         string _strTrip = string.Empty;
-        protected string _strApplstatrupPah = string.Empty;
+        protected string _strAppStartupPath = string.Empty;
         string _strGetFilePath = string.Empty;
         protected int _intOverSpeedLimit = 0;
         protected int _intQuickSpdLimit = 0;
@@ -60,14 +60,13 @@ namespace thermograph
         /// </summary>
         public Boolean TalrimexFiledDRV(string _filePath, string _strStartPoint, string _strExtention, string _strSetInfData, Boolean _strData)
         {
-            string tmpFileName = _strExtention;
-            string _strDATFileSearching = "*." + tmpFileName;
+            string _strDATFileSearching = "*." + _strExtention;
 
             DirectoryInfo dir = new DirectoryInfo(_filePath);
             // Creates the folder when it is missing, so an empty search returns no files instead
             // of throwing.
             if (!Directory.Exists(_filePath)) Directory.CreateDirectory(_filePath);
-            FileInfo[] f = dir.GetFiles((_strDATFileSearching.ToString()), SearchOption.AllDirectories);
+            FileInfo[] f = dir.GetFiles(_strDATFileSearching, SearchOption.AllDirectories);
             return TalrimexFilesDRV(f, _filePath, _strStartPoint, _strSetInfData);
         }
 
@@ -79,12 +78,10 @@ namespace thermograph
         protected Boolean TalrimexFilesDRV(FileInfo[] f, string _filePath, string _strStartPoint, string _strSetInfData)
         {
             double _Timetmp = 0;
-            String _SetInfDataTm;
 
              //SetData 
              //OverSpeedLimit|QuickSpdLimit|QuickStopLimit|LongOverSpeedLimit|IdleLimit
-             _SetInfDataTm =  _strSetInfData;
-             string[] stArr = _SetInfDataTm.Split('|');
+             string[] stArr = _strSetInfData.Split('|');
 
             // Order of the fields is fixed: over-speed, quick-acceleration, quick-stop,
             // long-over-speed run length, idle seconds.
@@ -95,7 +92,7 @@ namespace thermograph
             _intIdleLimit       = Convert.ToInt32(stArr[4]);    
 
             _strGetFilePath = _filePath;
-            _strApplstatrupPah = _strStartPoint;
+            _strAppStartupPath = _strStartPoint;
 
             long _intFileSize = 0 ;
 
@@ -103,7 +100,7 @@ namespace thermograph
             Boolean _boolAllRead = true;
 
             string _getFileHeader = string.Empty;
-            string _bkDate = "", _getDrv = "", _getTmp = "", _strSaveName = "";
+            string _bkDate = "", _getTmp = "", _strSaveName = "";
             string _getCK = string.Empty;
             string _Get4 = string.Empty, _Get9 = string.Empty, _Get13 = string.Empty, _Get19 = string.Empty, _Get21 = string.Empty;
             string _Get22 = string.Empty, _Get23 = string.Empty, _Get25 = string.Empty, _Get26 = string.Empty, _Get27 = string.Empty, _Get28 = string.Empty, _Get29 = string.Empty;
@@ -163,21 +160,21 @@ namespace thermograph
 
                         // The blocks after the 2048-byte head; integer division, so a trailing part
                         // shorter than 512 bytes never forms a block.
-                        int _intts = (int)(_intFileSize - 2048) / _intSizeBytes;
-                        for (int _inFSI = 0; _inFSI < _intts; _inFSI++)
+                        int _intBlockCnt = (int)(_intFileSize - 2048) / _intSizeBytes;
+                        for (int _inFSI = 0; _inFSI < _intBlockCnt; _inFSI++)
                         {
                             _BTBytes = br.ReadBytes(_intSizeBytes); // 앞에 byte 읽음
                             byte[] _bthmc = new byte[3] { _BTBytes[0], _BTBytes[1], _BTBytes[2] }; // if MHC in Stamp 0,1,2
-                            byte[] _btlon = new byte[12] { _BTBytes[39], _BTBytes[40], _BTBytes[41], _BTBytes[42], _BTBytes[43], _BTBytes[44], _BTBytes[45], _BTBytes[46],
+                            byte[] _btVehicleName = new byte[12] { _BTBytes[39], _BTBytes[40], _BTBytes[41], _BTBytes[42], _BTBytes[43], _BTBytes[44], _BTBytes[45], _BTBytes[46],
                                                             _BTBytes[47], _BTBytes[48], _BTBytes[49], _BTBytes[50]};
 
                             byte[] BT13 = new byte[2] { _BTBytes[291], _BTBytes[292] };
                             byte[] BT19 = new byte[2] { _BTBytes[298], _BTBytes[299] };
-                            string _getfline = en.GetString(_bthmc);
+                            string _strBlockTag = en.GetString(_bthmc);
                             // A block that starts with the ASCII text "HMC" is a header block, not
                             // data. It sets the vehicle name, the file name part and the date
                             // fields used by the data blocks that follow.
-                            if (_getfline.ToString() == "HMC") //HMC == "HMC" cmp
+                            if (_strBlockTag == "HMC") //HMC == "HMC" cmp
                             {
                                 _boolGetHmc = true;
                                 // Copies the first 79 bytes of the header block. Trailing NULs are
@@ -194,7 +191,7 @@ namespace thermograph
                                 // The vehicle name taken from bytes 39..50 becomes part of the
                                 // output file name, so '#' and characters invalid in Windows file
                                 // names are replaced first.
-                                _strSaveName = ToFileNamePart(en.GetString(_btlon).Replace("#", ""));
+                                _strSaveName = ToFileNamePart(en.GetString(_btVehicleName).Replace("#", ""));
 
                                 _getTmp = string.Format("{0}{1}{2}", _BTBytes[288].ToString("00"), _BTBytes[289].ToString("00"), _BTBytes[290].ToString("00"));
                                 _Get13 = string.Format("{0}{1}", _BTBytes[291].ToString("00"), _BTBytes[292].ToString("00"));
@@ -204,7 +201,7 @@ namespace thermograph
                             // Data blocks seen before the first header block are ignored.
                             if (_boolGetHmc == true)
                             {
-                                if (_getfline.ToString() != "HMC")
+                                if (_strBlockTag != "HMC")
                                 {
                                     // 512 바이트 블록당 32바이트 데이타 16개
                                     int _intI2 = 0;
@@ -289,20 +286,20 @@ namespace thermograph
                                             // Values above 32767 are negative: 0xFFF6 = 65526 →
                                             // 65536 − 65526 = 10 → "-001.0". For a positive value,
                                             // 0x0019 = 25 → "+002.5".
-                                            double _iHex2 = (int.Parse(_Get23, System.Globalization.NumberStyles.HexNumber));
-                                            _Get25 = string.Format("{0:000.0}", Math.Abs(_iHex2));
+                                            double _dblGvX = (int.Parse(_Get23, System.Globalization.NumberStyles.HexNumber));
+                                            _Get25 = string.Format("{0:000.0}", Math.Abs(_dblGvX));
 
                                             _Get26 = "";
-                                            if (_iHex2 > 32767)
+                                            if (_dblGvX > 32767)
                                             {
-                                                _iHex2 = BTHexU2 - _iHex2;
-                                                _iHex2 = _iHex2 / 10;
-                                                _Get26 = "-" + string.Format("{0:000.0}", Math.Abs(_iHex2));
+                                                _dblGvX = BTHexU2 - _dblGvX;
+                                                _dblGvX = _dblGvX / 10;
+                                                _Get26 = "-" + string.Format("{0:000.0}", Math.Abs(_dblGvX));
                                             }
                                             else
                                             {
-                                                _iHex2 = _iHex2 / 10;
-                                                _Get26 = "+" + string.Format("{0:000.0}", (_iHex2));
+                                                _dblGvX = _dblGvX / 10;
+                                                _Get26 = "+" + string.Format("{0:000.0}", (_dblGvX));
                                             }
                                             // The acceleration goes into the record's slot for
                                             // _Get19, replacing the value taken from the header
@@ -310,21 +307,21 @@ namespace thermograph
                                             _Get19 = _Get26;
                                             //횡가속도
                                             _Get23 = System.BitConverter.ToString(BT27).Replace("-", "");
-                                            double _iHex3 = (int.Parse(_Get23, System.Globalization.NumberStyles.HexNumber));
+                                            double _dblGvY = (int.Parse(_Get23, System.Globalization.NumberStyles.HexNumber));
                                             _Get23 = null;
 
                                             _Get26 = "";
-                                            _Get27 = string.Format("{0:000.0}", Math.Abs(_iHex3));
-                                            if (_iHex3 > 32767)
+                                            _Get27 = string.Format("{0:000.0}", Math.Abs(_dblGvY));
+                                            if (_dblGvY > 32767)
                                             {
-                                                _iHex3 = BTHexU2 - _iHex3;
-                                                _iHex3 = _iHex3 / 10;
-                                                _Get26 = "-" + string.Format("{0:000.0}", Math.Abs(_iHex3));
+                                                _dblGvY = BTHexU2 - _dblGvY;
+                                                _dblGvY = _dblGvY / 10;
+                                                _Get26 = "-" + string.Format("{0:000.0}", Math.Abs(_dblGvY));
                                             }
                                             else
                                             {
-                                                _iHex3 = _iHex3 / 10;
-                                                _Get26 = "+" + string.Format("{0:000.0}", (_iHex3));
+                                                _dblGvY = _dblGvY / 10;
+                                                _Get26 = "+" + string.Format("{0:000.0}", (_dblGvY));
                                             }
                                             _Get21 = _Get26;
 
@@ -334,14 +331,14 @@ namespace thermograph
                                             // 0.301234 × 100 / 60 = 37.50205667. × 1e6 gives
                                             // "37502056.67", which is cut to 9 characters, has the
                                             // dot removed and is padded to "037502056".
-                                            double _dblLon3 = Convert.ToInt32(_LonLat) / 1000000;
-                                            double _dblLon4 = _dblLon3 + ((double.Parse(_LonLat) / 1000000) - _dblLon3) * 100 / 60;
-                                            double _dblLon5 = Convert.ToInt32(_LonLong) / 1000000;
-                                            double _dblLon6 = _dblLon5 + ((double.Parse(_LonLong) / 1000000) - _dblLon5) * 100 / 60;
-                                            _dblLon4 = _dblLon4 * 1000000;
-                                            _dblLon6 = _dblLon6 * 1000000;
-                                            _LonLat = string.Format("{0:000000000}", (_dblLon4.ToString())).PadLeft(9, '0');
-                                            _LonLong = string.Format("{0:000000000}", (_dblLon6.ToString())).PadLeft(9, '0');
+                                            double _dblLatDeg = Convert.ToInt32(_LonLat) / 1000000;
+                                            double _dblLat = _dblLatDeg + ((double.Parse(_LonLat) / 1000000) - _dblLatDeg) * 100 / 60;
+                                            double _dblLongDeg = Convert.ToInt32(_LonLong) / 1000000;
+                                            double _dblLong = _dblLongDeg + ((double.Parse(_LonLong) / 1000000) - _dblLongDeg) * 100 / 60;
+                                            _dblLat = _dblLat * 1000000;
+                                            _dblLong = _dblLong * 1000000;
+                                            _LonLat = string.Format("{0:000000000}", (_dblLat.ToString())).PadLeft(9, '0');
+                                            _LonLong = string.Format("{0:000000000}", (_dblLong.ToString())).PadLeft(9, '0');
                                             // Keeps the field at exactly 9 characters so that the
                                             // record stays at 101 characters.
                                             if (_LonLat.Length > 9) _LonLat = _LonLat.Substring(0, 9).Replace(".", "").PadLeft(9, '0');
@@ -371,13 +368,12 @@ namespace thermograph
                                                     // The fixed layout is date(6) time(8) _Get9(4)
                                                     // _Get11(7) _Get14(3) _Get15(4) _Get16, then the
                                                     // fixed text and the remaining fields. The analysis
-                                                    // in USBFileTXTFileSavingProcess reads these fixed
+                                                    // in LogFileSavingProcess reads these fixed
                                                     // offsets.
                                                     _Get29 = (_getTmp + _Get4 + _Get9 + _Get11 + _Get14 + _Get15 + _Get16 + "01.2" + _LonLong + _LonLat + _Get22 + _Get19 + _Get21 + _Get28 + 
                                                         "+99.9+99.905.7+000099.9110000");
 
-                                                    _getDrv = _Get29;
-                                                    KeepRecord(_getDrv, _Get4, _Get14, _Get15, _LonLat, _LonLong, ref _Timetmp);
+                                                    KeepRecord(_Get29, _Get4, _Get14, _Get15, _LonLat, _LonLong, ref _Timetmp);
                                                 }
                                             }
                                         }
@@ -432,7 +428,7 @@ namespace thermograph
                     }
                     finally
                     {
-                        if (fs != null) ((IDisposable)fs).Dispose();
+                        if (fs != null) fs.Dispose();
                     }
 
                     // Flushes what is left of the last day in this file. This runs only after the
@@ -466,9 +462,7 @@ namespace thermograph
             _bkDate = null;
             _Get25 = null;
             _Get27 = null;
-            _SetInfDataTm = null;
             _getCK = null;
-            _getDrv = null;
             _Get28 = null;
             _Get21 = null;
             _Get22 = null;
@@ -535,8 +529,7 @@ namespace thermograph
             {
                 string _getCmp = "20" + _strtmp;
 
-                string _strAppPath = _strApplstatrupPah ;
-                string _strPaths =  _strGetFilePath.ToString() ;
+                string _strAppPath = _strAppStartupPath ;
                 // The folder and file names start with "20", so the 6-digit date becomes an
                 // 8-digit year-month-day.
                 string strPath1 = _strAppPath + "\\..\\DATA\\" + _getCmp + "\\" + _StrSaveFileName.ToString();
@@ -578,9 +571,9 @@ namespace thermograph
         protected void LogFileSavingProcess(string _getCmp, string _strSetInfData)
         {
             {
-                string _strAppPath = _strApplstatrupPah ;
-                string _strFNTmpFol = _strAppPath + "\\..\\LOG\\" + _getCmp;
-                string _strFpath =  _strFNTmpFol + "\\" + _StrSaveFileName.ToString() + ".LOG";
+                string _strAppPath = _strAppStartupPath ;
+                string _strLogFolder = _strAppPath + "\\..\\LOG\\" + _getCmp;
+                string _strFpath =  _strLogFolder + "\\" + _StrSaveFileName.ToString() + ".LOG";
 
                 int _intOspd = 0;
                 int _intQOspd = 0;
@@ -610,28 +603,27 @@ namespace thermograph
                 int _intRecCnt = 0;
 
                 double _dblBackSpeed = 0;
-                double _dblBackSpeed2 = 0;
+                double _dblBackRpm = 0;
 
                 double _dblGetSpeed1 = 0;
-                double _dblGetSpeed2 = 0;
-                double _dblGetClac = 0;
+                double _dblGetRpm = 0;
+                double _dblGetTrip = 0;
 
                 _strOspd = "";
                 _strQOspd = "";
                 _strLong = "";
 
-                int _intAcc = 0;
+                int _intOspdRun = 0;
 
                 for (int _intI = 0; _intI < _iSaveCnt; _intI++)
                 {
-                    string phs = _ArySaveData[_intI].ToString();
-                    // These offsets follow the record layout built in TalrimexFiledDRV: 14..17 =
+                    string strRec = _ArySaveData[_intI].ToString();
+                    // These offsets follow the record layout built in TalrimexFilesDRV: 14..17 =
                     // _Get9, 25..27 = _Get14 (speed), 28..31 = _Get15.
-                    String strGetTimestamp = phs.Substring(0, 6);
-                    string strGetDrvTm = phs.Substring(6, 2) + phs.Substring(8, 2) + phs.Substring(10, 2);
-                    _dblGetClac = System.Convert.ToDouble(phs.Substring(14, 4).ToString());
-                    _dblGetSpeed1 = System.Convert.ToDouble(phs.Substring(25, 3).ToString());
-                    _dblGetSpeed2 = System.Convert.ToDouble(phs.Substring(28, 4).ToString());
+                    string strGetDrvTm = strRec.Substring(6, 2) + strRec.Substring(8, 2) + strRec.Substring(10, 2);
+                    _dblGetTrip = System.Convert.ToDouble(strRec.Substring(14, 4).ToString());
+                    _dblGetSpeed1 = System.Convert.ToDouble(strRec.Substring(25, 3).ToString());
+                    _dblGetRpm = System.Convert.ToDouble(strRec.Substring(28, 4).ToString());
                     //시간초 변환
 
                     _intNowTM = System.Convert.ToInt32(strGetDrvTm.Substring(0, 2)) * 3600 + Convert.ToInt32(strGetDrvTm.Substring(2, 2)) * 60 + Convert.ToInt32(strGetDrvTm.Substring(4, 2));
@@ -641,8 +633,8 @@ namespace thermograph
                     {
                         //과속알림 _intBackTM 이전초 _intNowTM 현재초
                         ++_intOspd;
-                        ++_intAcc;
-                        _strOspd = _strOspd + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_dblBackSpeed) + "|" + Convert.ToString(_intNowTM) + "|" + Convert.ToString(Convert.ToDouble(phs.Substring(25, 3).ToString())) + ";";
+                        ++_intOspdRun;
+                        _strOspd = _strOspd + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_dblBackSpeed) + "|" + Convert.ToString(_intNowTM) + "|" + Convert.ToString(Convert.ToDouble(strRec.Substring(25, 3).ToString())) + ";";
 
                     }
                     else
@@ -650,32 +642,32 @@ namespace thermograph
                         // A run of consecutive over-speed seconds ends here. It counts as long
                         // over-speed only when it lasted more seconds than the limit. The entry is
                         // stamped with the previous record's time.
-                        if (_intAcc > _intLongOvrSpdLmt)
+                        if (_intOspdRun > _intLongOvrSpdLmt)
                         {
-                            _strLong = _strLong + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_intAcc) + ";";
+                            _strLong = _strLong + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_intOspdRun) + ";";
                             ++_intLong;
                         }
-                        _intAcc = 0;
+                        _intOspdRun = 0;
 
                     }
 
                     //급가속
-                    if (Convert.ToDouble(phs.Substring(25, 3).ToString()) >= _dblBackSpeed + _intQuickSpdLimit && Convert.ToDouble(phs.Substring(25, 3).ToString()) < _dblBackSpeed + _intQuickSpdLimit + 15) // 백업속도
+                    if (Convert.ToDouble(strRec.Substring(25, 3).ToString()) >= _dblBackSpeed + _intQuickSpdLimit && Convert.ToDouble(strRec.Substring(25, 3).ToString()) < _dblBackSpeed + _intQuickSpdLimit + 15) // 백업속도
                     {
                         ++_intQOspd;
                         _strQOspd = _strQOspd + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_dblBackSpeed) +
-                            "|" + Convert.ToString(_intNowTM) + "|" + Convert.ToString(Convert.ToDouble(phs.Substring(25, 3).ToString())) + ";";
+                            "|" + Convert.ToString(_intNowTM) + "|" + Convert.ToString(Convert.ToDouble(strRec.Substring(25, 3).ToString())) + ";";
                     }
 
                     // 급감속
-                    if (Convert.ToDouble(phs.Substring(25, 3).ToString()) <= _dblBackSpeed - _intQuickStpLimit ) //백업속도
+                    if (Convert.ToDouble(strRec.Substring(25, 3).ToString()) <= _dblBackSpeed - _intQuickStpLimit ) //백업속도
                     {
                         ++_intQStp;
-                        _strQStp = _strQStp + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_dblBackSpeed) + "|" + Convert.ToString(_intNowTM) + "|" + Convert.ToString(Convert.ToDouble(phs.Substring(25, 3).ToString())) + ";";
+                        _strQStp = _strQStp + Convert.ToString(_intBackTM) + "|" + Convert.ToString(_dblBackSpeed) + "|" + Convert.ToString(_intNowTM) + "|" + Convert.ToString(Convert.ToDouble(strRec.Substring(25, 3).ToString())) + ";";
                     }
 
                     //공회전  
-                    if (_intNowTM - _intBackTM == 1 && Convert.ToDouble(phs.Substring(25, 3).ToString()) == 0 && Convert.ToDouble(phs.Substring(28, 4).ToString()) > 0)
+                    if (_intNowTM - _intBackTM == 1 && Convert.ToDouble(strRec.Substring(25, 3).ToString()) == 0 && Convert.ToDouble(strRec.Substring(28, 4).ToString()) > 0)
                     {
                         ++_intIdleCnt;
                     }
@@ -720,7 +712,7 @@ namespace thermograph
                         _strDrving = _strDrving + Convert.ToString(_intDrvStTime) + "|" + Convert.ToString(_intNowTM + 1) + ";";
                     }
                     _intBackTM = _intNowTM;
-                    _dblBackSpeed2 = _dblGetSpeed2;
+                    _dblBackRpm = _dblGetRpm;
                     _dblBackSpeed = _dblGetSpeed1;
                 }
 
@@ -735,11 +727,10 @@ namespace thermograph
                 _strDrving = "DRV^" + Convert.ToString(_intDrv) + "^" + _strDrving + "^";
 
                 // Trip value taken from the last processed record.
-                _strTrip = "TRP^" + string.Format("{0:000.0}", _dblGetClac)  + "^";
-                if (!Directory.Exists(_strFNTmpFol)) Directory.CreateDirectory(_strFNTmpFol);
+                _strTrip = "TRP^" + string.Format("{0:000.0}", _dblGetTrip)  + "^";
+                if (!Directory.Exists(_strLogFolder)) Directory.CreateDirectory(_strLogFolder);
                 using (FileStream fsMsgFile = new FileStream((_strFpath.ToString()), FileMode.Create, FileAccess.Write))
                 {
-                    String[] _sts = new String[10];
                     using (StreamWriter m_streamWriter1 = new StreamWriter(fsMsgFile, System.Text.Encoding.Default)) // 한글 되도록 인코딩 처리 
                     {
                         // Line order matters: LoadDataInf reads the first line as the header and
@@ -839,9 +830,9 @@ namespace thermograph
             string strDate1 = "";
             string strBarnm1 = "";
             string strBarNm = "";
-            string HHDAIL = "";
-            string strHHDLY = "";
-            string strHHDAIL = "";
+            string strIdleTime = "";
+            string strDrvCnt = "";
+            string strDrvTime = "";
             string strDriver = "";
             string strBarCode = "";
             string strOSPD = "";
@@ -849,8 +840,8 @@ namespace thermograph
             string strQSP = "";
             string strLong = "";
             string strIdle = "";
-            string strDrv = "";
-            string stTrip = "";
+            string strDrvStart = "";
+            string strDrvEnd = "";
             string strTRP = "";
             int _intHour = 0;
             int _intM = 0;
@@ -859,9 +850,7 @@ namespace thermograph
 
             // The log file name begins with the 8-digit date.
             strDate = strFileName.Substring(0, 8);
-            string strFilemo = strFilePath;
             string readfiled = string.Empty;
-            string appStartPoint = (strStartPath);
 
             try
             {
@@ -894,7 +883,7 @@ namespace thermograph
                         {
                             if (stArr[0] == "DRV")
                             {
-                                strHHDLY = stArr[1].ToString();
+                                strDrvCnt = stArr[1].ToString();
                                 string[] strHHDE = stArr[2].Split(';');
                                 _intC = 0;
                                 // Length − 1 skips the empty piece after the trailing ';'.
@@ -910,15 +899,15 @@ namespace thermograph
                                     string _strHHD = System.Convert.ToInt32(_intHour).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intM).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intS).ToString().PadLeft(2, '0');
 
                                     string _strHHE = "";
-                                    // Start of the first driving period, while stTrip below ends
+                                    // Start of the first driving period, while strDrvEnd below ends
                                     // up as the end of the last one.
-                                    if (st == 0) strDrv = _strHHD;
+                                    if (st == 0) strDrvStart = _strHHD;
                                     _intHour = System.Convert.ToInt32(Times[1]) / 60;
                                     _intS = System.Convert.ToInt32(Times[1]) % 60;
                                     _intM = _intHour % 60;
                                     _intHour = _intHour / 60;
                                     _strHHE = System.Convert.ToInt32(_intHour).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intM).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intS).ToString().PadLeft(2, '0');
-                                    stTrip = _strHHE;
+                                    strDrvEnd = _strHHE;
                                     // Total driving seconds is the sum of (end − start) over all
                                     // periods.
                                     _intC = _intC + (Convert.ToInt32(Times[1]) - Convert.ToInt32(Times[0]));
@@ -927,7 +916,7 @@ namespace thermograph
                                 _intS = _intC % 60;
                                 _intM = _intHour % 60;
                                 _intHour = _intHour / 60;
-                                strHHDAIL = System.Convert.ToInt32(_intHour).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intM).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intS).ToString().PadLeft(2, '0');
+                                strDrvTime = System.Convert.ToInt32(_intHour).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intM).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intS).ToString().PadLeft(2, '0');
                             }
                             if (stArr[0] == "OSP") strOSPD = stArr[1].ToString();
                             if (stArr[0] == "QST") strQST = stArr[1].ToString();
@@ -945,17 +934,17 @@ namespace thermograph
                                 // time is "00:00:00".
                                 if (strIdle == "0")
                                 {
-                                    HHDAIL = "00:00:00";
+                                    strIdleTime = "00:00:00";
                                 }
                                 else
                                 {
-                                    int _ipdle = Convert.ToInt32(stArr[2].ToString());
-                                    _intHour = _ipdle / 60;
-                                    _intS = _ipdle % 60;
+                                    int _intIdleSec = Convert.ToInt32(stArr[2].ToString());
+                                    _intHour = _intIdleSec / 60;
+                                    _intS = _intIdleSec % 60;
                                     _intM = _intHour % 60;
                                     _intHour = _intHour / 60;
                                     string _strHHD = System.Convert.ToInt32(_intHour).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intM).ToString().PadLeft(2, '0') + ":" + System.Convert.ToInt32(_intS).ToString().PadLeft(2, '0');
-                                    HHDAIL = _strHHD;
+                                    strIdleTime = _strHHD;
                                 }
                             }
                         }
@@ -973,17 +962,17 @@ namespace thermograph
             _str = strBarNm + "|";  //차량번호판
             _str = _str + strDate1 + "|";
             _str = _str + strDate + "|";
-            _str = _str + strDrv + "|";    //운행 시작
-            _str = _str + stTrip + "|";    //운행 종료
-            _str = _str + strHHDAIL + "|"; //총 운행시간
-            _str = _str + strHHDLY + "|";  //운행 횟수
+            _str = _str + strDrvStart + "|";    //운행 시작
+            _str = _str + strDrvEnd + "|";    //운행 종료
+            _str = _str + strDrvTime + "|"; //총 운행시간
+            _str = _str + strDrvCnt + "|";  //운행 횟수
             _str = _str + strTRP + "|";    //주행거리
             _str = _str + strOSPD + "|";  //OSPEED 과속
             _str = _str + strQST + "|";   //QSTPD   급가속
             _str = _str + strQSP + "|";   //QSPD 급감속
             _str = _str + strLong + "|";  //장기 과속
             _str = _str + strIdle + "|";  //공회전  횟수
-            _str = _str + HHDAIL + "|";   //공회전 시간
+            _str = _str + strIdleTime + "|";   //공회전 시간
             return _str;
         }
     }

@@ -13,15 +13,12 @@ namespace thermograph
 {
     public partial class Form_DataCollectNew : Form
     {
-        /// <summary>
-        /// cnt counts timer ticks and cnt1 is the banner index.
-        /// </summary>
-        int cnt = 0;
-        int cnt1 = 0;
-        bool blChekAnaly = false;
-        AnalysisUENC _rt2001 = new AnalysisUENC();
-        AnalysisG3T _rt2002 = new AnalysisG3T();
-        AnalysisDRV _rt2003 = new AnalysisDRV();
+        int tickCnt = 0;
+        int bannerIdx = 0;
+        bool blAnalysed = false;
+        AnalysisUENC _AnalysisUENC = new AnalysisUENC();
+        AnalysisG3T _AnalysisG3T = new AnalysisG3T();
+        AnalysisDRV _AnalysisDRV = new AnalysisDRV();
 
         public Form_DataCollectNew()
         {
@@ -110,7 +107,7 @@ namespace thermograph
 
                 // Both buttons of the OK/Cancel dialog end the same way: the status text is
                 // cleared.
-                if (!blChekAnaly)
+                if (!blAnalysed)
                 {
                     MessageBox.Show("데이터 수집이 완료되었습니다.", "분석완료", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -134,9 +131,9 @@ namespace thermograph
 
         private void Btn_Download_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog _filder = new FolderBrowserDialog();
-            _filder.Description = "파일열기";
-            if (_filder.ShowDialog() == DialogResult.OK) edFilePath.Text = _filder.SelectedPath;
+            FolderBrowserDialog _folderDialog = new FolderBrowserDialog();
+            _folderDialog.Description = "파일열기";
+            if (_folderDialog.ShowDialog() == DialogResult.OK) edFilePath.Text = _folderDialog.SelectedPath;
 
         }
 
@@ -189,28 +186,27 @@ namespace thermograph
                                  "냉온차량을 위한 컨버전기능",
                                  "회사 전사적자원화 지원"
                                  };
-            string strTime = DateTime.Now.ToString("ss");
             try
             {
-                cnt++;
+                tickCnt++;
                 // The timer ticks every 1000 ms, so the banner changes every 10 s.
-                if (cnt == 10)
+                if (tickCnt == 10)
                 {
-                    cnt = 0;
-                    lb_Ment.Text = strStState[cnt1].ToString();
-                    lb_Object.Text = strStObject[cnt1].ToString();
+                    tickCnt = 0;
+                    lb_Ment.Text = strStState[bannerIdx].ToString();
+                    lb_Object.Text = strStObject[bannerIdx].ToString();
 
-                    // cnt1 runs from 0 to 6 and indexes both tip arrays, which must stay at seven
+                    // bannerIdx runs from 0 to 6 and indexes both tip arrays, which must stay at seven
                     // entries each. Index 6 is shown before the index wraps to 0.
-                    if (cnt1 == 6)
+                    if (bannerIdx == 6)
                     {
-                        lb_Ment.Text = strStState[cnt1].ToString();
-                        lb_Object.Text = strStObject[cnt1].ToString();
-                        cnt1 = 0;
+                        lb_Ment.Text = strStState[bannerIdx].ToString();
+                        lb_Object.Text = strStObject[bannerIdx].ToString();
+                        bannerIdx = 0;
                     }
                     else
                     {
-                        cnt1++;
+                        bannerIdx++;
                     }
                 }
             }
@@ -231,12 +227,12 @@ namespace thermograph
             {
                 // This is reset on every run. RunWorkerCompleted reads it to pick the closing
                 // dialog.
-                blChekAnaly = false;
+                blAnalysed = false;
 
                 string _modiFilePath = edFilePath.Text.ToString();
                 string _strLoadPath = Application.StartupPath; //경로
                 // This one result is handed to every converter and to the .TXT pass.
-                string _InfoLoadingFileName = _rt2001.SetInfLoading(_strLoadPath);
+                string _strSetInfData = _AnalysisUENC.SetInfLoading(_strLoadPath);
                 bkReader.ReportProgress(30, "변환중");
                 string strBin = "bin";
                 DirectoryInfo di = new DirectoryInfo(_modiFilePath);
@@ -255,13 +251,13 @@ namespace thermograph
                     {
                         for (int i_uen = 0; i_uen < rgFiles.Length; i_uen++)
                         {
-                            if (_rt2001.TalrimexFiledivisionFTPiece(rgFiles[i_uen].FullName.ToString(), _strLoadPath, strBin, _InfoLoadingFileName, true))
+                            if (_AnalysisUENC.TalrimexFiledivisionFTPiece(rgFiles[i_uen].FullName.ToString(), _strLoadPath, strBin, _strSetInfData, true))
                             {
                                 // The percentage is index / count × 100 and is taken before the
                                 // file counts as done. With 4 files it reports 0, 25, 50 and 75,
                                 // so it never reaches 100 here.
                                 if (bAWoker != null) bAWoker.ReportProgress((int)((double)i_uen / (double)rgFiles.Length * 100), "분석중");
-                                blChekAnaly = true;
+                                blAnalysed = true;
                             }
                         }
                     }
@@ -281,10 +277,10 @@ namespace thermograph
                         // suffix check keeps only names ending in "G3T".
                         if (rgFiles[k].Name.Substring(rgFiles[k].Name.Length - 3, 3) == "G3T")
                         {
-                            if (_rt2002.G3TFileProcess(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _InfoLoadingFileName, true))
+                            if (_AnalysisG3T.G3TFileProcess(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _strSetInfData, true))
                             {
                                 if (bAWoker != null) bAWoker.ReportProgress((int)((double)k / (double)rgFiles.Length * 100), "분석중");
-                                blChekAnaly = true;
+                                blAnalysed = true;
                             }
                         }
 
@@ -299,7 +295,7 @@ namespace thermograph
                         {
                             // This call gets the whole folder, not one file. It runs once when at
                             // least one .DRV file exists.
-                            if (_rt2003.TalrimexFiledDRV(_modiFilePath, _strLoadPath, strBin, _InfoLoadingFileName, true))
+                            if (_AnalysisDRV.TalrimexFiledDRV(_modiFilePath, _strLoadPath, strBin, _strSetInfData, true))
                             {
 
                             }
@@ -310,7 +306,7 @@ namespace thermograph
                         Getcount += rgFiles.Length;
                     }
                     //파일삭제
-                    if (blChekAnaly) LoadFileDelete(_modiFilePath);
+                    if (blAnalysed) LoadFileDelete(_modiFilePath);
 
                     // This counts .bin and .DRV files seen on or after the cut-off.
                     if (Getcount > 0)
@@ -326,7 +322,7 @@ namespace thermograph
                         rgFiles = di.GetFiles("*.TXT", System.IO.SearchOption.AllDirectories);
                         for (int k = 0; k < rgFiles.Length; k++)
                         {
-                            if (_rt2002.DATA_TXT_FILE(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _InfoLoadingFileName, true, rgFiles[k].Name.ToString()))
+                            if (_AnalysisG3T.DATA_TXT_FILE(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _strSetInfData, true, rgFiles[k].Name.ToString()))
                             {
                             }
                             else

@@ -14,9 +14,7 @@ namespace thermograph
 
         private void Form_ReAnalysis_Load(object sender, EventArgs e)
         {
-            DateTime StrTime = System.DateTime.Now;
-            string stStrime = StrTime.ToString();
-            this.lb_StrTime.Text = "분석 시작시간 : " + stStrime;
+            this.lb_StrTime.Text = "분석 시작시간 : " + System.DateTime.Now.ToString();
             this.Btn_Close.Visible = false;
             this.bkReader.RunWorkerAsync();
         }
@@ -57,13 +55,13 @@ namespace thermograph
         private void bkReader_DataExportWoks(BackgroundWorker bAWoker)
         {
             int Nper;
-            string iPer = String.Empty;
+            string strState = String.Empty;
             string nFile = String.Empty;
             string sExtention = "*.TXT";
             string spath = Application.StartupPath; // 스타트 경로는 debug 폴더이므로 DATA 는 debug상 상위로 가야 나옴. 
             AnalysisUENC _AsUENC = new AnalysisUENC();
             // Settings load from the startup path, so this runs before spath is changed below.
-            var SShareN = _AsUENC.SetInfLoading(spath);
+            var strSetInfData = _AsUENC.SetInfLoading(spath);
             spath = spath + "//..//DATA//";
             System.IO.DirectoryInfo dirByRoot = new System.IO.DirectoryInfo(spath);
             FileInfo[] fileInfos = null;
@@ -76,14 +74,14 @@ namespace thermograph
                 // Computed before file i is processed, so the last report for 10 files is 90; with
                 // no files the loop never runs.
                 Nper = (int)(((double)i / fileInfos.Length) * 100);
-                iPer = System.Convert.ToString(Nper);
+                strState = System.Convert.ToString(Nper);
                 // The state string is "percent%/total/index", split on '/' in
                 // bkReader_ProgressChanged; with 10 files, i = 3 gives "30%/10/3" and 7 remaining.
-                iPer = iPer + "%" + "/" + nFile + "/" + System.Convert.ToString(i);
+                strState = strState + "%" + "/" + nFile + "/" + System.Convert.ToString(i);
                 // Reported before DataProCess, so the shown index is the file now being analysed,
                 // counted from zero.
-                this.bkReader.ReportProgress(Nper, (Object)iPer.ToString());
-                _AsUENC.DataProCess(fileInfos[i].FullName.ToString(), SShareN);
+                this.bkReader.ReportProgress(Nper, strState);
+                _AsUENC.DataProCess(fileInfos[i].FullName.ToString(), strSetInfData);
             }
         }
         private void Btn_Close_Click(object sender, EventArgs e)

@@ -51,23 +51,22 @@ namespace thermograph
                 // Only the first 8 characters are kept as the read date. If fewer than 8 remain
                 // after trimming, Substring throws and the method returns false.
                 _strReadDate = strTime.Substring(0, 8);
-                byte[] byteTest;
-                byteTest = myData.ReadBytes(7);
+                byte[] byteTime;
+                byteTime = myData.ReadBytes(7);
 
                 // Byte 0 is the hour and byte 1 the minute. FF means unset and becomes 00. For
                 // example 0x0E and 0x1E give "1430".
-                string strRH = BitConverter.ToString(byteTest, 0, 1).Replace("-", "");
+                string strRH = BitConverter.ToString(byteTime, 0, 1).Replace("-", "");
                 if (strRH == "FF")
                     strRH = "00";
                 strRH = string.Format("{0:00}", Int32.Parse(strRH, System.Globalization.NumberStyles.HexNumber));
-                string strRM = BitConverter.ToString(byteTest, 1, 1).Replace("-", "");
+                string strRM = BitConverter.ToString(byteTime, 1, 1).Replace("-", "");
                 if (strRM == "FF")
                     strRM = "00";
                 strRM = string.Format("{0:00}", Int32.Parse(strRM, System.Globalization.NumberStyles.HexNumber));
 
-                byte[] byteTest1;
                 // These two bytes are read only to advance the stream past them.
-                byteTest1 = myData.ReadBytes(2);
+                myData.ReadBytes(2);
                 _strReadTime = strRH + strRM;
                 // Char 63735 is U+F8F7. A '?' or this char in a field marks bytes that the default
                 // code page could not decode.
@@ -140,17 +139,17 @@ namespace thermograph
         /// The header is valid only if model, body number and corporate number are all non-empty
         /// after U+F8F7 is removed. The cleaned fields are kept.
         /// </summary>
-        public Boolean isTrue()
+        public Boolean IsValid()
         {
-            Boolean isTemp = true;
+            Boolean bValid = true;
 
             _strModel = _strModel.Replace("\uF8F7", "");
             _strBodyNo = _strBodyNo.Replace("\uF8F7", "");
             _strCorpNo = _strCorpNo.Replace("\uF8F7", "");
 
             if ((_strModel == "") || (_strBodyNo == "") || (_strCorpNo == ""))
-                isTemp = false;
-            return isTemp;
+                bValid = false;
+            return bValid;
         }
     }
 }
