@@ -1,5 +1,5 @@
 // Stands in for Steema TeeChart (not served): the chart control, written from thermograph's calls
-// (Form_Day.3.cs, Form_Day.5.cs, Form_Help.cs and Form_Day's designer). It draws its series as
+// (Form_Day.MapChartPlaces.cs, Form_Day.Interpolation.cs, Form_Help.cs and Form_Day's designer). It draws its series as
 // lines against its axes, one page of points at a time, with the header text on top.
 using System;
 using System.Collections.Generic;
