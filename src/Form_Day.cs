@@ -121,8 +121,8 @@ namespace thermograph
         private AccessConnect _myConnect = null;
         private int nInterval = 5;
         private bool FormCloseCheck = false;
-        private AnalysisUENC _rt2001 = new AnalysisUENC();
-        private AnalysisG3T _rt2002 = new AnalysisG3T();
+        private AnalysisUENC _analysisUENC = new AnalysisUENC();
+        private AnalysisG3T _analysisG3T = new AnalysisG3T();
         #endregion
         #region 파일서버 접속시#2
         private String StrSVAddress = String.Empty;
@@ -136,7 +136,7 @@ namespace thermograph
         Encoding en = Encoding.Default;
         private string _strDate = "";
         private string Msg = string.Empty;
-        AnalysisDaily _rt2003 = new AnalysisDaily();
+        AnalysisDaily _analysisDaily = new AnalysisDaily();
         private byte[] _BTBytes = new Byte[1024];
         Encoding en11 = Encoding.Default;
         private string StrDownPath = string.Empty;//자동백업경로
@@ -348,7 +348,7 @@ namespace thermograph
             Lv_List.Items.Clear();
             Lv_ListDataAdd(_strDate);
             string StrAppStartPath = System.Windows.Forms.Application.StartupPath;
-            if (_rt2003.DailyResearchSpss(StrAppStartPath, _strDate)) stStatus.Text = "완료"; else stStatus.Text = "일부완료";
+            if (_analysisDaily.DailyResearchSpss(StrAppStartPath, _strDate)) stStatus.Text = "완료"; else stStatus.Text = "일부완료";
         }
         private void btnUpdate_Click(object sender, EventArgs e)
         {
@@ -518,7 +518,7 @@ namespace thermograph
             //====================================================
             string _strExten = @"GRV";//확장자
             string StrAppStartPath = System.Windows.Forms.Application.StartupPath;       /*분석시 적용되는 소프트웨어 경로*/
-            string _SetData = _rt2001.SetInfLoading(StrAppStartPath);
+            string _SetData = _analysisUENC.SetInfLoading(StrAppStartPath);
             //====================================================
 
             #region 통합웹서버 연결설정
@@ -649,14 +649,14 @@ namespace thermograph
                 {
                     if (fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3).ToUpper() == "BIN")        //MDAT만 있을경우 체크
                     {
-                        if (_rt2002.G3TFileProcess(fiGetFiles[i].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
+                        if (_analysisG3T.G3TFileProcess(fiGetFiles[i].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
                             if (bkReader != null) bkReader.ReportProgress((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100), (((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100)).ToString() + strStrexplain));
                         }
                     }
                     else if (fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3).ToUpper() == "GRV" || fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3).ToUpper() == "GRX")//UDAY만 있을경우 체크
                     {
-                        if (_rt2001.TalrimexFiledivisionFTPiece(fiGetFiles[i].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata,true))
+                        if (_analysisUENC.TalrimexFiledivisionFTPiece(fiGetFiles[i].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata,true))
                         {
                             if (bkReader != null) bkReader.ReportProgress((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100), (((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100)).ToString() + strStrexplain));
                         }
@@ -672,7 +672,7 @@ namespace thermograph
                             {
                                 if (!System.IO.Directory.Exists(strTest1 + strSplitCopykView[0] + @"\")) System.IO.Directory.CreateDirectory(strTest1 + strSplitCopykView[0]);
                                 System.IO.File.Copy(fiGetFiles[i].FullName.ToString(), strDestFile, true);
-                                _rt2002.DataProCess(strDestFile, _strsetdata, StrAppStartPath, strSplitCopykView[0] + @"\" + fiGetFiles[i].Name.ToString());                                
+                                _analysisG3T.DataProCess(strDestFile, _strsetdata, StrAppStartPath, strSplitCopykView[0] + @"\" + fiGetFiles[i].Name.ToString());                                
                                 if (bkReader != null) bkReader.ReportProgress((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100), (((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100)).ToString() + strStrexplain));
                             }
                         }
