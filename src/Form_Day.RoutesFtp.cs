@@ -885,9 +885,9 @@ namespace thermograph
             else
             {
                 // testServer
-                if (blqatChk)
+                if (blTestServer)
                 {
-                    // When blqatChk is set, StrSVAddress is overwritten, and later calls use the
+                    // When blTestServer is set, StrSVAddress is overwritten, and later calls use the
                     // new address.
                     StrSVAddress = "203.0.113.10";
                     strPath = strType + "/" + StrSVPath;

@@ -265,7 +265,7 @@ namespace thermograph
         private bool _blReturnChk = false;
         private string strGPSPath = string.Empty;
         private string _strHeaderInfo = string.Empty;
-        private bool blqatChk = false;
+        private bool blTestServer = false;
         private int cntLoadatachk = 0;
         private System.ComponentModel.IContainer components = null;
 
@@ -553,7 +553,7 @@ namespace thermograph
             }
             else if (StrSVAddress == "203.0.113.10")
             {
-                blqatChk = true;
+                blTestServer = true;
                 try
                 {
                     LoadFTPFile("TDAT");
