@@ -946,7 +946,7 @@ namespace thermograph
                 Btn_T3_Del.Show();
                 // This only removes the item from the list and marks the list as pending. The file
                 // is rewritten later by CruzeDelete.
-                FormCloseCheck = true;
+                _blDeletePending = true;
 
                 int Index = LV_CouseAddList.SelectedItems[0].Index;
                 LV_CouseAddList.Items[Index].Remove();
@@ -955,9 +955,9 @@ namespace thermograph
 
         private void CruzeDelete()
         {
-            if (FormCloseCheck)
+            if (_blDeletePending)
             {
-                FormCloseCheck = false;
+                _blDeletePending = false;
                 Btn_T3_Del.Hide();
                 string strfilename = Application.StartupPath;
                 strfilename += "\\..\\Conf\\";
@@ -1061,7 +1061,7 @@ namespace thermograph
             if (MessageBox.Show("'" + str05.ToString() + "' 를 삭제하시겠습니까?", "경로삭제", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 Btn_T3_Del.Show();
-                FormCloseCheck = true;
+                _blDeletePending = true;
 
                 int Index = LV_CruzInf.SelectedItems[0].Index;
                 LV_CruzInf.Items[Index].Remove();

@@ -120,7 +120,7 @@ namespace thermograph
         private string strHtpURL1 = "http://203.0.113.10:8080/map/index_v3_point.jsp";
         private AccessConnect _myConnect = null;
         private int nInterval = 5;
-        private bool FormCloseCheck = false;
+        private bool _blDeletePending = false;
         private AnalysisUENC _analysisUENC = new AnalysisUENC();
         private AnalysisG3T _analysisG3T = new AnalysisG3T();
         #endregion
