@@ -584,17 +584,17 @@ namespace thermograph
             // 라디오 버튼설정여부에 따른 GPS지점 상,하 범위
             if (RB_50M.Checked)
             {
-                _IntGPSArea = 0.00025;
+                _dblGPSArea = 0.00025;
                 _IntSecSelCnt = 1;
             }
             else if (RB_100M.Checked)
             {
-                _IntGPSArea = 0.0003;
+                _dblGPSArea = 0.0003;
                 _IntSecSelCnt = 15;
             }
             else
             {
-                _IntGPSArea = 0.0004;
+                _dblGPSArea = 0.0004;
                 _IntSecSelCnt = 30;
             }
 
@@ -656,7 +656,7 @@ namespace thermograph
                         // with CarLon.
                         double S_LAT = double.Parse(_AryChk[Strcnt, 1]);
                         double E_LAT = double.Parse(_AryChk[Strcnt, 2]);
-                        if (CarLat - _IntGPSArea <= S_LAT && S_LAT <= CarLat + _IntGPSArea && CarLon - _IntGPSArea <= E_LAT && E_LAT <= CarLon + _IntGPSArea)
+                        if (CarLat - _dblGPSArea <= S_LAT && S_LAT <= CarLat + _dblGPSArea && CarLon - _dblGPSArea <= E_LAT && E_LAT <= CarLon + _dblGPSArea)
                         {
                             // Consecutive hits on the same place produce only one result row. A
                             // hit on a different place in between lets the first place appear

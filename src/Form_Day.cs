@@ -260,7 +260,7 @@ namespace thermograph
         private Label label4;
         private Label lb_MsgData;
         private Button BTN_EXPORT_EXCEL;
-        private double _IntGPSArea = 0;
+        private double _dblGPSArea = 0;
         private int _IntSecSelCnt = 9;
         private bool _blReturnChk = false;
         private string strGPSPath = string.Empty;
