@@ -167,7 +167,7 @@ namespace thermograph
             if (tabDriveDetail.SelectedIndex == 0)
             {
                 User_LoadGpsInfoSelect(_strStartTime, _strEndTime);
-                GPSUser_LoadGpsInfo();
+                WaitAndHideMapStatus();
             }
         }
 
@@ -366,7 +366,7 @@ namespace thermograph
                 if (!_blLoadChkDrvDetailMap)
                 {
                     User_LoadGpsInfoSelect(strStartTime, strEndTime);
-                    GPSUser_LoadGpsInfo();
+                    WaitAndHideMapStatus();
 
                     _blLoadChkDrvDetailMap = true;
                 }

@@ -385,7 +385,7 @@ namespace thermograph
                 {
                     User_LoadGpsInfoSelect(strStartTime, strEndTime);
                         Application.DoEvents();
-                    GPSUser_LoadGpsInfo();
+                    WaitAndHideMapStatus();
                 }
                 if (tabDriveDetail.SelectedIndex == 1)
                     chartView(strStartTime, strEndTime);
@@ -421,7 +421,7 @@ namespace thermograph
                         {
                             User_LoadGpsInfoSelect(strStartTime, strEndTime);
                             Application.DoEvents();
-                            GPSUser_LoadGpsInfo();
+                            WaitAndHideMapStatus();
 
                         }
                         if (tabDriveDetail.SelectedIndex == 1)
@@ -883,7 +883,7 @@ namespace thermograph
                 if (_blLoadChk == false)
                 {
                     User_LoadGpsInfoSelect(strStartTime, strEndTime);
-                    GPSUser_LoadGpsInfo();
+                    WaitAndHideMapStatus();
                     this.chartView(strStartTime, strEndTime);
                     _blLoadChkDrvDetailMap = true;
                     _blLoadChkDrvDetailChart = true;
@@ -895,7 +895,7 @@ namespace thermograph
             }
         }
 
-        private void GPSUser_LoadGpsInfo()
+        private void WaitAndHideMapStatus()
         {
             // Blocks the UI thread for 700 ms to give the map page time to render before the
             // status panel is hidden.
