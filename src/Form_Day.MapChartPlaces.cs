@@ -40,7 +40,7 @@ namespace thermograph
 
 
         //드라이버가 사용한 gps 데이터 로딩
-        private void MapDataLoad(string _strYYMMSS, string _strName)
+        private void MapDataLoad(string _strDay, string _strName)
         {
             string date = string.Empty;
             string dtime = string.Empty;
@@ -55,7 +55,7 @@ namespace thermograph
             if (lb_FileName.Text == "파 일 명") return;
 
 
-            string DrvDay = _strYYMMSS.ToString();
+            string DrvDay = _strDay.ToString();
             string FileName = lb_FileName.Text;                         
             string DebugPath = Application.StartupPath;                       
 

@@ -230,7 +230,7 @@ namespace thermograph
       
 
 
-        private void Lv_ListDataAdd(String _tmp)
+        private void Lv_ListDataAdd(String _strDay)
         {
 
 
@@ -240,9 +240,9 @@ namespace thermograph
 
             // The folder is created first so that GetFiles finds an empty date folder instead of
             // throwing when no logs exist for that day.
-            Directory.CreateDirectory(_dir + @"\..\LOG\" + _tmp);
+            Directory.CreateDirectory(_dir + @"\..\LOG\" + _strDay);
 
-            DirectoryInfo dir = new DirectoryInfo(_dir + @"\..\LOG\" + _tmp);
+            DirectoryInfo dir = new DirectoryInfo(_dir + @"\..\LOG\" + _strDay);
             FileInfo[] info = null;
 
             // AllDirectories also lists logs in subfolders of the date folder.
@@ -435,7 +435,7 @@ namespace thermograph
                 Application.DoEvents();
             }
         }
-        private void LoadDataInf(String _tmp)
+        private void LoadDataInf(String _strLogName)
         {
 
             lb_Model.Text = "";
@@ -448,7 +448,7 @@ namespace thermograph
 
             String dCarName = "";
 
-            String fPath = _tmp;
+            String fPath = _strLogName;
 
 
             String _strDate = dtpDays.Value.ToString("yyyyMMdd");
@@ -505,7 +505,7 @@ namespace thermograph
                     lb_CarName.Text = dCarName.Substring(0, dCarName.Length - 28).Replace("#", "").ToString();
                     lb_DrvNum.Text = linTmp.Substring(linTmp.Length - 18, 18).Replace("#", "").ToString();
                     lb_DrvDay.Text = _strDate.ToString();
-                    lb_FileName.Text = _tmp.ToString().Substring(0, _tmp.Length - 4);
+                    lb_FileName.Text = _strLogName.ToString().Substring(0, _strLogName.Length - 4);
 
                 }
                 // Each later line is TAG^count^entries. Entries are split by ';' and their fields
