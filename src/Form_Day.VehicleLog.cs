@@ -534,21 +534,20 @@ namespace thermograph
                                 {
                                     String[] Sp = tmpSplit[tmp].Split(new Char[] { '|' });
 
-                                    // Log times are seconds of the day. The names are shuffled:
-                                    // Minute holds the seconds, Second holds the minutes, and Hour
-                                    // ends up as whole hours. 3725 becomes "01:02:05". The same
-                                    // pattern repeats in every block below.
+                                    // Log times are seconds of the day. Hour first holds the whole
+                                    // minutes and ends up as whole hours. 3725 becomes "01:02:05".
+                                    // The same pattern repeats in every block below.
                                     int Hour = Convert.ToInt32(Sp[0]) / 60;
-                                    int Minute = Convert.ToInt32(Sp[0]) % 60;
-                                    int Second = Hour % 60;
+                                    int Second = Convert.ToInt32(Sp[0]) % 60;
+                                    int Minute = Hour % 60;
                                     Hour = Hour / 60;
-                                    String _startTime = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _startTime = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
 
                                     Hour = Convert.ToInt32(Sp[1]) / 60;
-                                    Minute = Convert.ToInt32(Sp[1]) % 60;
-                                    Second = Hour % 60;
+                                    Second = Convert.ToInt32(Sp[1]) % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
-                                    String _endTime = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _endTime = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
 
                                     String[] lvItemDrive2 = { _startTime, _endTime };
                                     ListViewItem lvItem3 = new ListViewItem(lvItemDrive2);
@@ -571,11 +570,11 @@ namespace thermograph
                                 LV_DrvList.Items.Add(lvItem2);
 
                                 int Hour = Convert.ToInt32(split[2]) / 60;
-                                int Minute = Convert.ToInt32(split[2]) % 60;
-                                int Second = Hour % 60;
+                                int Second = Convert.ToInt32(split[2]) % 60;
+                                int Minute = Hour % 60;
                                 Hour = Hour / 60;
 
-                                String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
 
                                 String[] lvItemDrive3 = { "공회전시간", _totalIdling };
                                 ListViewItem lvItem3 = new ListViewItem(lvItemDrive3);
@@ -598,28 +597,28 @@ namespace thermograph
                                     second = second - SecondE;
 
                                     Hour = second / 60;
-                                    Minute = second % 60;
-                                    Second = Hour % 60;
+                                    Second = second % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling2 = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdling2 = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
 
 
                                     Hour = Second1 / 60;
-                                    Minute = Second1 % 60;
-                                    Second = Hour % 60;
+                                    Second = Second1 % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _startIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _startIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
 
 
 
                                     Hour = SecondE / 60;
-                                    Minute = SecondE % 60;
-                                    Second = Hour % 60;
+                                    Second = SecondE % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _endIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _endIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
 
 
                                     String[] lvItemDrive4 = { _totalIdling2, _startIdling, _endIdling };
@@ -658,20 +657,20 @@ namespace thermograph
                                     String[] Sp = tmpSplit[tmp].Split(new Char[] { '|' });
 
                                     int Hour = Convert.ToInt32(Sp[0]) / 60;
-                                    int Minute = Convert.ToInt32(Sp[0]) % 60;
-                                    int Second = Hour % 60;
+                                    int Second = Convert.ToInt32(Sp[0]) % 60;
+                                    int Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
                                     String _OverSpeed = Convert.ToString(Sp[1].ToString()) + "km/h";
 
 
                                     Hour = Convert.ToInt32(Sp[2]) / 60;
-                                    Minute = Convert.ToInt32(Sp[2]) % 60;
-                                    Second = Hour % 60;
+                                    Second = Convert.ToInt32(Sp[2]) % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdlingE = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdlingE = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
 
 
                                     String _OverSpeedE = Convert.ToString(Sp[3].ToString()) + "km/h";
@@ -715,20 +714,20 @@ namespace thermograph
                                     String[] Sp = tmpSplit[tmp].Split(new Char[] { '|' });
 
                                     int Hour = Convert.ToInt32(Sp[0]) / 60;
-                                    int Minute = Convert.ToInt32(Sp[0]) % 60;
-                                    int Second = Hour % 60;
+                                    int Second = Convert.ToInt32(Sp[0]) % 60;
+                                    int Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
                                     String _OverSpeed = Convert.ToString(Sp[1].ToString()) + "km/h";
 
 
                                     Hour = Convert.ToInt32(Sp[2]) / 60;
-                                    Minute = Convert.ToInt32(Sp[2]) % 60;
-                                    Second = Hour % 60;
+                                    Second = Convert.ToInt32(Sp[2]) % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdlingE = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdlingE = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
 
 
                                     String _OverSpeedE = Convert.ToString(Sp[3].ToString()) + "km/h";
@@ -754,20 +753,20 @@ namespace thermograph
                                     String[] Sp = tmpSplit[tmp].Split(new Char[] { '|' });
 
                                     int Hour = Convert.ToInt32(Sp[0]) / 60;
-                                    int Minute = Convert.ToInt32(Sp[0]) % 60;
-                                    int Second = Hour % 60;
+                                    int Second = Convert.ToInt32(Sp[0]) % 60;
+                                    int Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
                                     String _OverSpeed = Convert.ToString(Sp[1].ToString()) + "km/h";
 
 
                                     Hour = Convert.ToInt32(Sp[2]) / 60;
-                                    Minute = Convert.ToInt32(Sp[2]) % 60;
-                                    Second = Hour % 60;
+                                    Second = Convert.ToInt32(Sp[2]) % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdlingE = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdlingE = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
 
 
                                     String _OverSpeedE = Convert.ToString(Sp[3].ToString()) + "km/h";
@@ -802,27 +801,27 @@ namespace thermograph
                                     second = second - SecondE;
 
                                     int Hour = second / 60;
-                                    int Minute = second % 60;
-                                    int Second = Hour % 60;
+                                    int Second = second % 60;
+                                    int Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
 
                                     Hour = Second1 / 60;
-                                    Minute = Second1 % 60;
-                                    Second = Hour % 60;
+                                    Second = Second1 % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _startIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _startIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
 
 
 
                                     Hour = SecondE / 60;
-                                    Minute = SecondE % 60;
-                                    Second = Hour % 60;
+                                    Second = SecondE % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _endIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _endIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
 
                                     String[] lvItemDrive4 = { _totalIdling, _startIdling, _endIdling };
                                     ListViewItem lvItem4 = new ListViewItem(lvItemDrive4);
