@@ -618,8 +618,8 @@ namespace thermograph
         //dgLoadDrive 데이터그리드 선택
         private void dgvLoadDrive_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            string _strTime = string.Empty;
-            string _year = string.Empty;
+            string _date = string.Empty;
+            string _time = string.Empty;
             string _speed = string.Empty;
             string _rpm = string.Empty;
             string _gpx = string.Empty;
@@ -637,10 +637,10 @@ namespace thermograph
                     return;
                 }
                 _index = e.RowIndex;
-                // The names are swapped by position: _strTime takes column 0, the date, and _year
-                // takes column 1, the clock time. _year is what goes into the point below.
-                _strTime = dgvLoadDrive.Rows[_index].Cells[0].Value.ToString();
-                _year = dgvLoadDrive.Rows[_index].Cells[1].Value.ToString();
+                // _date takes column 0, the date, and _time takes column 1, the clock time.
+                // _time is what goes into the point below.
+                _date = dgvLoadDrive.Rows[_index].Cells[0].Value.ToString();
+                _time = dgvLoadDrive.Rows[_index].Cells[1].Value.ToString();
                 _speed = dgvLoadDrive.Rows[_index].Cells[4].Value.ToString();
                 _rpm = dgvLoadDrive.Rows[_index].Cells[5].Value.ToString();
                 _gpx = dgvLoadDrive.Rows[_index].Cells[7].Value.ToString();
@@ -668,11 +668,11 @@ namespace thermograph
 
                 // The clock time is "HH:mm:ss", which has 8 characters. An empty value from a
                 // non-left click stops here.
-                if (_year.Length < 6) return;
+                if (_time.Length < 6) return;
                 String cou;
                 // A single point is written with the same | and ; layout as the route, but with
                 // plain speed and rpm values and no units.
-                cou = _year + "|" + _gpx + "|" + _gpy + "|" + _speed + "|" + _rpm + "|00.0|00.0;";
+                cou = _time + "|" + _gpx + "|" + _gpy + "|" + _speed + "|" + _rpm + "|00.0|00.0;";
                 
                 String Course = string.Empty;
                 Course = Course + cou;
