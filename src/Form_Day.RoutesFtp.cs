@@ -31,9 +31,9 @@ namespace thermograph
             // Builds a route's record lines in cruz.cuz as "name;place;x;y;type". Type 1 is an end
             // point (start or end) and type 2 is a waypoint.
             String line = (String)"";
-            String stretch = (String)"";
-            String vtretch = (String)TB_CrzName.Text;
-            String VTung = "";
+            String itemText = (String)"";
+            String routeName = (String)TB_CrzName.Text;
+            String cruzLine = "";
 
             int intIndent1 = 0;
             int intIndent2 = 0;
@@ -64,10 +64,10 @@ namespace thermograph
                 {
                     // Reads by the running index rather than lvi1, so intIndent1 must be reset to
                     // 0 before each pass.
-                    stretch = LV_CruzInf.Items[intIndent1].Text;
+                    itemText = LV_CruzInf.Items[intIndent1].Text;
                     if (j == 0)
                     {
-                        if (TB_ADD10.Text == stretch.ToString())
+                        if (TB_ADD10.Text == itemText.ToString())
                         {
                             intIndent2 = intIndent1;
                             Check1 = true;
@@ -75,7 +75,7 @@ namespace thermograph
                     }
                     else if (j == 1)
                     {
-                        if (TB_ADD20.Text == stretch.ToString())
+                        if (TB_ADD20.Text == itemText.ToString())
                         {
                             intIndent2 = intIndent1;
                             Check1 = true;
@@ -131,7 +131,7 @@ namespace thermograph
                             String[] CruzLines = line.Split(new char[] { (char)';' });
                             // Every line of the route being saved is left out, so the route is
                             // rewritten in full below rather than merged.
-                            if (vtretch == CruzLines[0].ToString())
+                            if (routeName == CruzLines[0].ToString())
                             {
 
                             }
@@ -165,20 +165,20 @@ namespace thermograph
             if (TB_ADD10.Text.Length > 1)
             {
                 // 경로명(시작), 호선(1), 경도, 위도
-                VTung = TB_CrzName.Text + ";" +
+                cruzLine = TB_CrzName.Text + ";" +
                     TB_ADD10.Text + ";" +
                     TB_ADD11.Text + ";" +
                     TB_ADD12.Text + ";" + "1";
-                sw.WriteLine(VTung.ToString());
+                sw.WriteLine(cruzLine.ToString());
             }
             if (TB_ADD20.Text.Length > 1)
             {
                 // 경로명(종료), 호선(1), 경도, 위도
-                VTung = TB_CrzName.Text + ";" +
+                cruzLine = TB_CrzName.Text + ";" +
                     TB_ADD20.Text + ";" +
                     TB_ADD21.Text + ";" +
                     TB_ADD22.Text + ";" + "1";
-                sw.WriteLine(VTung.ToString());
+                sw.WriteLine(cruzLine.ToString());
             }
 
             int cntrow = 0;
@@ -192,12 +192,12 @@ namespace thermograph
                 }
                 else
                 {
-                    VTung = TB_CrzName.Text + ";" +
+                    cruzLine = TB_CrzName.Text + ";" +
                     lvi.SubItems[0].Text + ";" +
                     lvi.SubItems[1].Text + ";" +
                     lvi.SubItems[2].Text + ";" + "2";
                     cntrow++;
-                    sw.WriteLine(VTung.ToString());
+                    sw.WriteLine(cruzLine.ToString());
                 }
             }
             sw.Close();
@@ -228,13 +228,13 @@ namespace thermograph
         {
             // 경로명 시작
             //경로명 체크
-            String vtetch = TB_CrzName.Text;
+            String routeName = TB_CrzName.Text;
 
             // Splitting on ' ' and rejoining the non-empty parts collapses runs of spaces. It also
             // leaves exactly one trailing space, which the later Substring calls remove. Example:
             // "A  B" becomes "A B " and then "A B".
-            String[] playsp = vtetch.Split(' ');
-            vtetch = "";
+            String[] nameParts = routeName.Split(' ');
+            routeName = "";
             // The 4-character minimum is checked on the raw text, spaces included; a name of
             // spaces alone is refused too.
             if (TB_CrzName.Text.Length < 4 || TB_CrzName.Text.Trim(' ').Length == 0)
@@ -242,29 +242,29 @@ namespace thermograph
                 MessageBox.Show("경로명은 최소 4자 이상이어야 합니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            for (int i = 0; i < playsp.Length; i++)
+            for (int i = 0; i < nameParts.Length; i++)
             {
-                if (playsp[i].Length > 0)
+                if (nameParts[i].Length > 0)
                 {
-                    vtetch = vtetch + playsp[i].ToString() + " ";
+                    routeName = routeName + nameParts[i].ToString() + " ";
                 }
             }
             // 아이디에 [;] 체크로직
-            playsp = vtetch.Split(new char[] { (char)';' });
-            if (playsp.Length > 1)
+            nameParts = routeName.Split(new char[] { (char)';' });
+            if (nameParts.Length > 1)
             {
-                vtetch = "";
-                for (int j = 0; j < playsp.Length; j++)
+                routeName = "";
+                for (int j = 0; j < nameParts.Length; j++)
                 {
-                    vtetch += playsp[j].ToString();
+                    routeName += nameParts[j].ToString();
                 }
-                TB_CrzName.Text = vtetch.ToString();
+                TB_CrzName.Text = routeName.ToString();
                 MessageBox.Show("들어가서는 안되는 문자가 포함되어 있습니다.\r\n\r\n표시는 넣을 수 없습니다.", "에러", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
             {
                 // 경로명이 중복이 되지 않도록 
-                Cruzcheck(vtetch.Substring(0, vtetch.Length - 1));
+                Cruzcheck(routeName.Substring(0, routeName.Length - 1));
                 if (_blCrznamechek)
                 { //이중ID오류
                     _blCrznamechek = false;
@@ -274,7 +274,7 @@ namespace thermograph
                 {
                     _blCrznamechek = false;
                     lb_CruzAddMsg.Text = "노선을 등록하려면, 경로를 추가하고 저장하세요.";
-                    label6.Text = vtetch.Substring(0, vtetch.Length - 1);
+                    label6.Text = routeName.Substring(0, routeName.Length - 1);
                     // The box takes the checked name, which Save writes.
                     TB_CrzName.Text = label6.Text;
                     Btn_NewCruz.Enabled = false;
@@ -435,8 +435,8 @@ namespace thermograph
                                 else if (st[st.Length - 1].ToString() == "2")
                                 {
                                     String[] FormAry = { st[1].ToString(), st[2].ToString(), st[3].ToString() };
-                                    ListViewItem vtung2 = new ListViewItem(FormAry);
-                                    LV_CruzInf.Items.Add(vtung2);
+                                    ListViewItem pointItem = new ListViewItem(FormAry);
+                                    LV_CruzInf.Items.Add(pointItem);
                                 }
                                 else
                                 {
@@ -514,11 +514,11 @@ namespace thermograph
                             {
                                 // The item is built from every field of the first line found, so
                                 // its columns follow the record layout.
-                                ListViewItem vtung = new ListViewItem(CruzStpCheck);
-                                LV_CruzName.Items.Add(vtung);
-                                ListViewItem vtung1 = new ListViewItem(CruzStpCheck);
+                                ListViewItem nameItem = new ListViewItem(CruzStpCheck);
+                                LV_CruzName.Items.Add(nameItem);
+                                ListViewItem analyItem = new ListViewItem(CruzStpCheck);
 
-                                LV_CruzName_Analy.Items.Add(vtung1);
+                                LV_CruzName_Analy.Items.Add(analyItem);
                                 // Combobox Add
                                 cbCourse.Items.Add((object)CruzStpCheck[0].ToString());
                             }
@@ -538,9 +538,9 @@ namespace thermograph
             // Sent as a form-encoded body, so the web page receives it as a "message" parameter.
             String hexPos = "127.482/36.620/";  // Lat/Lon
             String strCourse = "";
-            String VTung = string.Format("message={0}&Course={1}", hexPos, strCourse);
+            String postData = string.Format("message={0}&Course={1}", hexPos, strCourse);
 
-            byte[] bytes2 = Encoding.UTF8.GetBytes(VTung);
+            byte[] bytes2 = Encoding.UTF8.GetBytes(postData);
 
             WebDrive.Navigate(url, null, bytes2, "Content-Type: application/x-www-form-urlencoded");
         }
@@ -549,14 +549,14 @@ namespace thermograph
         {
 
             // Help text shown to operators.
-            string vtetch = "정밀분석 :  5초단위 운행데이터 분석(정밀도 300m)\r\n";
-            vtetch += "           -> 주행중 선택지점 통과 시 분석됨\r\n\r\n";
-            vtetch += "일반분석 : 10초단위 운행데이터 분석(정밀도 300m)\r\n";
-            vtetch += "          -> 시내버스 등 지점,종점 서행 후 출발시 분석됨\r\n\r\n";
-            vtetch += "시차분석 : 1분 단위 운행데이터 분석(정밀도 300m)\r\n";
-            vtetch += "          -> 목적지 방문등 최소 30초 이상 정차 후 출발 시 분석됨\r\n";
+            string helpText = "정밀분석 :  5초단위 운행데이터 분석(정밀도 300m)\r\n";
+            helpText += "           -> 주행중 선택지점 통과 시 분석됨\r\n\r\n";
+            helpText += "일반분석 : 10초단위 운행데이터 분석(정밀도 300m)\r\n";
+            helpText += "          -> 시내버스 등 지점,종점 서행 후 출발시 분석됨\r\n\r\n";
+            helpText += "시차분석 : 1분 단위 운행데이터 분석(정밀도 300m)\r\n";
+            helpText += "          -> 목적지 방문등 최소 30초 이상 정차 후 출발 시 분석됨\r\n";
 
-            MessageBox.Show(vtetch.ToString(), "분석설명", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(helpText.ToString(), "분석설명", MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -760,16 +760,16 @@ namespace thermograph
                     }
                 }
 
-                string vtretch = "";
+                string postData = "";
                 Uri urlr = new Uri("http://203.0.113.10:8080/index_v3_cruze.jsp");
 
                 // 경로 데이터가 있으면 지도로딩
                 if (strGPSPath.Length > 0)
                 {
                     // Crzname is still empty at this point, so Course is posted blank.
-                    vtretch = string.Format("message={0}&Course={1}", strGPSPath.Substring(0, strGPSPath.Length - 1), Crzname);
+                    postData = string.Format("message={0}&Course={1}", strGPSPath.Substring(0, strGPSPath.Length - 1), Crzname);
 
-                    byte[] bytev = Encoding.UTF8.GetBytes(vtretch);
+                    byte[] bytev = Encoding.UTF8.GetBytes(postData);
                     webCruz.Navigate(urlr, null, bytev, "Content-Type: application/x-www-form-urlencoded");
                 }
                 else
