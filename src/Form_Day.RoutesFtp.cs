@@ -30,9 +30,9 @@ namespace thermograph
         {
             // Builds a route's record lines in cruz.cuz as "name;place;x;y;type". Type 1 is an end
             // point (start or end) and type 2 is a waypoint.
-            String line = (String)"";
-            String itemText = (String)"";
-            String routeName = (String)TB_CrzName.Text;
+            String line = "";
+            String itemText = "";
+            String routeName = TB_CrzName.Text;
             String cruzLine = "";
 
             int intIndent1 = 0;
@@ -115,7 +115,7 @@ namespace thermograph
                 if (fileList2[fileList2.Length - 1] == "cruz.cuz")
                 {
                     CruzPath = fileList[i].ToString();
-                    StreamReader objReader = new StreamReader((string)fileList[i].ToString(), System.Text.Encoding.Default);
+                    StreamReader objReader = new StreamReader(fileList[i].ToString(), System.Text.Encoding.Default);
                     objReader.BaseStream.Seek(0, SeekOrigin.Begin);
 
                     while (objReader.Peek() > -1)
@@ -128,7 +128,7 @@ namespace thermograph
                         }
                         else
                         {
-                            String[] CruzLines = line.Split(new char[] { (char)';' });
+                            String[] CruzLines = line.Split(new char[] { ';' });
                             // Every line of the route being saved is left out, so the route is
                             // rewritten in full below rather than merged.
                             if (routeName == CruzLines[0].ToString())
@@ -147,7 +147,7 @@ namespace thermograph
             // Kept lines are joined with '$' and split again. The trailing '$' leaves one empty
             // final element, which is written as a blank line. Later reads skip that line by its
             // length.
-            fileList1 = tp.Split(new char[] { (char)'$' });
+            fileList1 = tp.Split(new char[] { '$' });
             int tp1 = fileList1.Length;
 
             // false overwrites the file, so the kept lines must be collected completely before
@@ -250,7 +250,7 @@ namespace thermograph
                 }
             }
             // 아이디에 [;] 체크로직
-            nameParts = routeName.Split(new char[] { (char)';' });
+            nameParts = routeName.Split(new char[] { ';' });
             if (nameParts.Length > 1)
             {
                 routeName = "";
@@ -306,7 +306,7 @@ namespace thermograph
 
                 if (fileList1[fileList1.Length - 1] == "cruz.cuz")
                 {
-                    StreamReader objReader = new StreamReader((string)fileList[i].ToString(), System.Text.Encoding.Default);
+                    StreamReader objReader = new StreamReader(fileList[i].ToString(), System.Text.Encoding.Default);
                     objReader.BaseStream.Seek(0, SeekOrigin.Begin);
 
                     while (objReader.Peek() > -1)
@@ -318,7 +318,7 @@ namespace thermograph
                         }
                         else
                         {
-                            st = tp.Split(new char[] { (char)';' });
+                            st = tp.Split(new char[] { ';' });
                             if (vis == st[0].ToString())
                             {
                                 _blCrznamechek = true;
@@ -387,7 +387,7 @@ namespace thermograph
                 if (fileList1[fileList1.Length - 1] == "cruz.cuz")
                 {
                     CruzPath = fileList[i].ToString();
-                    StreamReader objReader = new StreamReader((string)CruzPath.ToString(), System.Text.Encoding.Default);
+                    StreamReader objReader = new StreamReader(CruzPath.ToString(), System.Text.Encoding.Default);
                     objReader.BaseStream.Seek(0, SeekOrigin.Begin);
                     // The waypoint list and the end point boxes are cleared once the file is found,
                     // so points from a previously loaded route do not remain.
@@ -406,7 +406,7 @@ namespace thermograph
                         }
                         else
                         {
-                            st = tp.Split(new char[] { (char)';' });
+                            st = tp.Split(new char[] { ';' });
 
                             if (st[0].ToString() == Crzname.ToString())
                             {
@@ -481,7 +481,7 @@ namespace thermograph
                 if (CruzStpCheck[CruzStpCheck.Length - 1] == "cruz.cuz")
                 {
                     _CruzPath = fileList[i].ToString();
-                    StreamReader objReader = new StreamReader((string)_CruzPath.ToString(), System.Text.Encoding.Default);
+                    StreamReader objReader = new StreamReader(_CruzPath.ToString(), System.Text.Encoding.Default);
                     objReader.BaseStream.Seek(0, SeekOrigin.Begin);
 
                     while (objReader.Peek() > -1)
@@ -493,7 +493,7 @@ namespace thermograph
                         }
                         else
                         {
-                            CruzStpCheck = line.Split(new char[] { (char)';' });
+                            CruzStpCheck = line.Split(new char[] { ';' });
 
                             // 리스트뷰 경로명 추가
                             foreach (ListViewItem lvi in LV_CruzName.Items)
@@ -520,7 +520,7 @@ namespace thermograph
 
                                 LV_CruzName_Analy.Items.Add(analyItem);
                                 // Combobox Add
-                                cbCourse.Items.Add((object)CruzStpCheck[0].ToString());
+                                cbCourse.Items.Add(CruzStpCheck[0].ToString());
                             }
                         }
                     } // While
@@ -673,7 +673,7 @@ namespace thermograph
                                 // place, time, empty, y, x. LV_CruzList_Click reads columns 4 and
                                 // 3 by this layout.
                                 GCL = GCL + Drivetime + ";;" + E_LAT.ToString() + ";" + S_LAT.ToString() + ";";
-                                String[] CruzCheck = GCL.Split(new char[] { (char)';' });
+                                String[] CruzCheck = GCL.Split(new char[] { ';' });
                                 // End points (type 1) are shown in blue.
                                 if (_AryChk[Strcnt, 3] == "1")
                                 {
@@ -731,7 +731,7 @@ namespace thermograph
                     if (CruzStpCheck[CruzStpCheck.Length - 1] == "cruz.cuz")
                     {
                         _CruzPath = fileList[i].ToString();
-                        StreamReader objReader = new StreamReader((string)_CruzPath.ToString(), System.Text.Encoding.Default);
+                        StreamReader objReader = new StreamReader(_CruzPath.ToString(), System.Text.Encoding.Default);
                         objReader.BaseStream.Seek(0, SeekOrigin.Begin);
 
                         while (objReader.Peek() > -1)
@@ -740,7 +740,7 @@ namespace thermograph
 
                             // _AryCruz is used only as a temporary split here. It is replaced by
                             // the '$'-joined course lines after the file has been read.
-                            _AryCruz = tp.Split(new char[] { (char)';' });
+                            _AryCruz = tp.Split(new char[] { ';' });
 
                             if (Course.ToString() == _AryCruz[0].ToString())
                             {
@@ -1020,7 +1020,7 @@ GetResponseStream());
                             ftpResp = null;
                         }
                         if (bkReader != null)
-                            bkReader.ReportProgress(nProgress, (object)(nProgress.ToString() + "% 수집중..."));
+                            bkReader.ReportProgress(nProgress, nProgress.ToString() + "% 수집중...");
                     }
                 }
 
@@ -1178,7 +1178,7 @@ GetResponseStream());
             // cells.
             String SpName = "년월일\t운행시간\tTRIP\tODOMETER\tSPEED\tRPM\tBRAKE IO\tGPS_X\tGPS_Y\tANGLE\tACC X\tACC Y\tERR\tRTime\n";
 
-            string[] AryName = SpName.Split(new char[] { (char)'/' });
+            string[] AryName = SpName.Split(new char[] { '/' });
             for (int QryColumnRow = 0; QryColumnRow < AryName.Length; QryColumnRow++)
             {
                 tap.Columns.Add(AryName[QryColumnRow].ToString());
@@ -1190,7 +1190,7 @@ GetResponseStream());
             try
             {
                 str = "해더정보\t";
-                StreamReader objReader = new StreamReader((string)StrPath, System.Text.Encoding.Default);
+                StreamReader objReader = new StreamReader(StrPath, System.Text.Encoding.Default);
                 objReader.BaseStream.Seek(0, SeekOrigin.Begin);
 
                 // The file's first line is copied unchanged as the header row.
