@@ -196,14 +196,14 @@ namespace thermograph
 
             string StartTime = _strStartTime.Replace(":", "");
             string EndTime = _strEndTime.Replace(":", "");
-            string clear;
+            string filter;
             string Course = string.Empty;
 
             // Both bounds are inclusive, and they are compared as strings against RTime, so
             // StartTime and EndTime must also be six-digit HHmmss once the colons are stripped.
-            clear = "RTime >= '" + StartTime + "' And RTime <= '" + EndTime + "'";
+            filter = "RTime >= '" + StartTime + "' And RTime <= '" + EndTime + "'";
             
-            DataRow[] dr1 = data.Select(clear);
+            DataRow[] dr1 = data.Select(filter);
             // This needs at least two rows. A single matching row produces no course and falls
             // through to the no-map page.
             if (dr1.Length > 1)
