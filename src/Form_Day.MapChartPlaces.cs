@@ -300,9 +300,6 @@ namespace thermograph
             }
             else
             {            
-                // Carr and CarrayCount are computed but never read.
-                String[] Carr = Course.Split(';');
-                int CarrayCount = Carr.Length;
                 // The trailing "/" (there is none when the end-time row has no fix or no record)
                 // is stripped and the start point put in front. The closing ';' becomes the last
                 // character, and the post below removes it.
@@ -977,8 +974,6 @@ namespace thermograph
                         StreamWriter SW = new StreamWriter(filename.ToString(), false, System.Text.Encoding.Default);
                         foreach (ListViewItem itm in LV_CouseAddList.Items)
                         {
-                            String[] row = { itm.SubItems[0].Text, itm.SubItems[1].Text, itm.SubItems[2].Text };
-
                             str05 = itm.SubItems[0].Text + ";";
                             str05 = str05 + itm.SubItems[1].Text + ";";
                             str05 = str05 + itm.SubItems[2].Text + ";";
