@@ -876,7 +876,7 @@ namespace thermograph
             strfilename += "\\..\\Conf\\";
             DirectoryInfo di = new DirectoryInfo(strfilename);
             string[] fileEntries = Directory.GetFiles(strfilename.ToString());
-            string str05, filename;
+            string line, filename;
             string[] strAddSelect, file;
             for (int i = 0; i < fileEntries.Length; i++)
             {
@@ -889,11 +889,11 @@ namespace thermograph
                     SR.BaseStream.Seek(0, SeekOrigin.Begin);
                     while (SR.Peek() > -1)
                     {
-                        str05 = SR.ReadLine();
-                        if (str05.Length < 10) { }
+                        line = SR.ReadLine();
+                        if (line.Length < 10) { }
                         else
                         {
-                            strAddSelect = str05.Split(';');
+                            strAddSelect = line.Split(';');
                             ListViewItem itm = new ListViewItem(strAddSelect);
                             LV_CouseAddList.Items.Add(itm);
 
@@ -930,15 +930,15 @@ namespace thermograph
         private void LV_CouseAddList_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             //추가된 경로 삭제모드
-            string str05 = "";
+            string placeName = "";
             foreach (ListViewItem lvi in LV_CouseAddList.SelectedItems)
             {
-                tbName.Text = str05 = lvi.SubItems[0].Text;
+                tbName.Text = placeName = lvi.SubItems[0].Text;
                 tbGPSX.Text = lvi.SubItems[1].Text;
                 tbGPSY.Text = lvi.SubItems[2].Text;
             }
-            // With nothing selected, str05 is empty and the Yes branch throws on SelectedItems[0].
-            if (MessageBox.Show("'" + str05.ToString() + "' 를 삭제하시겠습니까?", "경로삭제", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            // With nothing selected, placeName is empty and the Yes branch throws on SelectedItems[0].
+            if (MessageBox.Show("'" + placeName.ToString() + "' 를 삭제하시겠습니까?", "경로삭제", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 Btn_T3_Del.Show();
                 // This only removes the item from the list and marks the list as pending. The file
@@ -960,7 +960,7 @@ namespace thermograph
                 strfilename += "\\..\\Conf\\";
                 DirectoryInfo di = new DirectoryInfo(strfilename);
                 string[] fileEntries = Directory.GetFiles(strfilename.ToString());
-                string str05, filename;
+                string line, filename;
                 string[] file;
                 int Count = 0;
                 for (int i = 0; i < fileEntries.Length; i++)
@@ -974,22 +974,22 @@ namespace thermograph
                         StreamWriter SW = new StreamWriter(filename.ToString(), false, System.Text.Encoding.Default);
                         foreach (ListViewItem itm in LV_CouseAddList.Items)
                         {
-                            str05 = itm.SubItems[0].Text + ";";
-                            str05 = str05 + itm.SubItems[1].Text + ";";
-                            str05 = str05 + itm.SubItems[2].Text + ";";
+                            line = itm.SubItems[0].Text + ";";
+                            line = line + itm.SubItems[1].Text + ";";
+                            line = line + itm.SubItems[2].Text + ";";
                             Count++;
                             // Rows of 15 characters or fewer are dropped when the file is
                             // rewritten, so a place with a short name and short coordinates
                             // disappears from disk.
-                            if (str05.Length > 15)
+                            if (line.Length > 15)
                             {
-                                SW.WriteLine(str05.ToString());
+                                SW.WriteLine(line.ToString());
                             }
                         }
                         SW.Close();
                     }
                 }
-                str05 = null;
+                line = null;
 
             }
         }
@@ -1046,14 +1046,14 @@ namespace thermograph
 
         private void LV_CruzInf_DoubleClick(object sender, EventArgs e)
         {
-            string str05 = "";
+            string placeName = "";
             foreach (ListViewItem lvi in LV_CruzInf.SelectedItems)
             {
-                tbName.Text = str05 = lvi.SubItems[0].Text;
+                tbName.Text = placeName = lvi.SubItems[0].Text;
                 tbGPSX.Text = lvi.SubItems[1].Text;
                 tbGPSY.Text = lvi.SubItems[2].Text;
             }
-            if (MessageBox.Show("'" + str05.ToString() + "' 를 삭제하시겠습니까?", "경로삭제", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            if (MessageBox.Show("'" + placeName.ToString() + "' 를 삭제하시겠습니까?", "경로삭제", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 Btn_T3_Del.Show();
                 _blDeletePending = true;
