@@ -665,14 +665,14 @@ namespace thermograph
                     {
                         try
                         {
-                            string strTest1 = StrAppStartPath + @"\..\DATA\";
-                            string[] strSplitCopykView = fiGetFiles[i].Name.Split('-');
-                            string strDestFile = strTest1 + strSplitCopykView[0] + @"\" + fiGetFiles[i].Name.ToString();
-                            if (strSplitCopykView.Length > 1 && IsPathInside(strTest1, strDestFile))
+                            string strDataDir = StrAppStartPath + @"\..\DATA\";
+                            string[] strNameParts = fiGetFiles[i].Name.Split('-');
+                            string strDestFile = strDataDir + strNameParts[0] + @"\" + fiGetFiles[i].Name.ToString();
+                            if (strNameParts.Length > 1 && IsPathInside(strDataDir, strDestFile))
                             {
-                                if (!System.IO.Directory.Exists(strTest1 + strSplitCopykView[0] + @"\")) System.IO.Directory.CreateDirectory(strTest1 + strSplitCopykView[0]);
+                                if (!System.IO.Directory.Exists(strDataDir + strNameParts[0] + @"\")) System.IO.Directory.CreateDirectory(strDataDir + strNameParts[0]);
                                 System.IO.File.Copy(fiGetFiles[i].FullName.ToString(), strDestFile, true);
-                                _analysisG3T.DataProCess(strDestFile, _strsetdata, StrAppStartPath, strSplitCopykView[0] + @"\" + fiGetFiles[i].Name.ToString());                                
+                                _analysisG3T.DataProCess(strDestFile, _strsetdata, StrAppStartPath, strNameParts[0] + @"\" + fiGetFiles[i].Name.ToString());                                
                                 if (bkReader != null) bkReader.ReportProgress((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100), (((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100)).ToString() + strStrexplain));
                             }
                         }
