@@ -754,7 +754,7 @@ namespace thermograph
             // becomes "A B".
             string[] strAddSelect = tbName.Text.Split(' ');
             string str05 = "";
-            string str07 = "";
+            string joinedName = "";
             string filename ="";
             string[] file;
             bool ynsub = false;
@@ -774,11 +774,11 @@ namespace thermograph
                         if (str05.Length == 0) { }
                         else
                         {
-                            str07 = str07 + strAddSelect[a].ToString() + " ";
+                            joinedName = joinedName + strAddSelect[a].ToString() + " ";
                         }
                     }
-                    // If the name is all spaces, str07 is empty and Substring(0, -1) throws.
-                    tbName.Text = str07.Substring(0, (str07.Length - 1));
+                    // If the name is all spaces, joinedName is empty and Substring(0, -1) throws.
+                    tbName.Text = joinedName.Substring(0, (joinedName.Length - 1));
                 }
                 else
                 {
@@ -796,10 +796,10 @@ namespace thermograph
                             if (str05.Length == 0) { }
                             else
                             {
-                                str07 = str07 + strAddSelect[a].ToString() + " ";
+                                joinedName = joinedName + strAddSelect[a].ToString() + " ";
                             }
                         }
-                        tbName.Text = str07.Substring(0, (str07.Length - 1));
+                        tbName.Text = joinedName.Substring(0, (joinedName.Length - 1));
 
 
                         string strfilename = Application.StartupPath;
