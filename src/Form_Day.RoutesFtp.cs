@@ -536,9 +536,9 @@ namespace thermograph
         {
             Uri url = new Uri("http://dtg.vendor.example:8080/googletest.jsp");
             // Sent as a form-encoded body, so the web page receives it as a "message" parameter.
-            String hexPos = "127.482/36.620/";  // Lat/Lon
+            String latLon = "127.482/36.620/";  // Lat/Lon
             String strCourse = "";
-            String postData = string.Format("message={0}&Course={1}", hexPos, strCourse);
+            String postData = string.Format("message={0}&Course={1}", latLon, strCourse);
 
             byte[] bytes2 = Encoding.UTF8.GetBytes(postData);
 
@@ -633,8 +633,8 @@ namespace thermograph
                     String Drivetime = dgvLoadDrive[1, cntChkrow].Value.ToString();
                     if (Drivetime.Length > 5) Drivetime = Drivetime.Substring(0, 5);
 
-                    String strDriveCompany = dgvLoadDrive[4, cntChkrow].Value.ToString();
-                    String strDriveC_No = dgvLoadDrive[5, cntChkrow].Value.ToString();
+                    String strSpeed = dgvLoadDrive[4, cntChkrow].Value.ToString();
+                    String strRpm = dgvLoadDrive[5, cntChkrow].Value.ToString();
 
                     // Grid values are in millionths of a degree. Example: 127482000 becomes
                     // 127.482.
@@ -807,7 +807,7 @@ namespace thermograph
             String Course = "";
             string sDet = string.Empty;
             String _SelRPath;
-            double knts;
+            double coord;
             string data2 = string.Empty;
 
             foreach (ListViewItem lvi in LV_CruzList.SelectedItems)
@@ -816,10 +816,10 @@ namespace thermograph
                 // points, so the map gets it in the same format with type 3. Parsing and
                 // reformatting the numbers normalises their text.
                 sDet = lvi.SubItems[1].Text + "|";
-                knts = double.Parse(lvi.SubItems[4].Text);
-                sDet = sDet + Convert.ToString(knts) + "|";
-                knts = double.Parse(lvi.SubItems[3].Text);
-                sDet = sDet + Convert.ToString(knts) + "|";
+                coord = double.Parse(lvi.SubItems[4].Text);
+                sDet = sDet + Convert.ToString(coord) + "|";
+                coord = double.Parse(lvi.SubItems[3].Text);
+                sDet = sDet + Convert.ToString(coord) + "|";
                 sDet += "3|;";
             }
             _SelRPath = sDet + strGPSPath;
