@@ -541,13 +541,13 @@ namespace thermograph
                                     int Second = Convert.ToInt32(Sp[0]) % 60;
                                     int Minute = Hour % 60;
                                     Hour = Hour / 60;
-                                    String _startTime = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                    String _startTime = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
                                     Hour = Convert.ToInt32(Sp[1]) / 60;
                                     Second = Convert.ToInt32(Sp[1]) % 60;
                                     Minute = Hour % 60;
                                     Hour = Hour / 60;
-                                    String _endTime = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                    String _endTime = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
                                     String[] lvItemDrive2 = { _startTime, _endTime };
                                     ListViewItem lvItem3 = new ListViewItem(lvItemDrive2);
@@ -574,7 +574,7 @@ namespace thermograph
                                 int Minute = Hour % 60;
                                 Hour = Hour / 60;
 
-                                String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                String _totalIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
                                 String[] lvItemDrive3 = { "공회전시간", _totalIdling };
                                 ListViewItem lvItem3 = new ListViewItem(lvItemDrive3);
@@ -601,7 +601,7 @@ namespace thermograph
                                     Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling2 = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                    String _totalIdling2 = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
 
                                     Hour = Second1 / 60;
@@ -609,7 +609,7 @@ namespace thermograph
                                     Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _startIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                    String _startIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
 
 
@@ -618,7 +618,7 @@ namespace thermograph
                                     Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _endIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                    String _endIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
 
                                     String[] lvItemDrive4 = { _totalIdling2, _startIdling, _endIdling };
@@ -661,7 +661,7 @@ namespace thermograph
                                     int Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                    String _totalIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
                                     String _OverSpeed = Convert.ToString(Sp[1].ToString()) + "km/h";
 
 
@@ -670,7 +670,7 @@ namespace thermograph
                                     Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdlingE = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                    String _totalIdlingE = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
 
                                     String _OverSpeedE = Convert.ToString(Sp[3].ToString()) + "km/h";
@@ -718,7 +718,7 @@ namespace thermograph
                                     int Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                    String _totalIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
                                     String _OverSpeed = Convert.ToString(Sp[1].ToString()) + "km/h";
 
 
@@ -727,7 +727,7 @@ namespace thermograph
                                     Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdlingE = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                    String _totalIdlingE = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
 
                                     String _OverSpeedE = Convert.ToString(Sp[3].ToString()) + "km/h";
@@ -757,7 +757,7 @@ namespace thermograph
                                     int Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                    String _totalIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
                                     String _OverSpeed = Convert.ToString(Sp[1].ToString()) + "km/h";
 
 
@@ -766,7 +766,7 @@ namespace thermograph
                                     Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdlingE = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                    String _totalIdlingE = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
 
                                     String _OverSpeedE = Convert.ToString(Sp[3].ToString()) + "km/h";
@@ -805,14 +805,14 @@ namespace thermograph
                                     int Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                    String _totalIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
                                     Hour = Second1 / 60;
                                     Second = Second1 % 60;
                                     Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _startIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                    String _startIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
 
 
@@ -821,7 +821,7 @@ namespace thermograph
                                     Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _endIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0');
+                                    String _endIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
                                     String[] lvItemDrive4 = { _totalIdling, _startIdling, _endIdling };
                                     ListViewItem lvItem4 = new ListViewItem(lvItemDrive4);
