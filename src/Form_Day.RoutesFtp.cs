@@ -601,7 +601,7 @@ namespace thermograph
             Int32 IntSecCnt = 0;
 
             string StrCarLat = string.Empty;
-            double CarLat, CarLon;
+            double CarX, CarY;
 
             // _AryCruz came from splitting on '$', and its last element is the empty text after
             // the final '$'. Length - 1 leaves that element out.
@@ -638,25 +638,25 @@ namespace thermograph
 
                     // Grid values are in millionths of a degree. Example: 127482000 becomes
                     // 127.482.
-                    CarLat = (Convert.ToDouble(dgvLoadDrive[7, cntChkrow].Value.ToString()) / 1000000);
-                    CarLon = (Convert.ToDouble(dgvLoadDrive[8, cntChkrow].Value.ToString()) / 1000000);
+                    CarX = (Convert.ToDouble(dgvLoadDrive[7, cntChkrow].Value.ToString()) / 1000000);
+                    CarY = (Convert.ToDouble(dgvLoadDrive[8, cntChkrow].Value.ToString()) / 1000000);
 
                     // Rows whose coordinates fall outside these fixed bounds are skipped.
-                    if (CarLon > 38.1 || CarLon < 33)
+                    if (CarY > 38.1 || CarY < 33)
                     {
                         continue;
                     }
-                    if (CarLat > 131 || CarLat < 123.9)
+                    if (CarX > 131 || CarX < 123.9)
                     {
                         continue;
                     }
                     for (int Strcnt = 0; Strcnt < IntMaxRow; Strcnt++)
                     {
-                        // Route field x (column 1) is compared with CarLat, and field y (column 2)
-                        // with CarLon.
-                        double S_LAT = double.Parse(_AryChk[Strcnt, 1]);
-                        double E_LAT = double.Parse(_AryChk[Strcnt, 2]);
-                        if (CarLat - _dblGPSArea <= S_LAT && S_LAT <= CarLat + _dblGPSArea && CarLon - _dblGPSArea <= E_LAT && E_LAT <= CarLon + _dblGPSArea)
+                        // Route field x (column 1) is compared with CarX, and field y (column 2)
+                        // with CarY.
+                        double RouteX = double.Parse(_AryChk[Strcnt, 1]);
+                        double RouteY = double.Parse(_AryChk[Strcnt, 2]);
+                        if (CarX - _dblGPSArea <= RouteX && RouteX <= CarX + _dblGPSArea && CarY - _dblGPSArea <= RouteY && RouteY <= CarY + _dblGPSArea)
                         {
                             // Consecutive hits on the same place produce only one result row. A
                             // hit on a different place in between lets the first place appear
@@ -672,7 +672,7 @@ namespace thermograph
                                 // The empty field between time and coordinates gives columns:
                                 // place, time, empty, y, x. LV_CruzList_Click reads columns 4 and
                                 // 3 by this layout.
-                                GCL = GCL + Drivetime + ";;" + E_LAT.ToString() + ";" + S_LAT.ToString() + ";";
+                                GCL = GCL + Drivetime + ";;" + RouteY.ToString() + ";" + RouteX.ToString() + ";";
                                 String[] CruzCheck = GCL.Split(new char[] { ';' });
                                 // End points (type 1) are shown in blue.
                                 if (_AryChk[Strcnt, 3] == "1")
