@@ -120,9 +120,9 @@ namespace thermograph
         private string strHtpURL1 = "http://203.0.113.10:8080/map/index_v3_point.jsp";
         private AccessConnect _myConnect = null;
         private int nInterval = 5;
-        private bool FormCloseCheck = false;
-        private AnalysisUENC _rt2001 = new AnalysisUENC();
-        private AnalysisG3T _rt2002 = new AnalysisG3T();
+        private bool _blDeletePending = false;
+        private AnalysisUENC _analysisUENC = new AnalysisUENC();
+        private AnalysisG3T _analysisG3T = new AnalysisG3T();
         #endregion
         #region 파일서버 접속시#2
         private String StrSVAddress = String.Empty;
@@ -136,7 +136,7 @@ namespace thermograph
         Encoding en = Encoding.Default;
         private string _strDate = "";
         private string Msg = string.Empty;
-        AnalysisDaily _rt2003 = new AnalysisDaily();
+        AnalysisDaily _analysisDaily = new AnalysisDaily();
         private byte[] _BTBytes = new Byte[1024];
         Encoding en11 = Encoding.Default;
         private string StrDownPath = string.Empty;//자동백업경로
@@ -260,12 +260,12 @@ namespace thermograph
         private Label label4;
         private Label lb_MsgData;
         private Button BTN_EXPORT_EXCEL;
-        private double _IntGPSArea = 0;
+        private double _dblGPSArea = 0;
         private int _IntSecSelCnt = 9;
         private bool _blReturnChk = false;
         private string strGPSPath = string.Empty;
         private string _strHeaderInfo = string.Empty;
-        private bool blqatChk = false;
+        private bool blTestServer = false;
         private int cntLoadatachk = 0;
         private System.ComponentModel.IContainer components = null;
 
@@ -309,7 +309,7 @@ namespace thermograph
             {
             }
         }
-        private void IxleVex()
+        private void AddFixedPlates()
         {
             string strSTR = "제주96아6950,제주96아6952,제주96아6955,제주96아6956,제주96아6957,제주96아6958,제주96아6959,제주96아3057,제주96아3063,제주96아7810,제주96아9186,제주96아9188,제주96아3728,제주98바6960," +
                 "제주98바6961,제주98바8070,제주98바8222,제주98바8227,제주98바8228,제주98바8229,제주98바8230,제주98바8231";
@@ -348,7 +348,7 @@ namespace thermograph
             Lv_List.Items.Clear();
             Lv_ListDataAdd(_strDate);
             string StrAppStartPath = System.Windows.Forms.Application.StartupPath;
-            if (_rt2003.DailyResearchSpss(StrAppStartPath, _strDate)) stStatus.Text = "완료"; else stStatus.Text = "일부완료";
+            if (_analysisDaily.DailyResearchSpss(StrAppStartPath, _strDate)) stStatus.Text = "완료"; else stStatus.Text = "일부완료";
         }
         private void btnUpdate_Click(object sender, EventArgs e)
         {
@@ -518,7 +518,7 @@ namespace thermograph
             //====================================================
             string _strExten = @"GRV";//확장자
             string StrAppStartPath = System.Windows.Forms.Application.StartupPath;       /*분석시 적용되는 소프트웨어 경로*/
-            string _SetData = _rt2001.SetInfLoading(StrAppStartPath);
+            string _SetData = _analysisUENC.SetInfLoading(StrAppStartPath);
             //====================================================
 
             #region 통합웹서버 연결설정
@@ -553,7 +553,7 @@ namespace thermograph
             }
             else if (StrSVAddress == "203.0.113.10")
             {
-                blqatChk = true;
+                blTestServer = true;
                 try
                 {
                     LoadFTPFile("TDAT");
@@ -649,14 +649,14 @@ namespace thermograph
                 {
                     if (fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3).ToUpper() == "BIN")        //MDAT만 있을경우 체크
                     {
-                        if (_rt2002.G3TFileProcess(fiGetFiles[i].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
+                        if (_analysisG3T.G3TFileProcess(fiGetFiles[i].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
                             if (bkReader != null) bkReader.ReportProgress((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100), (((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100)).ToString() + strStrexplain));
                         }
                     }
                     else if (fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3).ToUpper() == "GRV" || fiGetFiles[i].Name.Substring(fiGetFiles[i].Name.Length - 3, 3).ToUpper() == "GRX")//UDAY만 있을경우 체크
                     {
-                        if (_rt2001.TalrimexFiledivisionFTPiece(fiGetFiles[i].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata,true))
+                        if (_analysisUENC.TalrimexFiledivisionFTPiece(fiGetFiles[i].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata,true))
                         {
                             if (bkReader != null) bkReader.ReportProgress((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100), (((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100)).ToString() + strStrexplain));
                         }
@@ -665,14 +665,14 @@ namespace thermograph
                     {
                         try
                         {
-                            string strTest1 = StrAppStartPath + @"\..\DATA\";
-                            string[] strSplitCopykView = fiGetFiles[i].Name.Split('-');
-                            string strDestFile = strTest1 + strSplitCopykView[0] + @"\" + fiGetFiles[i].Name.ToString();
-                            if (strSplitCopykView.Length > 1 && IsPathInside(strTest1, strDestFile))
+                            string strDataDir = StrAppStartPath + @"\..\DATA\";
+                            string[] strNameParts = fiGetFiles[i].Name.Split('-');
+                            string strDestFile = strDataDir + strNameParts[0] + @"\" + fiGetFiles[i].Name.ToString();
+                            if (strNameParts.Length > 1 && IsPathInside(strDataDir, strDestFile))
                             {
-                                if (!System.IO.Directory.Exists(strTest1 + strSplitCopykView[0] + @"\")) System.IO.Directory.CreateDirectory(strTest1 + strSplitCopykView[0]);
+                                if (!System.IO.Directory.Exists(strDataDir + strNameParts[0] + @"\")) System.IO.Directory.CreateDirectory(strDataDir + strNameParts[0]);
                                 System.IO.File.Copy(fiGetFiles[i].FullName.ToString(), strDestFile, true);
-                                _rt2002.DataProCess(strDestFile, _strsetdata, StrAppStartPath, strSplitCopykView[0] + @"\" + fiGetFiles[i].Name.ToString());                                
+                                _analysisG3T.DataProCess(strDestFile, _strsetdata, StrAppStartPath, strNameParts[0] + @"\" + fiGetFiles[i].Name.ToString());                                
                                 if (bkReader != null) bkReader.ReportProgress((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100), (((int)((Convert.ToDouble(i) / Convert.ToDouble(fiGetFiles.Length)) * 100)).ToString() + strStrexplain));
                             }
                         }

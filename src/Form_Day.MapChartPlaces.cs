@@ -40,7 +40,7 @@ namespace thermograph
 
 
         //드라이버가 사용한 gps 데이터 로딩
-        private void MapDataLoad(string _strYYMMSS, string _strName)
+        private void MapDataLoad(string _strDay, string _strName)
         {
             string date = string.Empty;
             string dtime = string.Empty;
@@ -55,7 +55,7 @@ namespace thermograph
             if (lb_FileName.Text == "파 일 명") return;
 
 
-            string DrvDay = _strYYMMSS.ToString();
+            string DrvDay = _strDay.ToString();
             string FileName = lb_FileName.Text;                         
             string DebugPath = Application.StartupPath;                       
 
@@ -167,7 +167,7 @@ namespace thermograph
             if (tabDriveDetail.SelectedIndex == 0)
             {
                 User_LoadGpsInfoSelect(_strStartTime, _strEndTime);
-                GPSUser_LoadGpsInfo();
+                WaitAndHideMapStatus();
             }
         }
 
@@ -196,14 +196,14 @@ namespace thermograph
 
             string StartTime = _strStartTime.Replace(":", "");
             string EndTime = _strEndTime.Replace(":", "");
-            string clear;
+            string filter;
             string Course = string.Empty;
 
             // Both bounds are inclusive, and they are compared as strings against RTime, so
             // StartTime and EndTime must also be six-digit HHmmss once the colons are stripped.
-            clear = "RTime >= '" + StartTime + "' And RTime <= '" + EndTime + "'";
+            filter = "RTime >= '" + StartTime + "' And RTime <= '" + EndTime + "'";
             
-            DataRow[] dr1 = data.Select(clear);
+            DataRow[] dr1 = data.Select(filter);
             // This needs at least two rows. A single matching row produces no course and falls
             // through to the no-map page.
             if (dr1.Length > 1)
@@ -300,9 +300,6 @@ namespace thermograph
             }
             else
             {            
-                // Carr and CarrayCount are computed but never read.
-                String[] Carr = Course.Split(';');
-                int CarrayCount = Carr.Length;
                 // The trailing "/" (there is none when the end-time row has no fix or no record)
                 // is stripped and the start point put in front. The closing ';' becomes the last
                 // character, and the post below removes it.
@@ -366,7 +363,7 @@ namespace thermograph
                 if (!_blLoadChkDrvDetailMap)
                 {
                     User_LoadGpsInfoSelect(strStartTime, strEndTime);
-                    GPSUser_LoadGpsInfo();
+                    WaitAndHideMapStatus();
 
                     _blLoadChkDrvDetailMap = true;
                 }
@@ -618,8 +615,8 @@ namespace thermograph
         //dgLoadDrive 데이터그리드 선택
         private void dgvLoadDrive_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            string _strTime = string.Empty;
-            string _year = string.Empty;
+            string _date = string.Empty;
+            string _time = string.Empty;
             string _speed = string.Empty;
             string _rpm = string.Empty;
             string _gpx = string.Empty;
@@ -637,10 +634,10 @@ namespace thermograph
                     return;
                 }
                 _index = e.RowIndex;
-                // The names are swapped by position: _strTime takes column 0, the date, and _year
-                // takes column 1, the clock time. _year is what goes into the point below.
-                _strTime = dgvLoadDrive.Rows[_index].Cells[0].Value.ToString();
-                _year = dgvLoadDrive.Rows[_index].Cells[1].Value.ToString();
+                // _date takes column 0, the date, and _time takes column 1, the clock time.
+                // _time is what goes into the point below.
+                _date = dgvLoadDrive.Rows[_index].Cells[0].Value.ToString();
+                _time = dgvLoadDrive.Rows[_index].Cells[1].Value.ToString();
                 _speed = dgvLoadDrive.Rows[_index].Cells[4].Value.ToString();
                 _rpm = dgvLoadDrive.Rows[_index].Cells[5].Value.ToString();
                 _gpx = dgvLoadDrive.Rows[_index].Cells[7].Value.ToString();
@@ -668,11 +665,11 @@ namespace thermograph
 
                 // The clock time is "HH:mm:ss", which has 8 characters. An empty value from a
                 // non-left click stops here.
-                if (_year.Length < 6) return;
+                if (_time.Length < 6) return;
                 String cou;
                 // A single point is written with the same | and ; layout as the route, but with
                 // plain speed and rpm values and no units.
-                cou = _year + "|" + _gpx + "|" + _gpy + "|" + _speed + "|" + _rpm + "|00.0|00.0;";
+                cou = _time + "|" + _gpx + "|" + _gpy + "|" + _speed + "|" + _rpm + "|00.0|00.0;";
                 
                 String Course = string.Empty;
                 Course = Course + cou;
@@ -757,7 +754,7 @@ namespace thermograph
             // becomes "A B".
             string[] strAddSelect = tbName.Text.Split(' ');
             string str05 = "";
-            string str07 = "";
+            string joinedName = "";
             string filename ="";
             string[] file;
             bool ynsub = false;
@@ -777,11 +774,11 @@ namespace thermograph
                         if (str05.Length == 0) { }
                         else
                         {
-                            str07 = str07 + strAddSelect[a].ToString() + " ";
+                            joinedName = joinedName + strAddSelect[a].ToString() + " ";
                         }
                     }
-                    // If the name is all spaces, str07 is empty and Substring(0, -1) throws.
-                    tbName.Text = str07.Substring(0, (str07.Length - 1));
+                    // If the name is all spaces, joinedName is empty and Substring(0, -1) throws.
+                    tbName.Text = joinedName.Substring(0, (joinedName.Length - 1));
                 }
                 else
                 {
@@ -799,10 +796,10 @@ namespace thermograph
                             if (str05.Length == 0) { }
                             else
                             {
-                                str07 = str07 + strAddSelect[a].ToString() + " ";
+                                joinedName = joinedName + strAddSelect[a].ToString() + " ";
                             }
                         }
-                        tbName.Text = str07.Substring(0, (str07.Length - 1));
+                        tbName.Text = joinedName.Substring(0, (joinedName.Length - 1));
 
 
                         string strfilename = Application.StartupPath;
@@ -879,7 +876,7 @@ namespace thermograph
             strfilename += "\\..\\Conf\\";
             DirectoryInfo di = new DirectoryInfo(strfilename);
             string[] fileEntries = Directory.GetFiles(strfilename.ToString());
-            string str05, filename;
+            string line, filename;
             string[] strAddSelect, file;
             for (int i = 0; i < fileEntries.Length; i++)
             {
@@ -892,11 +889,11 @@ namespace thermograph
                     SR.BaseStream.Seek(0, SeekOrigin.Begin);
                     while (SR.Peek() > -1)
                     {
-                        str05 = SR.ReadLine();
-                        if (str05.Length < 10) { }
+                        line = SR.ReadLine();
+                        if (line.Length < 10) { }
                         else
                         {
-                            strAddSelect = str05.Split(';');
+                            strAddSelect = line.Split(';');
                             ListViewItem itm = new ListViewItem(strAddSelect);
                             LV_CouseAddList.Items.Add(itm);
 
@@ -933,20 +930,20 @@ namespace thermograph
         private void LV_CouseAddList_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             //추가된 경로 삭제모드
-            string str05 = "";
+            string placeName = "";
             foreach (ListViewItem lvi in LV_CouseAddList.SelectedItems)
             {
-                tbName.Text = str05 = lvi.SubItems[0].Text;
+                tbName.Text = placeName = lvi.SubItems[0].Text;
                 tbGPSX.Text = lvi.SubItems[1].Text;
                 tbGPSY.Text = lvi.SubItems[2].Text;
             }
-            // With nothing selected, str05 is empty and the Yes branch throws on SelectedItems[0].
-            if (MessageBox.Show("'" + str05.ToString() + "' 를 삭제하시겠습니까?", "경로삭제", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            // With nothing selected, placeName is empty and the Yes branch throws on SelectedItems[0].
+            if (MessageBox.Show("'" + placeName.ToString() + "' 를 삭제하시겠습니까?", "경로삭제", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 Btn_T3_Del.Show();
                 // This only removes the item from the list and marks the list as pending. The file
                 // is rewritten later by CruzeDelete.
-                FormCloseCheck = true;
+                _blDeletePending = true;
 
                 int Index = LV_CouseAddList.SelectedItems[0].Index;
                 LV_CouseAddList.Items[Index].Remove();
@@ -955,15 +952,15 @@ namespace thermograph
 
         private void CruzeDelete()
         {
-            if (FormCloseCheck)
+            if (_blDeletePending)
             {
-                FormCloseCheck = false;
+                _blDeletePending = false;
                 Btn_T3_Del.Hide();
                 string strfilename = Application.StartupPath;
                 strfilename += "\\..\\Conf\\";
                 DirectoryInfo di = new DirectoryInfo(strfilename);
                 string[] fileEntries = Directory.GetFiles(strfilename.ToString());
-                string str05, filename;
+                string line, filename;
                 string[] file;
                 int Count = 0;
                 for (int i = 0; i < fileEntries.Length; i++)
@@ -977,24 +974,22 @@ namespace thermograph
                         StreamWriter SW = new StreamWriter(filename.ToString(), false, System.Text.Encoding.Default);
                         foreach (ListViewItem itm in LV_CouseAddList.Items)
                         {
-                            String[] row = { itm.SubItems[0].Text, itm.SubItems[1].Text, itm.SubItems[2].Text };
-
-                            str05 = itm.SubItems[0].Text + ";";
-                            str05 = str05 + itm.SubItems[1].Text + ";";
-                            str05 = str05 + itm.SubItems[2].Text + ";";
+                            line = itm.SubItems[0].Text + ";";
+                            line = line + itm.SubItems[1].Text + ";";
+                            line = line + itm.SubItems[2].Text + ";";
                             Count++;
                             // Rows of 15 characters or fewer are dropped when the file is
                             // rewritten, so a place with a short name and short coordinates
                             // disappears from disk.
-                            if (str05.Length > 15)
+                            if (line.Length > 15)
                             {
-                                SW.WriteLine(str05.ToString());
+                                SW.WriteLine(line.ToString());
                             }
                         }
                         SW.Close();
                     }
                 }
-                str05 = null;
+                line = null;
 
             }
         }
@@ -1051,17 +1046,17 @@ namespace thermograph
 
         private void LV_CruzInf_DoubleClick(object sender, EventArgs e)
         {
-            string str05 = "";
+            string placeName = "";
             foreach (ListViewItem lvi in LV_CruzInf.SelectedItems)
             {
-                tbName.Text = str05 = lvi.SubItems[0].Text;
+                tbName.Text = placeName = lvi.SubItems[0].Text;
                 tbGPSX.Text = lvi.SubItems[1].Text;
                 tbGPSY.Text = lvi.SubItems[2].Text;
             }
-            if (MessageBox.Show("'" + str05.ToString() + "' 를 삭제하시겠습니까?", "경로삭제", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            if (MessageBox.Show("'" + placeName.ToString() + "' 를 삭제하시겠습니까?", "경로삭제", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 Btn_T3_Del.Show();
-                FormCloseCheck = true;
+                _blDeletePending = true;
 
                 int Index = LV_CruzInf.SelectedItems[0].Index;
                 LV_CruzInf.Items[Index].Remove();

@@ -230,7 +230,7 @@ namespace thermograph
       
 
 
-        private void Lv_ListDataAdd(String _tmp)
+        private void Lv_ListDataAdd(String _strDay)
         {
 
 
@@ -240,9 +240,9 @@ namespace thermograph
 
             // The folder is created first so that GetFiles finds an empty date folder instead of
             // throwing when no logs exist for that day.
-            Directory.CreateDirectory(_dir + @"\..\LOG\" + _tmp);
+            Directory.CreateDirectory(_dir + @"\..\LOG\" + _strDay);
 
-            DirectoryInfo dir = new DirectoryInfo(_dir + @"\..\LOG\" + _tmp);
+            DirectoryInfo dir = new DirectoryInfo(_dir + @"\..\LOG\" + _strDay);
             FileInfo[] info = null;
 
             // AllDirectories also lists logs in subfolders of the date folder.
@@ -385,7 +385,7 @@ namespace thermograph
                 {
                     User_LoadGpsInfoSelect(strStartTime, strEndTime);
                         Application.DoEvents();
-                    GPSUser_LoadGpsInfo();
+                    WaitAndHideMapStatus();
                 }
                 if (tabDriveDetail.SelectedIndex == 1)
                     chartView(strStartTime, strEndTime);
@@ -421,7 +421,7 @@ namespace thermograph
                         {
                             User_LoadGpsInfoSelect(strStartTime, strEndTime);
                             Application.DoEvents();
-                            GPSUser_LoadGpsInfo();
+                            WaitAndHideMapStatus();
 
                         }
                         if (tabDriveDetail.SelectedIndex == 1)
@@ -435,7 +435,7 @@ namespace thermograph
                 Application.DoEvents();
             }
         }
-        private void LoadDataInf(String _tmp)
+        private void LoadDataInf(String _strLogName)
         {
 
             lb_Model.Text = "";
@@ -448,7 +448,7 @@ namespace thermograph
 
             String dCarName = "";
 
-            String fPath = _tmp;
+            String fPath = _strLogName;
 
 
             String _strDate = dtpDays.Value.ToString("yyyyMMdd");
@@ -505,7 +505,7 @@ namespace thermograph
                     lb_CarName.Text = dCarName.Substring(0, dCarName.Length - 28).Replace("#", "").ToString();
                     lb_DrvNum.Text = linTmp.Substring(linTmp.Length - 18, 18).Replace("#", "").ToString();
                     lb_DrvDay.Text = _strDate.ToString();
-                    lb_FileName.Text = _tmp.ToString().Substring(0, _tmp.Length - 4);
+                    lb_FileName.Text = _strLogName.ToString().Substring(0, _strLogName.Length - 4);
 
                 }
                 // Each later line is TAG^count^entries. Entries are split by ';' and their fields
@@ -534,21 +534,20 @@ namespace thermograph
                                 {
                                     String[] Sp = tmpSplit[tmp].Split(new Char[] { '|' });
 
-                                    // Log times are seconds of the day. The names are shuffled:
-                                    // Minute holds the seconds, Second holds the minutes, and Hour
-                                    // ends up as whole hours. 3725 becomes "01:02:05". The same
-                                    // pattern repeats in every block below.
+                                    // Log times are seconds of the day. Hour first holds the whole
+                                    // minutes and ends up as whole hours. 3725 becomes "01:02:05".
+                                    // The same pattern repeats in every block below.
                                     int Hour = Convert.ToInt32(Sp[0]) / 60;
-                                    int Minute = Convert.ToInt32(Sp[0]) % 60;
-                                    int Second = Hour % 60;
+                                    int Second = Convert.ToInt32(Sp[0]) % 60;
+                                    int Minute = Hour % 60;
                                     Hour = Hour / 60;
-                                    String _startTime = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _startTime = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
                                     Hour = Convert.ToInt32(Sp[1]) / 60;
-                                    Minute = Convert.ToInt32(Sp[1]) % 60;
-                                    Second = Hour % 60;
+                                    Second = Convert.ToInt32(Sp[1]) % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
-                                    String _endTime = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _endTime = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
                                     String[] lvItemDrive2 = { _startTime, _endTime };
                                     ListViewItem lvItem3 = new ListViewItem(lvItemDrive2);
@@ -571,11 +570,11 @@ namespace thermograph
                                 LV_DrvList.Items.Add(lvItem2);
 
                                 int Hour = Convert.ToInt32(split[2]) / 60;
-                                int Minute = Convert.ToInt32(split[2]) % 60;
-                                int Second = Hour % 60;
+                                int Second = Convert.ToInt32(split[2]) % 60;
+                                int Minute = Hour % 60;
                                 Hour = Hour / 60;
 
-                                String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                String _totalIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
                                 String[] lvItemDrive3 = { "공회전시간", _totalIdling };
                                 ListViewItem lvItem3 = new ListViewItem(lvItemDrive3);
@@ -598,28 +597,28 @@ namespace thermograph
                                     second = second - SecondE;
 
                                     Hour = second / 60;
-                                    Minute = second % 60;
-                                    Second = Hour % 60;
+                                    Second = second % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling2 = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdling2 = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
 
                                     Hour = Second1 / 60;
-                                    Minute = Second1 % 60;
-                                    Second = Hour % 60;
+                                    Second = Second1 % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _startIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _startIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
 
 
                                     Hour = SecondE / 60;
-                                    Minute = SecondE % 60;
-                                    Second = Hour % 60;
+                                    Second = SecondE % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _endIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _endIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
 
                                     String[] lvItemDrive4 = { _totalIdling2, _startIdling, _endIdling };
@@ -658,20 +657,20 @@ namespace thermograph
                                     String[] Sp = tmpSplit[tmp].Split(new Char[] { '|' });
 
                                     int Hour = Convert.ToInt32(Sp[0]) / 60;
-                                    int Minute = Convert.ToInt32(Sp[0]) % 60;
-                                    int Second = Hour % 60;
+                                    int Second = Convert.ToInt32(Sp[0]) % 60;
+                                    int Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
                                     String _OverSpeed = Convert.ToString(Sp[1].ToString()) + "km/h";
 
 
                                     Hour = Convert.ToInt32(Sp[2]) / 60;
-                                    Minute = Convert.ToInt32(Sp[2]) % 60;
-                                    Second = Hour % 60;
+                                    Second = Convert.ToInt32(Sp[2]) % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdlingE = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdlingE = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
 
                                     String _OverSpeedE = Convert.ToString(Sp[3].ToString()) + "km/h";
@@ -715,20 +714,20 @@ namespace thermograph
                                     String[] Sp = tmpSplit[tmp].Split(new Char[] { '|' });
 
                                     int Hour = Convert.ToInt32(Sp[0]) / 60;
-                                    int Minute = Convert.ToInt32(Sp[0]) % 60;
-                                    int Second = Hour % 60;
+                                    int Second = Convert.ToInt32(Sp[0]) % 60;
+                                    int Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
                                     String _OverSpeed = Convert.ToString(Sp[1].ToString()) + "km/h";
 
 
                                     Hour = Convert.ToInt32(Sp[2]) / 60;
-                                    Minute = Convert.ToInt32(Sp[2]) % 60;
-                                    Second = Hour % 60;
+                                    Second = Convert.ToInt32(Sp[2]) % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdlingE = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdlingE = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
 
                                     String _OverSpeedE = Convert.ToString(Sp[3].ToString()) + "km/h";
@@ -754,20 +753,20 @@ namespace thermograph
                                     String[] Sp = tmpSplit[tmp].Split(new Char[] { '|' });
 
                                     int Hour = Convert.ToInt32(Sp[0]) / 60;
-                                    int Minute = Convert.ToInt32(Sp[0]) % 60;
-                                    int Second = Hour % 60;
+                                    int Second = Convert.ToInt32(Sp[0]) % 60;
+                                    int Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
                                     String _OverSpeed = Convert.ToString(Sp[1].ToString()) + "km/h";
 
 
                                     Hour = Convert.ToInt32(Sp[2]) / 60;
-                                    Minute = Convert.ToInt32(Sp[2]) % 60;
-                                    Second = Hour % 60;
+                                    Second = Convert.ToInt32(Sp[2]) % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdlingE = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdlingE = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
 
                                     String _OverSpeedE = Convert.ToString(Sp[3].ToString()) + "km/h";
@@ -802,27 +801,27 @@ namespace thermograph
                                     second = second - SecondE;
 
                                     int Hour = second / 60;
-                                    int Minute = second % 60;
-                                    int Second = Hour % 60;
+                                    int Second = second % 60;
+                                    int Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _totalIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _totalIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
                                     Hour = Second1 / 60;
-                                    Minute = Second1 % 60;
-                                    Second = Hour % 60;
+                                    Second = Second1 % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _startIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _startIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
 
 
                                     Hour = SecondE / 60;
-                                    Minute = SecondE % 60;
-                                    Second = Hour % 60;
+                                    Second = SecondE % 60;
+                                    Minute = Hour % 60;
                                     Hour = Hour / 60;
 
-                                    String _endIdling = Convert.ToInt32(Hour).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Second).ToString().PadLeft(2, '0') + ":" + Convert.ToInt32(Minute).ToString().PadLeft(2, '0');
+                                    String _endIdling = Hour.ToString().PadLeft(2, '0') + ":" + Minute.ToString().PadLeft(2, '0') + ":" + Second.ToString().PadLeft(2, '0');
 
                                     String[] lvItemDrive4 = { _totalIdling, _startIdling, _endIdling };
                                     ListViewItem lvItem4 = new ListViewItem(lvItemDrive4);
@@ -883,7 +882,7 @@ namespace thermograph
                 if (_blLoadChk == false)
                 {
                     User_LoadGpsInfoSelect(strStartTime, strEndTime);
-                    GPSUser_LoadGpsInfo();
+                    WaitAndHideMapStatus();
                     this.chartView(strStartTime, strEndTime);
                     _blLoadChkDrvDetailMap = true;
                     _blLoadChkDrvDetailChart = true;
@@ -895,7 +894,7 @@ namespace thermograph
             }
         }
 
-        private void GPSUser_LoadGpsInfo()
+        private void WaitAndHideMapStatus()
         {
             // Blocks the UI thread for 700 ms to give the map page time to render before the
             // status panel is hidden.

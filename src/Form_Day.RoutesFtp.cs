@@ -30,10 +30,10 @@ namespace thermograph
         {
             // Builds a route's record lines in cruz.cuz as "name;place;x;y;type". Type 1 is an end
             // point (start or end) and type 2 is a waypoint.
-            String line = (String)"";
-            String stretch = (String)"";
-            String vtretch = (String)TB_CrzName.Text;
-            String VTung = "";
+            String line = "";
+            String itemText = "";
+            String routeName = TB_CrzName.Text;
+            String cruzLine = "";
 
             int intIndent1 = 0;
             int intIndent2 = 0;
@@ -64,10 +64,10 @@ namespace thermograph
                 {
                     // Reads by the running index rather than lvi1, so intIndent1 must be reset to
                     // 0 before each pass.
-                    stretch = LV_CruzInf.Items[intIndent1].Text;
+                    itemText = LV_CruzInf.Items[intIndent1].Text;
                     if (j == 0)
                     {
-                        if (TB_ADD10.Text == stretch.ToString())
+                        if (TB_ADD10.Text == itemText.ToString())
                         {
                             intIndent2 = intIndent1;
                             Check1 = true;
@@ -75,7 +75,7 @@ namespace thermograph
                     }
                     else if (j == 1)
                     {
-                        if (TB_ADD20.Text == stretch.ToString())
+                        if (TB_ADD20.Text == itemText.ToString())
                         {
                             intIndent2 = intIndent1;
                             Check1 = true;
@@ -115,7 +115,7 @@ namespace thermograph
                 if (fileList2[fileList2.Length - 1] == "cruz.cuz")
                 {
                     CruzPath = fileList[i].ToString();
-                    StreamReader objReader = new StreamReader((string)fileList[i].ToString(), System.Text.Encoding.Default);
+                    StreamReader objReader = new StreamReader(fileList[i].ToString(), System.Text.Encoding.Default);
                     objReader.BaseStream.Seek(0, SeekOrigin.Begin);
 
                     while (objReader.Peek() > -1)
@@ -128,10 +128,10 @@ namespace thermograph
                         }
                         else
                         {
-                            String[] CruzLines = line.Split(new char[] { (char)';' });
+                            String[] CruzLines = line.Split(new char[] { ';' });
                             // Every line of the route being saved is left out, so the route is
                             // rewritten in full below rather than merged.
-                            if (vtretch == CruzLines[0].ToString())
+                            if (routeName == CruzLines[0].ToString())
                             {
 
                             }
@@ -147,7 +147,7 @@ namespace thermograph
             // Kept lines are joined with '$' and split again. The trailing '$' leaves one empty
             // final element, which is written as a blank line. Later reads skip that line by its
             // length.
-            fileList1 = tp.Split(new char[] { (char)'$' });
+            fileList1 = tp.Split(new char[] { '$' });
             int tp1 = fileList1.Length;
 
             // false overwrites the file, so the kept lines must be collected completely before
@@ -165,20 +165,20 @@ namespace thermograph
             if (TB_ADD10.Text.Length > 1)
             {
                 // 경로명(시작), 호선(1), 경도, 위도
-                VTung = TB_CrzName.Text + ";" +
+                cruzLine = TB_CrzName.Text + ";" +
                     TB_ADD10.Text + ";" +
                     TB_ADD11.Text + ";" +
                     TB_ADD12.Text + ";" + "1";
-                sw.WriteLine(VTung.ToString());
+                sw.WriteLine(cruzLine.ToString());
             }
             if (TB_ADD20.Text.Length > 1)
             {
                 // 경로명(종료), 호선(1), 경도, 위도
-                VTung = TB_CrzName.Text + ";" +
+                cruzLine = TB_CrzName.Text + ";" +
                     TB_ADD20.Text + ";" +
                     TB_ADD21.Text + ";" +
                     TB_ADD22.Text + ";" + "1";
-                sw.WriteLine(VTung.ToString());
+                sw.WriteLine(cruzLine.ToString());
             }
 
             int cntrow = 0;
@@ -192,12 +192,12 @@ namespace thermograph
                 }
                 else
                 {
-                    VTung = TB_CrzName.Text + ";" +
+                    cruzLine = TB_CrzName.Text + ";" +
                     lvi.SubItems[0].Text + ";" +
                     lvi.SubItems[1].Text + ";" +
                     lvi.SubItems[2].Text + ";" + "2";
                     cntrow++;
-                    sw.WriteLine(VTung.ToString());
+                    sw.WriteLine(cruzLine.ToString());
                 }
             }
             sw.Close();
@@ -228,13 +228,13 @@ namespace thermograph
         {
             // 경로명 시작
             //경로명 체크
-            String vtetch = TB_CrzName.Text;
+            String routeName = TB_CrzName.Text;
 
             // Splitting on ' ' and rejoining the non-empty parts collapses runs of spaces. It also
             // leaves exactly one trailing space, which the later Substring calls remove. Example:
             // "A  B" becomes "A B " and then "A B".
-            String[] playsp = vtetch.Split(' ');
-            vtetch = "";
+            String[] nameParts = routeName.Split(' ');
+            routeName = "";
             // The 4-character minimum is checked on the raw text, spaces included; a name of
             // spaces alone is refused too.
             if (TB_CrzName.Text.Length < 4 || TB_CrzName.Text.Trim(' ').Length == 0)
@@ -242,29 +242,29 @@ namespace thermograph
                 MessageBox.Show("경로명은 최소 4자 이상이어야 합니다.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            for (int i = 0; i < playsp.Length; i++)
+            for (int i = 0; i < nameParts.Length; i++)
             {
-                if (playsp[i].Length > 0)
+                if (nameParts[i].Length > 0)
                 {
-                    vtetch = vtetch + playsp[i].ToString() + " ";
+                    routeName = routeName + nameParts[i].ToString() + " ";
                 }
             }
             // 아이디에 [;] 체크로직
-            playsp = vtetch.Split(new char[] { (char)';' });
-            if (playsp.Length > 1)
+            nameParts = routeName.Split(new char[] { ';' });
+            if (nameParts.Length > 1)
             {
-                vtetch = "";
-                for (int j = 0; j < playsp.Length; j++)
+                routeName = "";
+                for (int j = 0; j < nameParts.Length; j++)
                 {
-                    vtetch += playsp[j].ToString();
+                    routeName += nameParts[j].ToString();
                 }
-                TB_CrzName.Text = vtetch.ToString();
+                TB_CrzName.Text = routeName.ToString();
                 MessageBox.Show("들어가서는 안되는 문자가 포함되어 있습니다.\r\n\r\n표시는 넣을 수 없습니다.", "에러", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
             {
                 // 경로명이 중복이 되지 않도록 
-                Cruzcheck(vtetch.Substring(0, vtetch.Length - 1));
+                Cruzcheck(routeName.Substring(0, routeName.Length - 1));
                 if (_blCrznamechek)
                 { //이중ID오류
                     _blCrznamechek = false;
@@ -274,7 +274,7 @@ namespace thermograph
                 {
                     _blCrznamechek = false;
                     lb_CruzAddMsg.Text = "노선을 등록하려면, 경로를 추가하고 저장하세요.";
-                    label6.Text = vtetch.Substring(0, vtetch.Length - 1);
+                    label6.Text = routeName.Substring(0, routeName.Length - 1);
                     // The box takes the checked name, which Save writes.
                     TB_CrzName.Text = label6.Text;
                     Btn_NewCruz.Enabled = false;
@@ -306,7 +306,7 @@ namespace thermograph
 
                 if (fileList1[fileList1.Length - 1] == "cruz.cuz")
                 {
-                    StreamReader objReader = new StreamReader((string)fileList[i].ToString(), System.Text.Encoding.Default);
+                    StreamReader objReader = new StreamReader(fileList[i].ToString(), System.Text.Encoding.Default);
                     objReader.BaseStream.Seek(0, SeekOrigin.Begin);
 
                     while (objReader.Peek() > -1)
@@ -318,7 +318,7 @@ namespace thermograph
                         }
                         else
                         {
-                            st = tp.Split(new char[] { (char)';' });
+                            st = tp.Split(new char[] { ';' });
                             if (vis == st[0].ToString())
                             {
                                 _blCrznamechek = true;
@@ -387,7 +387,7 @@ namespace thermograph
                 if (fileList1[fileList1.Length - 1] == "cruz.cuz")
                 {
                     CruzPath = fileList[i].ToString();
-                    StreamReader objReader = new StreamReader((string)CruzPath.ToString(), System.Text.Encoding.Default);
+                    StreamReader objReader = new StreamReader(CruzPath.ToString(), System.Text.Encoding.Default);
                     objReader.BaseStream.Seek(0, SeekOrigin.Begin);
                     // The waypoint list and the end point boxes are cleared once the file is found,
                     // so points from a previously loaded route do not remain.
@@ -406,7 +406,7 @@ namespace thermograph
                         }
                         else
                         {
-                            st = tp.Split(new char[] { (char)';' });
+                            st = tp.Split(new char[] { ';' });
 
                             if (st[0].ToString() == Crzname.ToString())
                             {
@@ -435,8 +435,8 @@ namespace thermograph
                                 else if (st[st.Length - 1].ToString() == "2")
                                 {
                                     String[] FormAry = { st[1].ToString(), st[2].ToString(), st[3].ToString() };
-                                    ListViewItem vtung2 = new ListViewItem(FormAry);
-                                    LV_CruzInf.Items.Add(vtung2);
+                                    ListViewItem pointItem = new ListViewItem(FormAry);
+                                    LV_CruzInf.Items.Add(pointItem);
                                 }
                                 else
                                 {
@@ -481,7 +481,7 @@ namespace thermograph
                 if (CruzStpCheck[CruzStpCheck.Length - 1] == "cruz.cuz")
                 {
                     _CruzPath = fileList[i].ToString();
-                    StreamReader objReader = new StreamReader((string)_CruzPath.ToString(), System.Text.Encoding.Default);
+                    StreamReader objReader = new StreamReader(_CruzPath.ToString(), System.Text.Encoding.Default);
                     objReader.BaseStream.Seek(0, SeekOrigin.Begin);
 
                     while (objReader.Peek() > -1)
@@ -493,7 +493,7 @@ namespace thermograph
                         }
                         else
                         {
-                            CruzStpCheck = line.Split(new char[] { (char)';' });
+                            CruzStpCheck = line.Split(new char[] { ';' });
 
                             // 리스트뷰 경로명 추가
                             foreach (ListViewItem lvi in LV_CruzName.Items)
@@ -514,13 +514,13 @@ namespace thermograph
                             {
                                 // The item is built from every field of the first line found, so
                                 // its columns follow the record layout.
-                                ListViewItem vtung = new ListViewItem(CruzStpCheck);
-                                LV_CruzName.Items.Add(vtung);
-                                ListViewItem vtung1 = new ListViewItem(CruzStpCheck);
+                                ListViewItem nameItem = new ListViewItem(CruzStpCheck);
+                                LV_CruzName.Items.Add(nameItem);
+                                ListViewItem analyItem = new ListViewItem(CruzStpCheck);
 
-                                LV_CruzName_Analy.Items.Add(vtung1);
+                                LV_CruzName_Analy.Items.Add(analyItem);
                                 // Combobox Add
-                                cbCourse.Items.Add((object)CruzStpCheck[0].ToString());
+                                cbCourse.Items.Add(CruzStpCheck[0].ToString());
                             }
                         }
                     } // While
@@ -536,11 +536,11 @@ namespace thermograph
         {
             Uri url = new Uri("http://dtg.vendor.example:8080/googletest.jsp");
             // Sent as a form-encoded body, so the web page receives it as a "message" parameter.
-            String hexPos = "127.482/36.620/";  // Lat/Lon
+            String latLon = "127.482/36.620/";  // Lat/Lon
             String strCourse = "";
-            String VTung = string.Format("message={0}&Course={1}", hexPos, strCourse);
+            String postData = string.Format("message={0}&Course={1}", latLon, strCourse);
 
-            byte[] bytes2 = Encoding.UTF8.GetBytes(VTung);
+            byte[] bytes2 = Encoding.UTF8.GetBytes(postData);
 
             WebDrive.Navigate(url, null, bytes2, "Content-Type: application/x-www-form-urlencoded");
         }
@@ -549,14 +549,14 @@ namespace thermograph
         {
 
             // Help text shown to operators.
-            string vtetch = "정밀분석 :  5초단위 운행데이터 분석(정밀도 300m)\r\n";
-            vtetch += "           -> 주행중 선택지점 통과 시 분석됨\r\n\r\n";
-            vtetch += "일반분석 : 10초단위 운행데이터 분석(정밀도 300m)\r\n";
-            vtetch += "          -> 시내버스 등 지점,종점 서행 후 출발시 분석됨\r\n\r\n";
-            vtetch += "시차분석 : 1분 단위 운행데이터 분석(정밀도 300m)\r\n";
-            vtetch += "          -> 목적지 방문등 최소 30초 이상 정차 후 출발 시 분석됨\r\n";
+            string helpText = "정밀분석 :  5초단위 운행데이터 분석(정밀도 300m)\r\n";
+            helpText += "           -> 주행중 선택지점 통과 시 분석됨\r\n\r\n";
+            helpText += "일반분석 : 10초단위 운행데이터 분석(정밀도 300m)\r\n";
+            helpText += "          -> 시내버스 등 지점,종점 서행 후 출발시 분석됨\r\n\r\n";
+            helpText += "시차분석 : 1분 단위 운행데이터 분석(정밀도 300m)\r\n";
+            helpText += "          -> 목적지 방문등 최소 30초 이상 정차 후 출발 시 분석됨\r\n";
 
-            MessageBox.Show(vtetch.ToString(), "분석설명", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(helpText.ToString(), "분석설명", MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -584,24 +584,24 @@ namespace thermograph
             // 라디오 버튼설정여부에 따른 GPS지점 상,하 범위
             if (RB_50M.Checked)
             {
-                _IntGPSArea = 0.00025;
+                _dblGPSArea = 0.00025;
                 _IntSecSelCnt = 1;
             }
             else if (RB_100M.Checked)
             {
-                _IntGPSArea = 0.0003;
+                _dblGPSArea = 0.0003;
                 _IntSecSelCnt = 15;
             }
             else
             {
-                _IntGPSArea = 0.0004;
+                _dblGPSArea = 0.0004;
                 _IntSecSelCnt = 30;
             }
 
             Int32 IntSecCnt = 0;
 
             string StrCarLat = string.Empty;
-            double CarLat, CarLon;
+            double CarX, CarY;
 
             // _AryCruz came from splitting on '$', and its last element is the empty text after
             // the final '$'. Length - 1 leaves that element out.
@@ -633,30 +633,30 @@ namespace thermograph
                     String Drivetime = dgvLoadDrive[1, cntChkrow].Value.ToString();
                     if (Drivetime.Length > 5) Drivetime = Drivetime.Substring(0, 5);
 
-                    String strDriveCompany = dgvLoadDrive[4, cntChkrow].Value.ToString();
-                    String strDriveC_No = dgvLoadDrive[5, cntChkrow].Value.ToString();
+                    String strSpeed = dgvLoadDrive[4, cntChkrow].Value.ToString();
+                    String strRpm = dgvLoadDrive[5, cntChkrow].Value.ToString();
 
                     // Grid values are in millionths of a degree. Example: 127482000 becomes
                     // 127.482.
-                    CarLat = (Convert.ToDouble(dgvLoadDrive[7, cntChkrow].Value.ToString()) / 1000000);
-                    CarLon = (Convert.ToDouble(dgvLoadDrive[8, cntChkrow].Value.ToString()) / 1000000);
+                    CarX = (Convert.ToDouble(dgvLoadDrive[7, cntChkrow].Value.ToString()) / 1000000);
+                    CarY = (Convert.ToDouble(dgvLoadDrive[8, cntChkrow].Value.ToString()) / 1000000);
 
                     // Rows whose coordinates fall outside these fixed bounds are skipped.
-                    if (CarLon > 38.1 || CarLon < 33)
+                    if (CarY > 38.1 || CarY < 33)
                     {
                         continue;
                     }
-                    if (CarLat > 131 || CarLat < 123.9)
+                    if (CarX > 131 || CarX < 123.9)
                     {
                         continue;
                     }
                     for (int Strcnt = 0; Strcnt < IntMaxRow; Strcnt++)
                     {
-                        // Route field x (column 1) is compared with CarLat, and field y (column 2)
-                        // with CarLon.
-                        double S_LAT = double.Parse(_AryChk[Strcnt, 1]);
-                        double E_LAT = double.Parse(_AryChk[Strcnt, 2]);
-                        if (CarLat - _IntGPSArea <= S_LAT && S_LAT <= CarLat + _IntGPSArea && CarLon - _IntGPSArea <= E_LAT && E_LAT <= CarLon + _IntGPSArea)
+                        // Route field x (column 1) is compared with CarX, and field y (column 2)
+                        // with CarY.
+                        double RouteX = double.Parse(_AryChk[Strcnt, 1]);
+                        double RouteY = double.Parse(_AryChk[Strcnt, 2]);
+                        if (CarX - _dblGPSArea <= RouteX && RouteX <= CarX + _dblGPSArea && CarY - _dblGPSArea <= RouteY && RouteY <= CarY + _dblGPSArea)
                         {
                             // Consecutive hits on the same place produce only one result row. A
                             // hit on a different place in between lets the first place appear
@@ -672,8 +672,8 @@ namespace thermograph
                                 // The empty field between time and coordinates gives columns:
                                 // place, time, empty, y, x. LV_CruzList_Click reads columns 4 and
                                 // 3 by this layout.
-                                GCL = GCL + Drivetime + ";;" + E_LAT.ToString() + ";" + S_LAT.ToString() + ";";
-                                String[] CruzCheck = GCL.Split(new char[] { (char)';' });
+                                GCL = GCL + Drivetime + ";;" + RouteY.ToString() + ";" + RouteX.ToString() + ";";
+                                String[] CruzCheck = GCL.Split(new char[] { ';' });
                                 // End points (type 1) are shown in blue.
                                 if (_AryChk[Strcnt, 3] == "1")
                                 {
@@ -731,7 +731,7 @@ namespace thermograph
                     if (CruzStpCheck[CruzStpCheck.Length - 1] == "cruz.cuz")
                     {
                         _CruzPath = fileList[i].ToString();
-                        StreamReader objReader = new StreamReader((string)_CruzPath.ToString(), System.Text.Encoding.Default);
+                        StreamReader objReader = new StreamReader(_CruzPath.ToString(), System.Text.Encoding.Default);
                         objReader.BaseStream.Seek(0, SeekOrigin.Begin);
 
                         while (objReader.Peek() > -1)
@@ -740,7 +740,7 @@ namespace thermograph
 
                             // _AryCruz is used only as a temporary split here. It is replaced by
                             // the '$'-joined course lines after the file has been read.
-                            _AryCruz = tp.Split(new char[] { (char)';' });
+                            _AryCruz = tp.Split(new char[] { ';' });
 
                             if (Course.ToString() == _AryCruz[0].ToString())
                             {
@@ -760,16 +760,16 @@ namespace thermograph
                     }
                 }
 
-                string vtretch = "";
+                string postData = "";
                 Uri urlr = new Uri("http://203.0.113.10:8080/index_v3_cruze.jsp");
 
                 // 경로 데이터가 있으면 지도로딩
                 if (strGPSPath.Length > 0)
                 {
                     // Crzname is still empty at this point, so Course is posted blank.
-                    vtretch = string.Format("message={0}&Course={1}", strGPSPath.Substring(0, strGPSPath.Length - 1), Crzname);
+                    postData = string.Format("message={0}&Course={1}", strGPSPath.Substring(0, strGPSPath.Length - 1), Crzname);
 
-                    byte[] bytev = Encoding.UTF8.GetBytes(vtretch);
+                    byte[] bytev = Encoding.UTF8.GetBytes(postData);
                     webCruz.Navigate(urlr, null, bytev, "Content-Type: application/x-www-form-urlencoded");
                 }
                 else
@@ -807,7 +807,7 @@ namespace thermograph
             String Course = "";
             string sDet = string.Empty;
             String _SelRPath;
-            double knts;
+            double coord;
             string data2 = string.Empty;
 
             foreach (ListViewItem lvi in LV_CruzList.SelectedItems)
@@ -816,10 +816,10 @@ namespace thermograph
                 // points, so the map gets it in the same format with type 3. Parsing and
                 // reformatting the numbers normalises their text.
                 sDet = lvi.SubItems[1].Text + "|";
-                knts = double.Parse(lvi.SubItems[4].Text);
-                sDet = sDet + Convert.ToString(knts) + "|";
-                knts = double.Parse(lvi.SubItems[3].Text);
-                sDet = sDet + Convert.ToString(knts) + "|";
+                coord = double.Parse(lvi.SubItems[4].Text);
+                sDet = sDet + Convert.ToString(coord) + "|";
+                coord = double.Parse(lvi.SubItems[3].Text);
+                sDet = sDet + Convert.ToString(coord) + "|";
                 sDet += "3|;";
             }
             _SelRPath = sDet + strGPSPath;
@@ -885,9 +885,9 @@ namespace thermograph
             else
             {
                 // testServer
-                if (blqatChk)
+                if (blTestServer)
                 {
-                    // When blqatChk is set, StrSVAddress is overwritten, and later calls use the
+                    // When blTestServer is set, StrSVAddress is overwritten, and later calls use the
                     // new address.
                     StrSVAddress = "203.0.113.10";
                     strPath = strType + "/" + StrSVPath;
@@ -1020,7 +1020,7 @@ GetResponseStream());
                             ftpResp = null;
                         }
                         if (bkReader != null)
-                            bkReader.ReportProgress(nProgress, (object)(nProgress.ToString() + "% 수집중..."));
+                            bkReader.ReportProgress(nProgress, nProgress.ToString() + "% 수집중...");
                     }
                 }
 
@@ -1178,7 +1178,7 @@ GetResponseStream());
             // cells.
             String SpName = "년월일\t운행시간\tTRIP\tODOMETER\tSPEED\tRPM\tBRAKE IO\tGPS_X\tGPS_Y\tANGLE\tACC X\tACC Y\tERR\tRTime\n";
 
-            string[] AryName = SpName.Split(new char[] { (char)'/' });
+            string[] AryName = SpName.Split(new char[] { '/' });
             for (int QryColumnRow = 0; QryColumnRow < AryName.Length; QryColumnRow++)
             {
                 tap.Columns.Add(AryName[QryColumnRow].ToString());
@@ -1190,7 +1190,7 @@ GetResponseStream());
             try
             {
                 str = "해더정보\t";
-                StreamReader objReader = new StreamReader((string)StrPath, System.Text.Encoding.Default);
+                StreamReader objReader = new StreamReader(StrPath, System.Text.Encoding.Default);
                 objReader.BaseStream.Seek(0, SeekOrigin.Begin);
 
                 // The file's first line is copied unchanged as the header row.
