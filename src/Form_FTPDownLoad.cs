@@ -11,12 +11,12 @@ namespace thermograph
 
     public class Form_FTPDownLoad : Form
     {
-        private AnalysisUENC _rt2001 = new AnalysisUENC();
+        private AnalysisUENC _analysisUENC = new AnalysisUENC();
         private DateTime _dtEnd;
         private DateTime _dtStart;
-        private DownloadFTP _dl2001 = new DownloadFTP();
-        private AnalysisG3T _rt2002 = new AnalysisG3T();
-        private AnalysisDaily _rt2003 = new AnalysisDaily();
+        private DownloadFTP _ftp = new DownloadFTP();
+        private AnalysisG3T _analysisG3T = new AnalysisG3T();
+        private AnalysisDaily _analysisDaily = new AnalysisDaily();
         private byte[] _BTBytes = new byte[0x400];
         private bool _BLCHK = true;
         private bool _BLChkFTPLoad = false;
@@ -442,7 +442,7 @@ namespace thermograph
                     string extension = fiGetFiles[index].Name.Substring(fiGetFiles[index].Name.Length - 3, 3).ToUpper();
                     if (extension == "BIN")
                     {
-                        if (this._rt2002.G3TFileProcess(fiGetFiles[index].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
+                        if (this._analysisG3T.G3TFileProcess(fiGetFiles[index].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
                             if (this.btaWork != null)
                             {
@@ -454,7 +454,7 @@ namespace thermograph
                     }
                     else if ((extension == "GRV") || (extension == "GRX"))
                     {
-                        if (this._rt2001.TalrimexFiledivisionFTPiece(fiGetFiles[index].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
+                        if (this._analysisUENC.TalrimexFiledivisionFTPiece(fiGetFiles[index].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
                             if (this.btaWork != null)
                             {
@@ -481,7 +481,7 @@ namespace thermograph
                                 // Overwrite is allowed so a repeated run replaces the earlier
                                 // copy.
                                 File.Copy(fiGetFiles[index].FullName.ToString(), targetFile, true);
-                                this._rt2002.DataProCess(targetFile, _strsetdata, startPath, nameParts[0] + @"\" + fiGetFiles[index].Name.ToString());
+                                this._analysisG3T.DataProCess(targetFile, _strsetdata, startPath, nameParts[0] + @"\" + fiGetFiles[index].Name.ToString());
                                 if (this.btaWork != null)
                                 {
                                     this.btaWork.ReportProgress((int)((((double)index) / ((double)fiGetFiles.Length)) * 100.0), ("분석중," + analyMsg));
@@ -741,7 +741,7 @@ namespace thermograph
                 for (DateTime day = this._dtStart; day <= this._dtEnd; day = day.AddDays(1.0))
                 {
                     dayText = day.ToString("yyyyMMdd");
-                    if (this._rt2003.DailyResearchSpss(startPath, dayText))
+                    if (this._analysisDaily.DailyResearchSpss(startPath, dayText))
                     {
                         this.lb_ProgMsg.Text = "완료";
                     }

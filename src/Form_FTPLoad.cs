@@ -24,12 +24,12 @@ namespace thermograph
         string StrSVPath = @"\";
         string _CorpNO = "1234567890"; // 사업자 번호
         string strRootPath = Path.GetFullPath(@"C:\TACHO_DATA");
-        AnalysisDaily _rt2003 = new AnalysisDaily();
+        AnalysisDaily _analysisDaily = new AnalysisDaily();
         string _strSetDataInf = string.Empty;
         string _strSetStartPathInf = string.Empty;
         string StrDownPath = string.Empty;
-        AnalysisUENC _rt2001 = new AnalysisUENC();
-        AnalysisG3T _rt2002 = new AnalysisG3T();
+        AnalysisUENC _analysisUENC = new AnalysisUENC();
+        AnalysisG3T _analysisG3T = new AnalysisG3T();
 
         string StrAnalyDate = string.Empty;
 
@@ -138,7 +138,7 @@ namespace thermograph
                 for (DateTime dt = _dtStart; dt <= _dtEnd; dt = dt.AddDays(1))
                 {
                     _strAddDate = dt.ToString("yyyyMMdd");
-                    if(_rt2003.DailyResearchSpss(pathX, _strAddDate))
+                    if(_analysisDaily.DailyResearchSpss(pathX, _strAddDate))
                         stStatus.Text = "완료";
                     else
                         stStatus.Text = "일부완료";
@@ -569,7 +569,7 @@ namespace thermograph
                 {
                     if (fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3).ToUpper() == "BIN")
                     {
-                        if (_rt2002.G3TFileProcess(fiGetFiles[ii].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
+                        if (_analysisG3T.G3TFileProcess(fiGetFiles[ii].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
                             if (bkReader != null)
                                 bkReader.ReportProgress((int)((double)ii / (double)(fiGetFiles.Length) * 100), "분석중," + _strRegDate);
@@ -577,7 +577,7 @@ namespace thermograph
                     }
                     else if (fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3).ToUpper() == "GRV" || fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3).ToUpper() == "GRX")
                     {
-                        if (_rt2001.TalrimexFiledivisionFTPiece(fiGetFiles[ii].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
+                        if (_analysisUENC.TalrimexFiledivisionFTPiece(fiGetFiles[ii].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
                             if (bkReader != null)
                                 bkReader.ReportProgress((int)((double)ii / (double)(fiGetFiles.Length) * 100), "분석중," + _strRegDate);
@@ -602,7 +602,7 @@ namespace thermograph
 
                                 File.Copy(fiGetFiles[ii].FullName.ToString(), _strSaveFullPath, true);
 
-                                _rt2002.DataProCess(_strSaveFullPath, _strsetdata, _strAppStartPath1, _strBTAFileName[0] + @"\" + fiGetFiles[ii].Name.ToString());
+                                _analysisG3T.DataProCess(_strSaveFullPath, _strsetdata, _strAppStartPath1, _strBTAFileName[0] + @"\" + fiGetFiles[ii].Name.ToString());
 
                                 if (bkReader != null)
                                     bkReader.ReportProgress((int)((double)ii / (double)(fiGetFiles.Length) * 100), "분석중," + _strRegDate);
