@@ -26,7 +26,7 @@ namespace thermograph
         private IContainer components = null;
         private int cnt = 0;
         private int cnt1 = 0;
-        private int cntLoadatachk = 0;
+        private int _downloadedFileCount = 0;
         private Button btnClose;
         private Button btnCollect;
         private BackgroundWorker btaWork;
@@ -637,7 +637,7 @@ namespace thermograph
                                         localStream.Write(buffer, 0, readCount);
                                         readCount = remoteStream.Read(buffer, 0, bufferSize);
                                     }
-                                    this.cntLoadatachk++;
+                                    this._downloadedFileCount++;
                                 }
                                 catch (Exception)
                                 {
@@ -718,7 +718,7 @@ namespace thermograph
         private void LoadMsgEnd()
         {
             this._BLChkFTPLoad = false;
-            if (this.cntLoadatachk == 0)
+            if (this._downloadedFileCount == 0)
             {
                 MessageBox.Show("수집할 파일이 없거나 수집에 실패하였습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.btnCollect.Enabled = true;
@@ -730,7 +730,7 @@ namespace thermograph
             {
                 // The counter is reset so the next run starts from zero. In the other branch it is
                 // already zero.
-                this.cntLoadatachk = 0;
+                this._downloadedFileCount = 0;
                 this.btnCollect.Enabled = true;
                 this.Pg_bar.Value = 0;
                 this.stStatus.Text = "";

@@ -42,7 +42,7 @@ namespace thermograph
         ///<summary>
         /// checking a file exist or not
         ///</summary>
-        int cntLoadatachk = 0;
+        int _downloadedFileCount = 0;
         #endregion
         #region 생성자
         public Form_FTPLoad()
@@ -113,7 +113,7 @@ namespace thermograph
             dtpEnd.Enabled = true;
             dtpStart.Enabled = true;
 
-            if (cntLoadatachk == 0)
+            if (_downloadedFileCount == 0)
             {
                 MessageBox.Show("수집할 파일이 없거나 수집에 실패하였습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 btnCollect.Enabled = true;
@@ -124,7 +124,7 @@ namespace thermograph
             }
             else
             {
-                cntLoadatachk = 0;
+                _downloadedFileCount = 0;
                 btnCollect.Enabled = true;
 
                 progressBarFiles.Value = 0;
@@ -328,7 +328,7 @@ namespace thermograph
 
                                     file = new FileStream(strRootPath + "\\" + _strType + "\\" + _strAdDate + "\\" + _strFileName, FileMode.Create);
 
-                                    cntLoadatachk++;
+                                    _downloadedFileCount++;
 
                                     //서버읽을 스트림 크기( 받아올 크기 )
                                     int iBufferSize = 2048;
@@ -836,7 +836,7 @@ namespace thermograph
 
                             response = (FtpWebResponse)request.GetResponse();
 
-                            cntLoadatachk++;
+                            _downloadedFileCount++;
 
                             rStream = response.GetResponseStream();//파일 하나씩 넘겨준다
 
@@ -1044,7 +1044,7 @@ namespace thermograph
                                         readln = rStream.Read(bytes, 0, iBufferSize);
                                     }
 
-                                    cntLoadatachk++;    // 다 받은 파일만 수집으로 센다
+                                    _downloadedFileCount++;    // 다 받은 파일만 수집으로 센다
                                 }
                                 catch (Exception ex1)
                                 {
