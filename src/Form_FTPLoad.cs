@@ -265,14 +265,14 @@ namespace thermograph
 
                     ftpReq = null;
 
-                    string strFolder = string.Empty;
+                    string strListing = string.Empty;
 
                     bool _bFlag = false;
 
                     //remote site에 해당 folder가 없을 y 다음으로 skip
                     try
                     {
-                        strFolder = strRead.ReadToEnd();
+                        strListing = strRead.ReadToEnd();
 
                         _bFlag = false;
 
@@ -291,15 +291,15 @@ namespace thermograph
                     {
                         _bFlag = false;
 
-                        strFolder = strFolder.Replace("\r\n", ",");
+                        strListing = strListing.Replace("\r\n", ",");
 
-                        string[] _strTypePath = strFolder.Split(',');
+                        string[] _strFileNames = strListing.Split(',');
                         // 파일들을 순차적으로 돌면서.
-                        for (int i = 0; i < _strTypePath.Length; i++)
+                        for (int i = 0; i < _strFileNames.Length; i++)
                         {
-                            _nProPer = (int)(((double)i / (double)(_strTypePath.Length)) * 100);
+                            _nProPer = (int)(((double)i / (double)(_strFileNames.Length)) * 100);
 
-                            string _strFileName = _strTypePath[i];
+                            string _strFileName = _strFileNames[i];
 
                             if (!IsPlainFileName(_strFileName))
                                 continue;
@@ -798,18 +798,18 @@ namespace thermograph
                 ftpReq = null;
 
 
-                string strFolder = strRead.ReadToEnd();
+                string strListing = strRead.ReadToEnd();
 
-                strFolder = strFolder.Replace("\r\n", ",");
+                strListing = strListing.Replace("\r\n", ",");
 
-                string[] _strTypePath = strFolder.Split(',');
+                string[] _strFileNames = strListing.Split(',');
 
                 // 파일들을 순차적으로 돌면서.
-                for (int i = 0; i < _strTypePath.Length; i++)
+                for (int i = 0; i < _strFileNames.Length; i++)
                 {
-                    _nProPer = (int)(((double)i / (double)(_strTypePath.Length)) * 100);
+                    _nProPer = (int)(((double)i / (double)(_strFileNames.Length)) * 100);
 
-                    string strDownLoadFileName = _strTypePath[i];
+                    string strDownLoadFileName = _strFileNames[i];
 
                     if (!IsPlainFileName(strDownLoadFileName))
                         continue;
@@ -872,7 +872,7 @@ namespace thermograph
                         }
 
                         if (bkReader != null)
-                            bkReader.ReportProgress(((int)(((double)i / (double)(_strTypePath.Length - 1)) * 100)), ((int)(((double)i / (double)(_strTypePath.Length - 1)) * 100)).ToString() + "%다운");
+                            bkReader.ReportProgress(((int)(((double)i / (double)(_strFileNames.Length - 1)) * 100)), ((int)(((double)i / (double)(_strFileNames.Length - 1)) * 100)).ToString() + "%다운");
                     }
                 }
 
@@ -953,7 +953,7 @@ namespace thermograph
                     ftpReq.UsePassive = true;
                     ftpReq.Method = WebRequestMethods.Ftp.ListDirectory;
 
-                    string strFolder = string.Empty;
+                    string strListing = string.Empty;
 
                     bool _bFlag = false;
 
@@ -967,7 +967,7 @@ namespace thermograph
 
                         ftpReq = null;
 
-                        strFolder = strRead.ReadToEnd();
+                        strListing = strRead.ReadToEnd();
 
                         _bFlag = false;
                         
@@ -988,16 +988,16 @@ namespace thermograph
                     {
                         _bFlag = false;
                         
-                        strFolder = strFolder.Replace("\r\n", ",");
+                        strListing = strListing.Replace("\r\n", ",");
 
-                        string[] _strTypePath = strFolder.Split(',');
+                        string[] _strFileNames = strListing.Split(',');
 
                         // 파일들을 순차적으로 돌면서.
-                        for (int i = 0; i < _strTypePath.Length; i++)
+                        for (int i = 0; i < _strFileNames.Length; i++)
                         {
-                            _nProPer = (int)(((double)i / (double)(_strTypePath.Length)) * 100);
+                            _nProPer = (int)(((double)i / (double)(_strFileNames.Length)) * 100);
 
-                            string _strFileName = _strTypePath[i];
+                            string _strFileName = _strFileNames[i];
 
                             if (!IsPlainFileName(_strFileName))
                                 continue;
@@ -1072,7 +1072,7 @@ namespace thermograph
                                 
                                 string _strMsg = "다운로드(" + _strTypex + "):" + _strAdDate.Substring(0, 4) + "년" + _strAdDate.Substring(4, 2) + "월" + _strAdDate.Substring(6, 2) + "일";
                                 if (bkReader != null)
-                                    bkReader.ReportProgress(((int)(((double)i / (double)Math.Max(_strTypePath.Length - 1, 1)) * 100)), ((int)(((double)i / (double)Math.Max(_strTypePath.Length - 1, 1)) * 100)).ToString() + "% 다운" + "," + _strMsg);
+                                    bkReader.ReportProgress(((int)(((double)i / (double)Math.Max(_strFileNames.Length - 1, 1)) * 100)), ((int)(((double)i / (double)Math.Max(_strFileNames.Length - 1, 1)) * 100)).ToString() + "% 다운" + "," + _strMsg);
                             }
                         }
 
