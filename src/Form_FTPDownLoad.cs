@@ -518,10 +518,9 @@ namespace thermograph
         {
         }
 
-        private void LoadFTPFile(string _strTypex)
+        private void LoadFTPFile(string dataType)
         {
             string dayText = string.Empty;
-            string dataType = _strTypex;
             string remotePath = string.Empty;
             // Three remote layouts: TACHO_DATA/type/path, type/path, or path/type. The day folder
             // is appended below each.
@@ -663,7 +662,7 @@ namespace thermograph
                                 fileRequest = null;
                                 fileResponse = null;
                             }
-                            string progressMsg = "다운로드(" + _strTypex + "):" + dayText.Substring(0, 4) + "년" + dayText.Substring(4, 2) + "월" + dayText.Substring(6, 2) + "일";
+                            string progressMsg = "다운로드(" + dataType + "):" + dayText.Substring(0, 4) + "년" + dayText.Substring(4, 2) + "월" + dayText.Substring(6, 2) + "일";
                             if (this.btaWork != null)
                             {
                                 // Divides by Length - 1, so the last entry of the split listing

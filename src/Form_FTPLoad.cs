@@ -231,15 +231,13 @@ namespace thermograph
             LoadFTPFileThread("TDAT");
         }
 
-        private void LoadFTPFileThread(string _strTypex)
+        private void LoadFTPFileThread(string _strType)
         {
             AnalysisUENC _AnalysisUENC = new AnalysisUENC();
             AnalysisG3T _clProcessG3T = new AnalysisG3T();
 
             string _strAdDate = string.Empty;
             int _nProPer;
-
-            string _strType = _strTypex;
 
             string _strTypepath = StrSVPath + @"/" + _strType;
 
@@ -360,7 +358,7 @@ namespace thermograph
                                 }
 
 
-                                string _strMsg = "다운로드(" + _strTypex + "):" + _strAdDate.Substring(0, 4) + "년" + _strAdDate.Substring(4, 2) + "월" + _strAdDate.Substring(6, 2) + "일";
+                                string _strMsg = "다운로드(" + _strType + "):" + _strAdDate.Substring(0, 4) + "년" + _strAdDate.Substring(4, 2) + "월" + _strAdDate.Substring(6, 2) + "일";
                                 this.Invoke(new MethodInvoker(delegate
                                 {
                                     lb_Msg.Text = _strMsg;
@@ -912,12 +910,10 @@ namespace thermograph
             }
         }
 
-        private void LoadFTPFile(string _strTypex)
+        private void LoadFTPFile(string _strType)
         {
             string _strAdDate = string.Empty;
             int _nProPer;
-
-            string _strType = _strTypex;
 
             string _strTypepath = string.Empty;
 
@@ -1070,7 +1066,7 @@ namespace thermograph
                                 }
 
                                 
-                                string _strMsg = "다운로드(" + _strTypex + "):" + _strAdDate.Substring(0, 4) + "년" + _strAdDate.Substring(4, 2) + "월" + _strAdDate.Substring(6, 2) + "일";
+                                string _strMsg = "다운로드(" + _strType + "):" + _strAdDate.Substring(0, 4) + "년" + _strAdDate.Substring(4, 2) + "월" + _strAdDate.Substring(6, 2) + "일";
                                 if (bkReader != null)
                                     bkReader.ReportProgress(((int)(((double)i / (double)Math.Max(_strFileNames.Length - 1, 1)) * 100)), ((int)(((double)i / (double)Math.Max(_strFileNames.Length - 1, 1)) * 100)).ToString() + "% 다운" + "," + _strMsg);
                             }
