@@ -154,18 +154,6 @@ namespace thermograph
             FileLoadUser();
             FileLoadIP();
 
-            string _strDate = string.Empty;
-
-            int _nStart;
-            int _nEnd;
-
-            _nStart = System.Convert.ToInt32(_dtStart.ToString("yyyyMMdd"));
-            _nEnd = System.Convert.ToInt32(_dtEnd.ToString("yyyyMMdd"));
-
-            System.DateTime _dtSel = dtpStart.Value;
-
-            int nCnt = 0;
-
             string _strApplicationStartupPath = Application.StartupPath;
 
             _strSetStartPathInf = _strApplicationStartupPath;
@@ -173,13 +161,6 @@ namespace thermograph
             AnalysisUENC _clFileProcess = new AnalysisUENC();
             string _strsetdata = _clFileProcess.SetInfLoading(_strApplicationStartupPath);
             _strSetDataInf = _strsetdata;
-
-            string _strSetPath = string.Empty;              // DownLoad path
-
-            if (_nStart > _nEnd)
-                nCnt = _nEnd;
-            else
-                nCnt = _nStart;
 
             //병립작업이 가능하도록 수정
             
@@ -237,7 +218,6 @@ namespace thermograph
             AnalysisG3T _clProcessG3T = new AnalysisG3T();
 
             string _strAdDate = string.Empty;
-            int _nProPer;
 
             string _strTypepath = StrSVPath + @"/" + _strType;
 
@@ -295,8 +275,6 @@ namespace thermograph
                         // 파일들을 순차적으로 돌면서.
                         for (int i = 0; i < _strFileNames.Length; i++)
                         {
-                            _nProPer = (int)(((double)i / (double)(_strFileNames.Length)) * 100);
-
                             string _strFileName = _strFileNames[i];
 
                             if (!IsPlainFileName(_strFileName))
@@ -341,9 +319,8 @@ namespace thermograph
                                         _nread = rStream.Read(bytes, 0, iBufferSize);
                                     }
                                 }
-                                catch (Exception ex1)
+                                catch (Exception)
                                 {
-                                    string _strErrorMsg = ex1.Message.ToString();
                                 }
                                 finally
                                 {
@@ -452,30 +429,11 @@ namespace thermograph
             FileLoadUser();
             FileLoadIP();
 
-            string _strDate = string.Empty;
-
-            int _nStart;
-            int _nEnd;
-
-            _nStart = System.Convert.ToInt32(_dtStart.ToString("yyyyMMdd"));
-            _nEnd = System.Convert.ToInt32(_dtEnd.ToString("yyyyMMdd"));
-
-            System.DateTime _dtSel = dtpStart.Value;
-
-            int nCnt = 0;
-
             string _strApplicationStartupPath = Application.StartupPath;
 
             AnalysisUENC _clFileProcess = new AnalysisUENC();
             string _strsetdata = _clFileProcess.SetInfLoading(_strApplicationStartupPath);
             
-            string _strSetPath = string.Empty;              // DownLoad path
-
-            if (_nStart > _nEnd)
-                nCnt = _nEnd;
-            else
-                nCnt = _nStart;
-
             string[] _strLoadFolder={"MDAT", "UDAT" ,"MON","TDAT"};
 
             if (StrSVAddress == "203.0.113.10" || StrSVAddress == "203.0.113.20")
@@ -494,11 +452,7 @@ namespace thermograph
             {
                 string _strAdDate = dt.ToString("yyyyMMdd");
 
-                string _strMsg = string.Empty;
-
                 StrAnalyDate = _strAdDate;
-
-                _strMsg = "데이터 분석 : " + _strAdDate.Substring(0, 4) + "년" + _strAdDate.Substring(4, 2) + "월" + _strAdDate.Substring(6, 2) + "일";
 
                 for (int i = 0; i < _strLoadFolder.Length; i++)
                 {
@@ -701,8 +655,6 @@ namespace thermograph
 
         private void FileLoadIP()
         {
-            System.Text.Encoding en = System.Text.Encoding.Default;
-
             ///Config.G3C
             string _strFilePath;
             _strFilePath = Application.StartupPath;
@@ -771,8 +723,6 @@ namespace thermograph
 
         private void FileDownloadData(string _strDate, string _strType)
         {
-            int _nProPer;
-
             string _strAdDate = _strDate;
             string _strTypepath = StrSVPath + @"/" + _strType + @"/" + _strDate;
 
@@ -805,8 +755,6 @@ namespace thermograph
                 // 파일들을 순차적으로 돌면서.
                 for (int i = 0; i < _strFileNames.Length; i++)
                 {
-                    _nProPer = (int)(((double)i / (double)(_strFileNames.Length)) * 100);
-
                     string strDownLoadFileName = _strFileNames[i];
 
                     if (!IsPlainFileName(strDownLoadFileName))
@@ -854,9 +802,8 @@ namespace thermograph
                                 readln = rStream.Read(bytes, 0, iBufferSize);
                             }
                         }
-                        catch (Exception ex1)
+                        catch (Exception)
                         {
-                            string _eServerMsg = ex1.Message.ToString();
                         }
                         finally
                         {
@@ -913,7 +860,6 @@ namespace thermograph
         private void LoadFTPFile(string _strType)
         {
             string _strAdDate = string.Empty;
-            int _nProPer;
 
             string _strTypepath = string.Empty;
 
@@ -991,8 +937,6 @@ namespace thermograph
                         // 파일들을 순차적으로 돌면서.
                         for (int i = 0; i < _strFileNames.Length; i++)
                         {
-                            _nProPer = (int)(((double)i / (double)(_strFileNames.Length)) * 100);
-
                             string _strFileName = _strFileNames[i];
 
                             if (!IsPlainFileName(_strFileName))
@@ -1042,10 +986,8 @@ namespace thermograph
 
                                     _downloadedFileCount++;    // 다 받은 파일만 수집으로 센다
                                 }
-                                catch (Exception ex1)
+                                catch (Exception)
                                 {
-                                    string _strErrorMsg = ex1.Message.ToString();
-
                                     // 받다 끊긴 파일은 완전한 것처럼 분석되지 않도록 지운다
                                     if (file != null)
                                     {
