@@ -29,11 +29,7 @@ namespace thermograph
                 StreamReader Reader = new StreamReader(FTPRequest.GetResponse().GetResponseStream(), Encoding.GetEncoding("ks_c_5601-1987"));
                 FTPRequest = null;
 
-                string tmpstr = result = Reader.ReadToEnd();
-
-                tmpstr = tmpstr.Replace("\r\n", ",");
-
-                string[] tmparr = tmpstr.Split(',');
+                result = Reader.ReadToEnd();
 
                 FTPRequest = null;
                 Reader.Close();

@@ -24,7 +24,6 @@ namespace thermograph
 		}
 		public void FtpWebDownload(string strCorp, string strDate, string strRootPath, string strDownPath, BackgroundWorker bkFtp)
 		{
-            ConfXmlAgent cXmlR = new ConfXmlAgent();
             // The server-side listing path gains the date as a subfolder, and the local target
             // folder is rootPath\type\date.
             strDownPath = strDownPath + "\\" + strDate;
@@ -111,11 +110,10 @@ namespace thermograph
 								readCount = ftpStream.Read(buffer, 0, bufferSize);
 							}
 						}
-						catch(Exception ex)
+						catch(Exception)
 						{
 							// A failed file is reported as a server error, and the loop moves on
 							// to the next name.
-							string exx = ex.Message.ToString();
 							if (bkFtp != null) bkFtp.ReportProgress(0, "서버에러");
 						}
 						finally
