@@ -17,7 +17,7 @@ namespace thermograph
         private DownloadFTP _ftp = new DownloadFTP();
         private AnalysisG3T _analysisG3T = new AnalysisG3T();
         private AnalysisDaily _analysisDaily = new AnalysisDaily();
-        private byte[] _BTBytes = new byte[0x400];
+        private byte[] _BTBytes = new byte[1024];
         private bool _BLCHK = true;
         private bool _BLChkFTPLoad = false;
         private int _ITByteCnt = 0;
@@ -222,9 +222,9 @@ namespace thermograph
                 "195", "212", "222", "232", "242", "252", "262", "272", "282", "292", "302", "312", "322", "332", "342", "352", 
                 "362", "372", "392", "412", "422"
              };
-            // 0x1bd = 445. Load limits the height to 0xac = 172, the minimum height, so the form
+            // Load limits the height to 172, the minimum height, so the form
             // cannot grow until this point.
-            this.MaximumSize = new Size(460, 0x1bd);
+            this.MaximumSize = new Size(460, 445);
             Thread.Sleep(200);
             Application.DoEvents();
             for (int i = 0; i < heights.Length; i++)
@@ -245,7 +245,7 @@ namespace thermograph
                 "422", "412", "392", "372", "362", "352", "332", "322", "312", "302", "292", "282", "272", "262", "252", "242", 
                 "232", "222", "212", "195", "172"
              };
-            this.MaximumSize = new Size(460, 0x1bd);
+            this.MaximumSize = new Size(460, 445);
             Thread.Sleep(200);
             Application.DoEvents();
             for (int i = 0; i < heights.Length; i++)
@@ -280,10 +280,10 @@ namespace thermograph
                 using (FileStream fileStream = new FileStream(fileInfo.FullName, FileMode.Open, FileAccess.Read))
                 {
                     BinaryReader fileReader = new BinaryReader(fileStream);
-                    byte[] buffer = fileReader.ReadBytes(0x400);
+                    byte[] buffer = fileReader.ReadBytes(1024);
                     // A file shorter than 1024 bytes makes this constructor throw. Nothing is then
                     // copied and the server fields keep their previous values.
-                    MemoryStream memoryStream = new MemoryStream(buffer, 0, 0x400);
+                    MemoryStream memoryStream = new MemoryStream(buffer, 0, 1024);
                     BinaryReader memoryReader = new BinaryReader(memoryStream);
                     for (int i = 0; i < buffer.Length; i++)
                     {
@@ -347,8 +347,8 @@ namespace thermograph
                 using (FileStream fileStream = new FileStream(fileInfo.FullName, FileMode.Open, FileAccess.Read))
                 {
                     BinaryReader fileReader = new BinaryReader(fileStream);
-                    byte[] buffer = fileReader.ReadBytes(0x400);
-                    MemoryStream memoryStream = new MemoryStream(buffer, 0, 0x400);
+                    byte[] buffer = fileReader.ReadBytes(1024);
+                    MemoryStream memoryStream = new MemoryStream(buffer, 0, 1024);
                     BinaryReader memoryReader = new BinaryReader(memoryStream);
                     for (int i = 0; i < buffer.Length; i++)
                     {
@@ -504,7 +504,7 @@ namespace thermograph
             this.trackBar1.Minimum = 0;
             this.trackBar1.Maximum = 30;
             this.lb_Msg.Text = "0일";
-            this.MaximumSize = new Size(480, 0xac);
+            this.MaximumSize = new Size(480, 172);
             this.Pg_bar.Hide();
             this.lb_Ment.Text = "";
             this.lb_Object.Text = "";
@@ -559,8 +559,8 @@ namespace thermograph
                         dayText = day.ToString("yyyyMMdd");
                         listRequest = (FtpWebRequest)WebRequest.Create(("ftp://" + this.StrSVAddress + ":" + this.StrSVPort + @"/" + remotePath + @"/" + dayText));
                         listRequest.Credentials = new NetworkCredential(this.StrSVID, this.StrSVPW);
-                        // 0x2710 ms = 10 seconds per listing request.
-                        listRequest.Timeout = 0x2710;
+                        // 10 seconds per listing request.
+                        listRequest.Timeout = 10000;
                         listRequest.UseBinary = true;
                         listRequest.UsePassive = true;
                         listRequest.Method = "NLST";
@@ -628,7 +628,7 @@ namespace thermograph
                                     // counter rises once the whole file has arrived. LoadMsgEnd
                                     // treats zero as nothing collected.
                                     localStream = new FileStream(localPath, FileMode.Create);
-                                    int bufferSize = 0x800;
+                                    int bufferSize = 2048;
                                     byte[] buffer = new byte[bufferSize];
                                     int readCount = remoteStream.Read(buffer, 0, bufferSize);
                                     while (readCount > 0)
