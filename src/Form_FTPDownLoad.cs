@@ -166,7 +166,7 @@ namespace thermograph
             if (this._BLChkFTPLoad)
             {
                 DialogResult result;
-                result = MessageBox.Show(message.ToString(), "Information", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                result = MessageBox.Show(message.ToString(), "Information", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
                 switch (result)
                 {
                     case DialogResult.OK:
@@ -563,7 +563,7 @@ namespace thermograph
                         listRequest.Timeout = 10000;
                         listRequest.UseBinary = true;
                         listRequest.UsePassive = true;
-                        listRequest.Method = "NLST";
+                        listRequest.Method = WebRequestMethods.Ftp.ListDirectory;
                         if (this.StrSVAddress == "203.0.113.10")
                         {
                             listReader = new StreamReader(listRequest.GetResponse().GetResponseStream());
@@ -621,7 +621,7 @@ namespace thermograph
                                     fileRequest = (FtpWebRequest)WebRequest.Create(("ftp://" + this.StrSVAddress + ":" + this.StrSVPort + @"/" + remotePath + @"/" + dayText + @"/" + fileName));
                                     fileRequest.UsePassive = true;
                                     fileRequest.Credentials = new NetworkCredential(this.StrSVID, this.StrSVPW);
-                                    fileRequest.Method = "RETR";
+                                    fileRequest.Method = WebRequestMethods.Ftp.DownloadFile;
                                     fileResponse = (FtpWebResponse)fileRequest.GetResponse();
                                     remoteStream = fileResponse.GetResponseStream();
                                     // FileMode.Create truncates a file left by an earlier run. The
@@ -719,7 +719,7 @@ namespace thermograph
             this._BLChkFTPLoad = false;
             if (this._downloadedFileCount == 0)
             {
-                MessageBox.Show("수집할 파일이 없거나 수집에 실패하였습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("수집할 파일이 없거나 수집에 실패하였습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.btnCollect.Enabled = true;
                 this.Pg_bar.Value = 0;
                 this.stStatus.Text = "";
