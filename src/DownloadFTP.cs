@@ -18,7 +18,7 @@ namespace thermograph
 
             try
             {
-                FtpWebRequest FTPRequest = (FtpWebRequest)HttpWebRequest.Create("ftp://" + StrSVAddress + "/" + strPath);
+                FtpWebRequest FTPRequest = (FtpWebRequest)WebRequest.Create("ftp://" + StrSVAddress + "/" + strPath);
                 FTPRequest.Credentials = new NetworkCredential(StrSVID, StrSVPW);
                 FTPRequest.Timeout = 10000;
 
@@ -97,7 +97,7 @@ namespace thermograph
                         for (int j = 0; j < len; j++)
                         {
                             i++;
-                            cName[j] = (byte)this._BTBytes[i];
+                            cName[j] = this._BTBytes[i];
                         }
 
                         i++;
@@ -171,7 +171,7 @@ namespace thermograph
                         for (int j = 0; j < len; j++)
                         {
                             i++;
-                            cName[j] = (byte)this._BTBytes[i];
+                            cName[j] = this._BTBytes[i];
                         }
 
                         i++;

@@ -762,7 +762,7 @@ namespace thermograph
                 days *= -1;
             }
             DateTime today = DateTime.Today;
-            DateTime startDay = DateTime.Today.AddDays((double)days);
+            DateTime startDay = DateTime.Today.AddDays(days);
             this.lb_ProgMsg.Text = "서버데이터 수집 중.....";
             this._dtStart = startDay;
             this._dtEnd = today;
@@ -789,7 +789,7 @@ namespace thermograph
                     days *= -1;
                 }
                 DateTime today = DateTime.Today;
-                DateTime startDay = DateTime.Today.AddDays((double)days);
+                DateTime startDay = DateTime.Today.AddDays(days);
                 string startText = startDay.ToString("yyyy년MM월dd일");
                 string endText = today.ToString("yyyy년MM월dd일");
                 this.lb_Date.Text = "(" + startText + " ~ " + endText + ")";
