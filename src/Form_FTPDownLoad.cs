@@ -193,7 +193,7 @@ namespace thermograph
             // worker is busy throws InvalidOperationException.
             this.btnCollect.Enabled = false;
             this._BLChkFTPLoad = true;
-            this.Logicstart();
+            this.SetCollectRange();
             // The expand animation runs on the UI thread before the worker starts. It takes about
             // 200 + 21 × 50 = 1250 ms.
             this.DownDataSector();
@@ -203,7 +203,7 @@ namespace thermograph
 
         private void Btn_Download_Click(object sender, EventArgs e)
         {
-            this.Logicstart();
+            this.SetCollectRange();
         }
 
         protected override void Dispose(bool disposing)
@@ -752,7 +752,7 @@ namespace thermograph
             }
         }
 
-        private void Logicstart()
+        private void SetCollectRange()
         {
             // The trackbar runs 0..30, so days is never negative. A value of 7 gives a range from
             // seven days ago through today, eight days in all.
@@ -774,7 +774,7 @@ namespace thermograph
 
         private void trackBar1_Scroll(object sender, EventArgs e)
         {
-            // Mirrors the range Logicstart computes, for display only.
+            // Mirrors the range SetCollectRange computes, for display only.
             int days = this.trackBar1.Value;
             if (days == 0)
             {
