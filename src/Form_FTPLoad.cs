@@ -131,14 +131,14 @@ namespace thermograph
                 stStatus.Text = "완료";
                 lb_Msg.Text = "";
                     
-                string pathX;
-                pathX = Application.StartupPath;
+                string startPath;
+                startPath = Application.StartupPath;
 
                 string _strAddDate = string.Empty;
                 for (DateTime dt = _dtStart; dt <= _dtEnd; dt = dt.AddDays(1))
                 {
                     _strAddDate = dt.ToString("yyyyMMdd");
-                    if(_analysisDaily.DailyResearchSpss(pathX, _strAddDate))
+                    if(_analysisDaily.DailyResearchSpss(startPath, _strAddDate))
                         stStatus.Text = "완료";
                     else
                         stStatus.Text = "일부완료";
@@ -214,7 +214,7 @@ namespace thermograph
 
         private void LoadFTPFileThread(string _strType)
         {
-            AnalysisUENC _AnalysisUENC = new AnalysisUENC();
+            AnalysisUENC _clProcessUENC = new AnalysisUENC();
             AnalysisG3T _clProcessG3T = new AnalysisG3T();
 
             string _strAdDate = string.Empty;
@@ -380,7 +380,7 @@ namespace thermograph
                                 }
                                 else if ((_strFileName.ToUpper().IndexOf(".GRV") > 0) || (_strFileName.ToUpper().IndexOf(".GRX") > 0))
                                 {
-                                    if (_AnalysisUENC.TalrimexFiledivisionFTPiece(_strLoadBinPath, _strSetStartPathInf, "BIN", _strSetDataInf,true))
+                                    if (_clProcessUENC.TalrimexFiledivisionFTPiece(_strLoadBinPath, _strSetStartPathInf, "BIN", _strSetDataInf,true))
                                     {
                                         File.Delete(_strLoadBinPath);
                                     }
@@ -510,7 +510,7 @@ namespace thermograph
         private void User_ReadData(FileInfo[] fiGetFiles, string _strAppStartPath, string _strExten,string _strsetdata)
         {
 
-            string _strAppStartPath1 = Application.StartupPath;
+            string _strStartupPath = Application.StartupPath;
             try
             {
                 string _strAddDate = StrAnalyDate;
@@ -554,7 +554,7 @@ namespace thermograph
 
                                 File.Copy(fiGetFiles[ii].FullName.ToString(), _strSaveFullPath, true);
 
-                                _analysisG3T.DataProCess(_strSaveFullPath, _strsetdata, _strAppStartPath1, _strBTAFileName[0] + @"\" + fiGetFiles[ii].Name.ToString());
+                                _analysisG3T.DataProCess(_strSaveFullPath, _strsetdata, _strStartupPath, _strBTAFileName[0] + @"\" + fiGetFiles[ii].Name.ToString());
 
                                 if (bkReader != null)
                                     bkReader.ReportProgress((int)((double)ii / (double)(fiGetFiles.Length) * 100), "분석중," + _strRegDate);
