@@ -70,9 +70,9 @@ namespace thermograph
             {
                 FileInfo finfo = null;
                 finfo = new FileInfo(AbsPathName);
-                using (FileStream SagementFile = new FileStream(finfo.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                using (FileStream fileStream = new FileStream(finfo.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
-                    System.IO.BinaryReader reader = new BinaryReader(SagementFile);
+                    System.IO.BinaryReader reader = new BinaryReader(fileStream);
                     Byte[] lstrm = reader.ReadBytes(1024);
                     System.IO.MemoryStream mem = new MemoryStream(lstrm, 0, 1024);
                     System.IO.BinaryReader buffreader = new BinaryReader(mem);
@@ -144,9 +144,9 @@ namespace thermograph
             {
                 FileInfo finfo = null;
                 finfo = new FileInfo(AbsPathName);
-                using (FileStream SagementFile = new FileStream(finfo.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                using (FileStream fileStream = new FileStream(finfo.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
-                    System.IO.BinaryReader reader = new BinaryReader(SagementFile);
+                    System.IO.BinaryReader reader = new BinaryReader(fileStream);
                     Byte[] lstrm = reader.ReadBytes(1024);
                     System.IO.MemoryStream mem = new MemoryStream(lstrm, 0, 1024);
                     System.IO.BinaryReader buffreader = new BinaryReader(mem);
