@@ -460,12 +460,12 @@ namespace thermograph
 
                     string _strExten = "GRV";
 
-                    DirectoryInfo DcGetFolders = new DirectoryInfo(StrDownPath + @"\" + _strAdDate);
+                    DirectoryInfo dayDirectory = new DirectoryInfo(StrDownPath + @"\" + _strAdDate);
 
                     //bin (확장자 대소문자 무시: Mono의 GetFiles 패턴은 대소문자를 구분)
                     if (Directory.Exists(StrDownPath + @"\" + _strAdDate))
                     {
-                        FileInfo[] fiGetFiles = Array.FindAll(DcGetFolders.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".BIN");
+                        FileInfo[] fiGetFiles = Array.FindAll(dayDirectory.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".BIN");
                         User_ReadData(fiGetFiles, _strApplicationStartupPath, _strExten, _strsetdata);
                         User_FileDelete(fiGetFiles);
                     }
@@ -474,7 +474,7 @@ namespace thermograph
                     //grv, grx
                     if (Directory.Exists(StrDownPath + @"\" + _strAdDate))
                     {
-                        FileInfo[] fiGetFiles = Array.FindAll(DcGetFolders.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".GRV" || f.Extension.ToUpper() == ".GRX");
+                        FileInfo[] fiGetFiles = Array.FindAll(dayDirectory.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".GRV" || f.Extension.ToUpper() == ".GRX");
                         User_ReadData(fiGetFiles, _strApplicationStartupPath, _strExten, _strsetdata);
                         User_FileDelete(fiGetFiles);
                     }
@@ -483,7 +483,7 @@ namespace thermograph
                     //txt
                     if (Directory.Exists(StrDownPath + @"\" + _strAdDate))
                     {
-                        FileInfo[] fiGetFiles = Array.FindAll(DcGetFolders.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".TXT");
+                        FileInfo[] fiGetFiles = Array.FindAll(dayDirectory.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".TXT");
                         User_ReadData(fiGetFiles, _strApplicationStartupPath, _strExten, _strsetdata);
                         User_FileDelete(fiGetFiles);
                     }
@@ -608,19 +608,19 @@ namespace thermograph
                     {
                         _cntByte = _BTBytes[_cnt];
 
-                        byte[] _btByte2 = new byte[_cntByte];
+                        byte[] _btValue = new byte[_cntByte];
                         for (int ii = 0; ii < _cntByte; ii++)
                         {
 
                             _cnt++;
 
-                            _btByte2[ii] = _BTBytes[_cnt];
+                            _btValue[ii] = _BTBytes[_cnt];
                         }
 
                         _cnt++;
 
                         if (i == 0)
-                            StrSVPath = en.GetString(_btByte2);
+                            StrSVPath = en.GetString(_btValue);
                         /// CompanyNumber
                         else if (i == 1)
                             continue;
@@ -687,25 +687,25 @@ namespace thermograph
                     {
                         _cntByte = _BTBytes[_cnt];
 
-                        byte[] _btByte2 = new byte[_cntByte];
+                        byte[] _btValue = new byte[_cntByte];
                         for (int ii = 0; ii < _cntByte; ii++)
                         {
 
                             _cnt++;
 
-                            _btByte2[ii] = _BTBytes[_cnt];
+                            _btValue[ii] = _BTBytes[_cnt];
                         }
 
                         _cnt++;
 
                         if (i == 0)
-                            StrSVAddress = en.GetString(_btByte2);
+                            StrSVAddress = en.GetString(_btValue);
                         else if (i == 1)
-                            StrSVPort = en.GetString(_btByte2);
+                            StrSVPort = en.GetString(_btValue);
                         else if (i == 2)
-                            StrSVID = en.GetString(_btByte2);
+                            StrSVID = en.GetString(_btValue);
                         else if (i == 3)
-                            StrSVPW = en.GetString(_btByte2);
+                            StrSVPW = en.GetString(_btValue);
                         else
                             break;
                     }
