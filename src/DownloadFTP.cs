@@ -18,7 +18,7 @@ namespace thermograph
 
             try
             {
-                FtpWebRequest FTPRequest = (FtpWebRequest)HttpWebRequest.Create("ftp://" + StrSVAddress + "/" + strPath);
+                FtpWebRequest FTPRequest = (FtpWebRequest)WebRequest.Create("ftp://" + StrSVAddress + "/" + strPath);
                 FTPRequest.Credentials = new NetworkCredential(StrSVID, StrSVPW);
                 FTPRequest.Timeout = 10000;
 
@@ -29,11 +29,7 @@ namespace thermograph
                 StreamReader Reader = new StreamReader(FTPRequest.GetResponse().GetResponseStream(), Encoding.GetEncoding("ks_c_5601-1987"));
                 FTPRequest = null;
 
-                string tmpstr = result = Reader.ReadToEnd();
-
-                tmpstr = tmpstr.Replace("\r\n", ",");
-
-                string[] tmparr = tmpstr.Split(',');
+                result = Reader.ReadToEnd();
 
                 FTPRequest = null;
                 Reader.Close();
@@ -74,9 +70,9 @@ namespace thermograph
             {
                 FileInfo finfo = null;
                 finfo = new FileInfo(AbsPathName);
-                using (FileStream SagementFile = new FileStream(finfo.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                using (FileStream fileStream = new FileStream(finfo.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
-                    System.IO.BinaryReader reader = new BinaryReader(SagementFile);
+                    System.IO.BinaryReader reader = new BinaryReader(fileStream);
                     Byte[] lstrm = reader.ReadBytes(1024);
                     System.IO.MemoryStream mem = new MemoryStream(lstrm, 0, 1024);
                     System.IO.BinaryReader buffreader = new BinaryReader(mem);
@@ -101,7 +97,7 @@ namespace thermograph
                         for (int j = 0; j < len; j++)
                         {
                             i++;
-                            cName[j] = (byte)this._BTBytes[i];
+                            cName[j] = this._BTBytes[i];
                         }
 
                         i++;
@@ -148,9 +144,9 @@ namespace thermograph
             {
                 FileInfo finfo = null;
                 finfo = new FileInfo(AbsPathName);
-                using (FileStream SagementFile = new FileStream(finfo.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                using (FileStream fileStream = new FileStream(finfo.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
-                    System.IO.BinaryReader reader = new BinaryReader(SagementFile);
+                    System.IO.BinaryReader reader = new BinaryReader(fileStream);
                     Byte[] lstrm = reader.ReadBytes(1024);
                     System.IO.MemoryStream mem = new MemoryStream(lstrm, 0, 1024);
                     System.IO.BinaryReader buffreader = new BinaryReader(mem);
@@ -175,7 +171,7 @@ namespace thermograph
                         for (int j = 0; j < len; j++)
                         {
                             i++;
-                            cName[j] = (byte)this._BTBytes[i];
+                            cName[j] = this._BTBytes[i];
                         }
 
                         i++;

@@ -11,13 +11,13 @@ namespace thermograph
 
     public class Form_FTPDownLoad : Form
     {
-        private AnalysisUENC _rt2001 = new AnalysisUENC();
+        private AnalysisUENC _analysisUENC = new AnalysisUENC();
         private DateTime _dtEnd;
         private DateTime _dtStart;
-        private DownloadFTP _dl2001 = new DownloadFTP();
-        private AnalysisG3T _rt2002 = new AnalysisG3T();
-        private AnalysisDaily _rt2003 = new AnalysisDaily();
-        private byte[] _BTBytes = new byte[0x400];
+        private DownloadFTP _ftp = new DownloadFTP();
+        private AnalysisG3T _analysisG3T = new AnalysisG3T();
+        private AnalysisDaily _analysisDaily = new AnalysisDaily();
+        private byte[] _BTBytes = new byte[1024];
         private bool _BLCHK = true;
         private bool _BLChkFTPLoad = false;
         private int _ITByteCnt = 0;
@@ -26,7 +26,7 @@ namespace thermograph
         private IContainer components = null;
         private int cnt = 0;
         private int cnt1 = 0;
-        private int cntLoadatachk = 0;
+        private int _downloadedFileCount = 0;
         private Button btnClose;
         private Button btnCollect;
         private BackgroundWorker btaWork;
@@ -166,7 +166,7 @@ namespace thermograph
             if (this._BLChkFTPLoad)
             {
                 DialogResult result;
-                result = MessageBox.Show(message.ToString(), "Information", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                result = MessageBox.Show(message.ToString(), "Information", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
                 switch (result)
                 {
                     case DialogResult.OK:
@@ -193,7 +193,7 @@ namespace thermograph
             // worker is busy throws InvalidOperationException.
             this.btnCollect.Enabled = false;
             this._BLChkFTPLoad = true;
-            this.Logicstart();
+            this.SetCollectRange();
             // The expand animation runs on the UI thread before the worker starts. It takes about
             // 200 + 21 × 50 = 1250 ms.
             this.DownDataSector();
@@ -203,7 +203,7 @@ namespace thermograph
 
         private void Btn_Download_Click(object sender, EventArgs e)
         {
-            this.Logicstart();
+            this.SetCollectRange();
         }
 
         protected override void Dispose(bool disposing)
@@ -222,9 +222,9 @@ namespace thermograph
                 "195", "212", "222", "232", "242", "252", "262", "272", "282", "292", "302", "312", "322", "332", "342", "352", 
                 "362", "372", "392", "412", "422"
              };
-            // 0x1bd = 445. Load limits the height to 0xac = 172, the minimum height, so the form
+            // Load limits the height to 172, the minimum height, so the form
             // cannot grow until this point.
-            this.MaximumSize = new Size(460, 0x1bd);
+            this.MaximumSize = new Size(460, 445);
             Thread.Sleep(200);
             Application.DoEvents();
             for (int i = 0; i < heights.Length; i++)
@@ -245,7 +245,7 @@ namespace thermograph
                 "422", "412", "392", "372", "362", "352", "332", "322", "312", "302", "292", "282", "272", "262", "252", "242", 
                 "232", "222", "212", "195", "172"
              };
-            this.MaximumSize = new Size(460, 0x1bd);
+            this.MaximumSize = new Size(460, 445);
             Thread.Sleep(200);
             Application.DoEvents();
             for (int i = 0; i < heights.Length; i++)
@@ -280,10 +280,10 @@ namespace thermograph
                 using (FileStream fileStream = new FileStream(fileInfo.FullName, FileMode.Open, FileAccess.Read))
                 {
                     BinaryReader fileReader = new BinaryReader(fileStream);
-                    byte[] buffer = fileReader.ReadBytes(0x400);
+                    byte[] buffer = fileReader.ReadBytes(1024);
                     // A file shorter than 1024 bytes makes this constructor throw. Nothing is then
                     // copied and the server fields keep their previous values.
-                    MemoryStream memoryStream = new MemoryStream(buffer, 0, 0x400);
+                    MemoryStream memoryStream = new MemoryStream(buffer, 0, 1024);
                     BinaryReader memoryReader = new BinaryReader(memoryStream);
                     for (int i = 0; i < buffer.Length; i++)
                     {
@@ -347,8 +347,8 @@ namespace thermograph
                 using (FileStream fileStream = new FileStream(fileInfo.FullName, FileMode.Open, FileAccess.Read))
                 {
                     BinaryReader fileReader = new BinaryReader(fileStream);
-                    byte[] buffer = fileReader.ReadBytes(0x400);
-                    MemoryStream memoryStream = new MemoryStream(buffer, 0, 0x400);
+                    byte[] buffer = fileReader.ReadBytes(1024);
+                    MemoryStream memoryStream = new MemoryStream(buffer, 0, 1024);
                     BinaryReader memoryReader = new BinaryReader(memoryStream);
                     for (int i = 0; i < buffer.Length; i++)
                     {
@@ -442,7 +442,7 @@ namespace thermograph
                     string extension = fiGetFiles[index].Name.Substring(fiGetFiles[index].Name.Length - 3, 3).ToUpper();
                     if (extension == "BIN")
                     {
-                        if (this._rt2002.G3TFileProcess(fiGetFiles[index].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
+                        if (this._analysisG3T.G3TFileProcess(fiGetFiles[index].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
                             if (this.btaWork != null)
                             {
@@ -454,7 +454,7 @@ namespace thermograph
                     }
                     else if ((extension == "GRV") || (extension == "GRX"))
                     {
-                        if (this._rt2001.TalrimexFiledivisionFTPiece(fiGetFiles[index].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
+                        if (this._analysisUENC.TalrimexFiledivisionFTPiece(fiGetFiles[index].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
                             if (this.btaWork != null)
                             {
@@ -481,7 +481,7 @@ namespace thermograph
                                 // Overwrite is allowed so a repeated run replaces the earlier
                                 // copy.
                                 File.Copy(fiGetFiles[index].FullName.ToString(), targetFile, true);
-                                this._rt2002.DataProCess(targetFile, _strsetdata, startPath, nameParts[0] + @"\" + fiGetFiles[index].Name.ToString());
+                                this._analysisG3T.DataProCess(targetFile, _strsetdata, startPath, nameParts[0] + @"\" + fiGetFiles[index].Name.ToString());
                                 if (this.btaWork != null)
                                 {
                                     this.btaWork.ReportProgress((int)((((double)index) / ((double)fiGetFiles.Length)) * 100.0), ("분석중," + analyMsg));
@@ -504,7 +504,7 @@ namespace thermograph
             this.trackBar1.Minimum = 0;
             this.trackBar1.Maximum = 30;
             this.lb_Msg.Text = "0일";
-            this.MaximumSize = new Size(480, 0xac);
+            this.MaximumSize = new Size(480, 172);
             this.Pg_bar.Hide();
             this.lb_Ment.Text = "";
             this.lb_Object.Text = "";
@@ -518,10 +518,9 @@ namespace thermograph
         {
         }
 
-        private void LoadFTPFile(string _strTypex)
+        private void LoadFTPFile(string dataType)
         {
             string dayText = string.Empty;
-            string dataType = _strTypex;
             string remotePath = string.Empty;
             // Three remote layouts: TACHO_DATA/type/path, type/path, or path/type. The day folder
             // is appended below each.
@@ -560,11 +559,11 @@ namespace thermograph
                         dayText = day.ToString("yyyyMMdd");
                         listRequest = (FtpWebRequest)WebRequest.Create(("ftp://" + this.StrSVAddress + ":" + this.StrSVPort + @"/" + remotePath + @"/" + dayText));
                         listRequest.Credentials = new NetworkCredential(this.StrSVID, this.StrSVPW);
-                        // 0x2710 ms = 10 seconds per listing request.
-                        listRequest.Timeout = 0x2710;
+                        // 10 seconds per listing request.
+                        listRequest.Timeout = 10000;
                         listRequest.UseBinary = true;
                         listRequest.UsePassive = true;
-                        listRequest.Method = "NLST";
+                        listRequest.Method = WebRequestMethods.Ftp.ListDirectory;
                         if (this.StrSVAddress == "203.0.113.10")
                         {
                             listReader = new StreamReader(listRequest.GetResponse().GetResponseStream());
@@ -622,14 +621,14 @@ namespace thermograph
                                     fileRequest = (FtpWebRequest)WebRequest.Create(("ftp://" + this.StrSVAddress + ":" + this.StrSVPort + @"/" + remotePath + @"/" + dayText + @"/" + fileName));
                                     fileRequest.UsePassive = true;
                                     fileRequest.Credentials = new NetworkCredential(this.StrSVID, this.StrSVPW);
-                                    fileRequest.Method = "RETR";
+                                    fileRequest.Method = WebRequestMethods.Ftp.DownloadFile;
                                     fileResponse = (FtpWebResponse)fileRequest.GetResponse();
                                     remoteStream = fileResponse.GetResponseStream();
                                     // FileMode.Create truncates a file left by an earlier run. The
                                     // counter rises once the whole file has arrived. LoadMsgEnd
                                     // treats zero as nothing collected.
                                     localStream = new FileStream(localPath, FileMode.Create);
-                                    int bufferSize = 0x800;
+                                    int bufferSize = 2048;
                                     byte[] buffer = new byte[bufferSize];
                                     int readCount = remoteStream.Read(buffer, 0, bufferSize);
                                     while (readCount > 0)
@@ -637,7 +636,7 @@ namespace thermograph
                                         localStream.Write(buffer, 0, readCount);
                                         readCount = remoteStream.Read(buffer, 0, bufferSize);
                                     }
-                                    this.cntLoadatachk++;
+                                    this._downloadedFileCount++;
                                 }
                                 catch (Exception)
                                 {
@@ -663,7 +662,7 @@ namespace thermograph
                                 fileRequest = null;
                                 fileResponse = null;
                             }
-                            string progressMsg = "다운로드(" + _strTypex + "):" + dayText.Substring(0, 4) + "년" + dayText.Substring(4, 2) + "월" + dayText.Substring(6, 2) + "일";
+                            string progressMsg = "다운로드(" + dataType + "):" + dayText.Substring(0, 4) + "년" + dayText.Substring(4, 2) + "월" + dayText.Substring(6, 2) + "일";
                             if (this.btaWork != null)
                             {
                                 // Divides by Length - 1, so the last entry of the split listing
@@ -718,9 +717,9 @@ namespace thermograph
         private void LoadMsgEnd()
         {
             this._BLChkFTPLoad = false;
-            if (this.cntLoadatachk == 0)
+            if (this._downloadedFileCount == 0)
             {
-                MessageBox.Show("수집할 파일이 없거나 수집에 실패하였습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("수집할 파일이 없거나 수집에 실패하였습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.btnCollect.Enabled = true;
                 this.Pg_bar.Value = 0;
                 this.stStatus.Text = "";
@@ -730,7 +729,7 @@ namespace thermograph
             {
                 // The counter is reset so the next run starts from zero. In the other branch it is
                 // already zero.
-                this.cntLoadatachk = 0;
+                this._downloadedFileCount = 0;
                 this.btnCollect.Enabled = true;
                 this.Pg_bar.Value = 0;
                 this.stStatus.Text = "";
@@ -741,7 +740,7 @@ namespace thermograph
                 for (DateTime day = this._dtStart; day <= this._dtEnd; day = day.AddDays(1.0))
                 {
                     dayText = day.ToString("yyyyMMdd");
-                    if (this._rt2003.DailyResearchSpss(startPath, dayText))
+                    if (this._analysisDaily.DailyResearchSpss(startPath, dayText))
                     {
                         this.lb_ProgMsg.Text = "완료";
                     }
@@ -753,7 +752,7 @@ namespace thermograph
             }
         }
 
-        private void Logicstart()
+        private void SetCollectRange()
         {
             // The trackbar runs 0..30, so days is never negative. A value of 7 gives a range from
             // seven days ago through today, eight days in all.
@@ -763,7 +762,7 @@ namespace thermograph
                 days *= -1;
             }
             DateTime today = DateTime.Today;
-            DateTime startDay = DateTime.Today.AddDays((double)days);
+            DateTime startDay = DateTime.Today.AddDays(days);
             this.lb_ProgMsg.Text = "서버데이터 수집 중.....";
             this._dtStart = startDay;
             this._dtEnd = today;
@@ -775,7 +774,7 @@ namespace thermograph
 
         private void trackBar1_Scroll(object sender, EventArgs e)
         {
-            // Mirrors the range Logicstart computes, for display only.
+            // Mirrors the range SetCollectRange computes, for display only.
             int days = this.trackBar1.Value;
             if (days == 0)
             {
@@ -790,7 +789,7 @@ namespace thermograph
                     days *= -1;
                 }
                 DateTime today = DateTime.Today;
-                DateTime startDay = DateTime.Today.AddDays((double)days);
+                DateTime startDay = DateTime.Today.AddDays(days);
                 string startText = startDay.ToString("yyyy년MM월dd일");
                 string endText = today.ToString("yyyy년MM월dd일");
                 this.lb_Date.Text = "(" + startText + " ~ " + endText + ")";

@@ -24,12 +24,12 @@ namespace thermograph
         string StrSVPath = @"\";
         string _CorpNO = "1234567890"; // 사업자 번호
         string strRootPath = Path.GetFullPath(@"C:\TACHO_DATA");
-        AnalysisDaily _rt2003 = new AnalysisDaily();
+        AnalysisDaily _analysisDaily = new AnalysisDaily();
         string _strSetDataInf = string.Empty;
         string _strSetStartPathInf = string.Empty;
         string StrDownPath = string.Empty;
-        AnalysisUENC _rt2001 = new AnalysisUENC();
-        AnalysisG3T _rt2002 = new AnalysisG3T();
+        AnalysisUENC _analysisUENC = new AnalysisUENC();
+        AnalysisG3T _analysisG3T = new AnalysisG3T();
 
         string StrAnalyDate = string.Empty;
 
@@ -42,7 +42,7 @@ namespace thermograph
         ///<summary>
         /// checking a file exist or not
         ///</summary>
-        int cntLoadatachk = 0;
+        int _downloadedFileCount = 0;
         #endregion
         #region 생성자
         public Form_FTPLoad()
@@ -113,7 +113,7 @@ namespace thermograph
             dtpEnd.Enabled = true;
             dtpStart.Enabled = true;
 
-            if (cntLoadatachk == 0)
+            if (_downloadedFileCount == 0)
             {
                 MessageBox.Show("수집할 파일이 없거나 수집에 실패하였습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 btnCollect.Enabled = true;
@@ -124,21 +124,21 @@ namespace thermograph
             }
             else
             {
-                cntLoadatachk = 0;
+                _downloadedFileCount = 0;
                 btnCollect.Enabled = true;
 
                 progressBarFiles.Value = 0;
                 stStatus.Text = "완료";
                 lb_Msg.Text = "";
                     
-                string pathX;
-                pathX = Application.StartupPath;
+                string startPath;
+                startPath = Application.StartupPath;
 
                 string _strAddDate = string.Empty;
                 for (DateTime dt = _dtStart; dt <= _dtEnd; dt = dt.AddDays(1))
                 {
                     _strAddDate = dt.ToString("yyyyMMdd");
-                    if(_rt2003.DailyResearchSpss(pathX, _strAddDate))
+                    if(_analysisDaily.DailyResearchSpss(startPath, _strAddDate))
                         stStatus.Text = "완료";
                     else
                         stStatus.Text = "일부완료";
@@ -154,18 +154,6 @@ namespace thermograph
             FileLoadUser();
             FileLoadIP();
 
-            string _strDate = string.Empty;
-
-            int _nStart;
-            int _nEnd;
-
-            _nStart = System.Convert.ToInt32(_dtStart.ToString("yyyyMMdd"));
-            _nEnd = System.Convert.ToInt32(_dtEnd.ToString("yyyyMMdd"));
-
-            System.DateTime _dtSel = dtpStart.Value;
-
-            int nCnt = 0;
-
             string _strApplicationStartupPath = Application.StartupPath;
 
             _strSetStartPathInf = _strApplicationStartupPath;
@@ -173,13 +161,6 @@ namespace thermograph
             AnalysisUENC _clFileProcess = new AnalysisUENC();
             string _strsetdata = _clFileProcess.SetInfLoading(_strApplicationStartupPath);
             _strSetDataInf = _strsetdata;
-
-            string _strSetPath = string.Empty;              // DownLoad path
-
-            if (_nStart > _nEnd)
-                nCnt = _nEnd;
-            else
-                nCnt = _nStart;
 
             //병립작업이 가능하도록 수정
             
@@ -231,15 +212,12 @@ namespace thermograph
             LoadFTPFileThread("TDAT");
         }
 
-        private void LoadFTPFileThread(string _strTypex)
+        private void LoadFTPFileThread(string _strType)
         {
-            AnalysisUENC _AnalysisUENC = new AnalysisUENC();
+            AnalysisUENC _clProcessUENC = new AnalysisUENC();
             AnalysisG3T _clProcessG3T = new AnalysisG3T();
 
             string _strAdDate = string.Empty;
-            int _nProPer;
-
-            string _strType = _strTypex;
 
             string _strTypepath = StrSVPath + @"/" + _strType;
 
@@ -265,14 +243,14 @@ namespace thermograph
 
                     ftpReq = null;
 
-                    string strFolder = string.Empty;
+                    string strListing = string.Empty;
 
                     bool _bFlag = false;
 
                     //remote site에 해당 folder가 없을 y 다음으로 skip
                     try
                     {
-                        strFolder = strRead.ReadToEnd();
+                        strListing = strRead.ReadToEnd();
 
                         _bFlag = false;
 
@@ -291,15 +269,13 @@ namespace thermograph
                     {
                         _bFlag = false;
 
-                        strFolder = strFolder.Replace("\r\n", ",");
+                        strListing = strListing.Replace("\r\n", ",");
 
-                        string[] _strTypePath = strFolder.Split(',');
+                        string[] _strFileNames = strListing.Split(',');
                         // 파일들을 순차적으로 돌면서.
-                        for (int i = 0; i < _strTypePath.Length; i++)
+                        for (int i = 0; i < _strFileNames.Length; i++)
                         {
-                            _nProPer = (int)(((double)i / (double)(_strTypePath.Length)) * 100);
-
-                            string _strFileName = _strTypePath[i];
+                            string _strFileName = _strFileNames[i];
 
                             if (!IsPlainFileName(_strFileName))
                                 continue;
@@ -328,7 +304,7 @@ namespace thermograph
 
                                     file = new FileStream(strRootPath + "\\" + _strType + "\\" + _strAdDate + "\\" + _strFileName, FileMode.Create);
 
-                                    cntLoadatachk++;
+                                    _downloadedFileCount++;
 
                                     //서버읽을 스트림 크기( 받아올 크기 )
                                     int iBufferSize = 2048;
@@ -343,9 +319,8 @@ namespace thermograph
                                         _nread = rStream.Read(bytes, 0, iBufferSize);
                                     }
                                 }
-                                catch (Exception ex1)
+                                catch (Exception)
                                 {
-                                    string _strErrorMsg = ex1.Message.ToString();
                                 }
                                 finally
                                 {
@@ -360,7 +335,7 @@ namespace thermograph
                                 }
 
 
-                                string _strMsg = "다운로드(" + _strTypex + "):" + _strAdDate.Substring(0, 4) + "년" + _strAdDate.Substring(4, 2) + "월" + _strAdDate.Substring(6, 2) + "일";
+                                string _strMsg = "다운로드(" + _strType + "):" + _strAdDate.Substring(0, 4) + "년" + _strAdDate.Substring(4, 2) + "월" + _strAdDate.Substring(6, 2) + "일";
                                 this.Invoke(new MethodInvoker(delegate
                                 {
                                     lb_Msg.Text = _strMsg;
@@ -405,7 +380,7 @@ namespace thermograph
                                 }
                                 else if ((_strFileName.ToUpper().IndexOf(".GRV") > 0) || (_strFileName.ToUpper().IndexOf(".GRX") > 0))
                                 {
-                                    if (_AnalysisUENC.TalrimexFiledivisionFTPiece(_strLoadBinPath, _strSetStartPathInf, "BIN", _strSetDataInf,true))
+                                    if (_clProcessUENC.TalrimexFiledivisionFTPiece(_strLoadBinPath, _strSetStartPathInf, "BIN", _strSetDataInf,true))
                                     {
                                         File.Delete(_strLoadBinPath);
                                     }
@@ -454,30 +429,11 @@ namespace thermograph
             FileLoadUser();
             FileLoadIP();
 
-            string _strDate = string.Empty;
-
-            int _nStart;
-            int _nEnd;
-
-            _nStart = System.Convert.ToInt32(_dtStart.ToString("yyyyMMdd"));
-            _nEnd = System.Convert.ToInt32(_dtEnd.ToString("yyyyMMdd"));
-
-            System.DateTime _dtSel = dtpStart.Value;
-
-            int nCnt = 0;
-
             string _strApplicationStartupPath = Application.StartupPath;
 
             AnalysisUENC _clFileProcess = new AnalysisUENC();
             string _strsetdata = _clFileProcess.SetInfLoading(_strApplicationStartupPath);
             
-            string _strSetPath = string.Empty;              // DownLoad path
-
-            if (_nStart > _nEnd)
-                nCnt = _nEnd;
-            else
-                nCnt = _nStart;
-
             string[] _strLoadFolder={"MDAT", "UDAT" ,"MON","TDAT"};
 
             if (StrSVAddress == "203.0.113.10" || StrSVAddress == "203.0.113.20")
@@ -496,11 +452,7 @@ namespace thermograph
             {
                 string _strAdDate = dt.ToString("yyyyMMdd");
 
-                string _strMsg = string.Empty;
-
                 StrAnalyDate = _strAdDate;
-
-                _strMsg = "데이터 분석 : " + _strAdDate.Substring(0, 4) + "년" + _strAdDate.Substring(4, 2) + "월" + _strAdDate.Substring(6, 2) + "일";
 
                 for (int i = 0; i < _strLoadFolder.Length; i++)
                 {
@@ -508,12 +460,12 @@ namespace thermograph
 
                     string _strExten = "GRV";
 
-                    DirectoryInfo DcGetFolders = new DirectoryInfo(StrDownPath + @"\" + _strAdDate);
+                    DirectoryInfo dayDirectory = new DirectoryInfo(StrDownPath + @"\" + _strAdDate);
 
                     //bin (확장자 대소문자 무시: Mono의 GetFiles 패턴은 대소문자를 구분)
                     if (Directory.Exists(StrDownPath + @"\" + _strAdDate))
                     {
-                        FileInfo[] fiGetFiles = Array.FindAll(DcGetFolders.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".BIN");
+                        FileInfo[] fiGetFiles = Array.FindAll(dayDirectory.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".BIN");
                         User_ReadData(fiGetFiles, _strApplicationStartupPath, _strExten, _strsetdata);
                         User_FileDelete(fiGetFiles);
                     }
@@ -522,7 +474,7 @@ namespace thermograph
                     //grv, grx
                     if (Directory.Exists(StrDownPath + @"\" + _strAdDate))
                     {
-                        FileInfo[] fiGetFiles = Array.FindAll(DcGetFolders.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".GRV" || f.Extension.ToUpper() == ".GRX");
+                        FileInfo[] fiGetFiles = Array.FindAll(dayDirectory.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".GRV" || f.Extension.ToUpper() == ".GRX");
                         User_ReadData(fiGetFiles, _strApplicationStartupPath, _strExten, _strsetdata);
                         User_FileDelete(fiGetFiles);
                     }
@@ -531,7 +483,7 @@ namespace thermograph
                     //txt
                     if (Directory.Exists(StrDownPath + @"\" + _strAdDate))
                     {
-                        FileInfo[] fiGetFiles = Array.FindAll(DcGetFolders.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".TXT");
+                        FileInfo[] fiGetFiles = Array.FindAll(dayDirectory.GetFiles("*", SearchOption.AllDirectories), f => f.Extension.ToUpper() == ".TXT");
                         User_ReadData(fiGetFiles, _strApplicationStartupPath, _strExten, _strsetdata);
                         User_FileDelete(fiGetFiles);
                     }
@@ -558,7 +510,7 @@ namespace thermograph
         private void User_ReadData(FileInfo[] fiGetFiles, string _strAppStartPath, string _strExten,string _strsetdata)
         {
 
-            string _strAppStartPath1 = Application.StartupPath;
+            string _strStartupPath = Application.StartupPath;
             try
             {
                 string _strAddDate = StrAnalyDate;
@@ -569,7 +521,7 @@ namespace thermograph
                 {
                     if (fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3).ToUpper() == "BIN")
                     {
-                        if (_rt2002.G3TFileProcess(fiGetFiles[ii].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
+                        if (_analysisG3T.G3TFileProcess(fiGetFiles[ii].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
                             if (bkReader != null)
                                 bkReader.ReportProgress((int)((double)ii / (double)(fiGetFiles.Length) * 100), "분석중," + _strRegDate);
@@ -577,7 +529,7 @@ namespace thermograph
                     }
                     else if (fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3).ToUpper() == "GRV" || fiGetFiles[ii].Name.Substring(fiGetFiles[ii].Name.Length - 3, 3).ToUpper() == "GRX")
                     {
-                        if (_rt2001.TalrimexFiledivisionFTPiece(fiGetFiles[ii].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
+                        if (_analysisUENC.TalrimexFiledivisionFTPiece(fiGetFiles[ii].FullName.ToString(), _strAppStartPath, _strExten, _strsetdata, true))
                         {
                             if (bkReader != null)
                                 bkReader.ReportProgress((int)((double)ii / (double)(fiGetFiles.Length) * 100), "분석중," + _strRegDate);
@@ -602,7 +554,7 @@ namespace thermograph
 
                                 File.Copy(fiGetFiles[ii].FullName.ToString(), _strSaveFullPath, true);
 
-                                _rt2002.DataProCess(_strSaveFullPath, _strsetdata, _strAppStartPath1, _strBTAFileName[0] + @"\" + fiGetFiles[ii].Name.ToString());
+                                _analysisG3T.DataProCess(_strSaveFullPath, _strsetdata, _strStartupPath, _strBTAFileName[0] + @"\" + fiGetFiles[ii].Name.ToString());
 
                                 if (bkReader != null)
                                     bkReader.ReportProgress((int)((double)ii / (double)(fiGetFiles.Length) * 100), "분석중," + _strRegDate);
@@ -656,19 +608,19 @@ namespace thermograph
                     {
                         _cntByte = _BTBytes[_cnt];
 
-                        byte[] _btByte2 = new byte[_cntByte];
+                        byte[] _btValue = new byte[_cntByte];
                         for (int ii = 0; ii < _cntByte; ii++)
                         {
 
                             _cnt++;
 
-                            _btByte2[ii] = _BTBytes[_cnt];
+                            _btValue[ii] = _BTBytes[_cnt];
                         }
 
                         _cnt++;
 
                         if (i == 0)
-                            StrSVPath = en.GetString(_btByte2);
+                            StrSVPath = en.GetString(_btValue);
                         /// CompanyNumber
                         else if (i == 1)
                             continue;
@@ -703,8 +655,6 @@ namespace thermograph
 
         private void FileLoadIP()
         {
-            System.Text.Encoding en = System.Text.Encoding.Default;
-
             ///Config.G3C
             string _strFilePath;
             _strFilePath = Application.StartupPath;
@@ -737,25 +687,25 @@ namespace thermograph
                     {
                         _cntByte = _BTBytes[_cnt];
 
-                        byte[] _btByte2 = new byte[_cntByte];
+                        byte[] _btValue = new byte[_cntByte];
                         for (int ii = 0; ii < _cntByte; ii++)
                         {
 
                             _cnt++;
 
-                            _btByte2[ii] = _BTBytes[_cnt];
+                            _btValue[ii] = _BTBytes[_cnt];
                         }
 
                         _cnt++;
 
                         if (i == 0)
-                            StrSVAddress = en.GetString(_btByte2);
+                            StrSVAddress = en.GetString(_btValue);
                         else if (i == 1)
-                            StrSVPort = en.GetString(_btByte2);
+                            StrSVPort = en.GetString(_btValue);
                         else if (i == 2)
-                            StrSVID = en.GetString(_btByte2);
+                            StrSVID = en.GetString(_btValue);
                         else if (i == 3)
-                            StrSVPW = en.GetString(_btByte2);
+                            StrSVPW = en.GetString(_btValue);
                         else
                             break;
                     }
@@ -773,8 +723,6 @@ namespace thermograph
 
         private void FileDownloadData(string _strDate, string _strType)
         {
-            int _nProPer;
-
             string _strAdDate = _strDate;
             string _strTypepath = StrSVPath + @"/" + _strType + @"/" + _strDate;
 
@@ -798,18 +746,16 @@ namespace thermograph
                 ftpReq = null;
 
 
-                string strFolder = strRead.ReadToEnd();
+                string strListing = strRead.ReadToEnd();
 
-                strFolder = strFolder.Replace("\r\n", ",");
+                strListing = strListing.Replace("\r\n", ",");
 
-                string[] _strTypePath = strFolder.Split(',');
+                string[] _strFileNames = strListing.Split(',');
 
                 // 파일들을 순차적으로 돌면서.
-                for (int i = 0; i < _strTypePath.Length; i++)
+                for (int i = 0; i < _strFileNames.Length; i++)
                 {
-                    _nProPer = (int)(((double)i / (double)(_strTypePath.Length)) * 100);
-
-                    string strDownLoadFileName = _strTypePath[i];
+                    string strDownLoadFileName = _strFileNames[i];
 
                     if (!IsPlainFileName(strDownLoadFileName))
                         continue;
@@ -836,7 +782,7 @@ namespace thermograph
 
                             response = (FtpWebResponse)request.GetResponse();
 
-                            cntLoadatachk++;
+                            _downloadedFileCount++;
 
                             rStream = response.GetResponseStream();//파일 하나씩 넘겨준다
 
@@ -856,9 +802,8 @@ namespace thermograph
                                 readln = rStream.Read(bytes, 0, iBufferSize);
                             }
                         }
-                        catch (Exception ex1)
+                        catch (Exception)
                         {
-                            string _eServerMsg = ex1.Message.ToString();
                         }
                         finally
                         {
@@ -872,7 +817,7 @@ namespace thermograph
                         }
 
                         if (bkReader != null)
-                            bkReader.ReportProgress(((int)(((double)i / (double)(_strTypePath.Length - 1)) * 100)), ((int)(((double)i / (double)(_strTypePath.Length - 1)) * 100)).ToString() + "%다운");
+                            bkReader.ReportProgress(((int)(((double)i / (double)(_strFileNames.Length - 1)) * 100)), ((int)(((double)i / (double)(_strFileNames.Length - 1)) * 100)).ToString() + "%다운");
                     }
                 }
 
@@ -912,12 +857,9 @@ namespace thermograph
             }
         }
 
-        private void LoadFTPFile(string _strTypex)
+        private void LoadFTPFile(string _strType)
         {
             string _strAdDate = string.Empty;
-            int _nProPer;
-
-            string _strType = _strTypex;
 
             string _strTypepath = string.Empty;
 
@@ -953,7 +895,7 @@ namespace thermograph
                     ftpReq.UsePassive = true;
                     ftpReq.Method = WebRequestMethods.Ftp.ListDirectory;
 
-                    string strFolder = string.Empty;
+                    string strListing = string.Empty;
 
                     bool _bFlag = false;
 
@@ -967,7 +909,7 @@ namespace thermograph
 
                         ftpReq = null;
 
-                        strFolder = strRead.ReadToEnd();
+                        strListing = strRead.ReadToEnd();
 
                         _bFlag = false;
                         
@@ -988,16 +930,14 @@ namespace thermograph
                     {
                         _bFlag = false;
                         
-                        strFolder = strFolder.Replace("\r\n", ",");
+                        strListing = strListing.Replace("\r\n", ",");
 
-                        string[] _strTypePath = strFolder.Split(',');
+                        string[] _strFileNames = strListing.Split(',');
 
                         // 파일들을 순차적으로 돌면서.
-                        for (int i = 0; i < _strTypePath.Length; i++)
+                        for (int i = 0; i < _strFileNames.Length; i++)
                         {
-                            _nProPer = (int)(((double)i / (double)(_strTypePath.Length)) * 100);
-
-                            string _strFileName = _strTypePath[i];
+                            string _strFileName = _strFileNames[i];
 
                             if (!IsPlainFileName(_strFileName))
                                 continue;
@@ -1044,12 +984,10 @@ namespace thermograph
                                         readln = rStream.Read(bytes, 0, iBufferSize);
                                     }
 
-                                    cntLoadatachk++;    // 다 받은 파일만 수집으로 센다
+                                    _downloadedFileCount++;    // 다 받은 파일만 수집으로 센다
                                 }
-                                catch (Exception ex1)
+                                catch (Exception)
                                 {
-                                    string _strErrorMsg = ex1.Message.ToString();
-
                                     // 받다 끊긴 파일은 완전한 것처럼 분석되지 않도록 지운다
                                     if (file != null)
                                     {
@@ -1070,9 +1008,9 @@ namespace thermograph
                                 }
 
                                 
-                                string _strMsg = "다운로드(" + _strTypex + "):" + _strAdDate.Substring(0, 4) + "년" + _strAdDate.Substring(4, 2) + "월" + _strAdDate.Substring(6, 2) + "일";
+                                string _strMsg = "다운로드(" + _strType + "):" + _strAdDate.Substring(0, 4) + "년" + _strAdDate.Substring(4, 2) + "월" + _strAdDate.Substring(6, 2) + "일";
                                 if (bkReader != null)
-                                    bkReader.ReportProgress(((int)(((double)i / (double)Math.Max(_strTypePath.Length - 1, 1)) * 100)), ((int)(((double)i / (double)Math.Max(_strTypePath.Length - 1, 1)) * 100)).ToString() + "% 다운" + "," + _strMsg);
+                                    bkReader.ReportProgress(((int)(((double)i / (double)Math.Max(_strFileNames.Length - 1, 1)) * 100)), ((int)(((double)i / (double)Math.Max(_strFileNames.Length - 1, 1)) * 100)).ToString() + "% 다운" + "," + _strMsg);
                             }
                         }
 
