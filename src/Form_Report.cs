@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -136,7 +135,6 @@ namespace thermograph
         {
             Lv_AnalData.Items.Clear();
 
-            Encoding Coding = Encoding.Default;
             string TStrName = string.Empty;
 
             // With several rows selected, the last one wins. With none, the name stays empty and
@@ -246,10 +244,6 @@ namespace thermograph
                                         TStrCH2 = "";
                                         StrResult = "설정초과";
 
-                                        string sa = Coding.GetString(buff111);
-                                        string sb = Coding.GetString(buff222);
-
-
                                         string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2, StrResult };
                                         ListViewItem itm = new ListViewItem(row);
                                         Lv_AnalData.Items.Add(itm);
@@ -260,10 +254,6 @@ namespace thermograph
                                         // In 1-channel mode the channel 2 column is left blank, though
                                         // its value was decoded.
                                         TStrCH2 = "";
-
-                                        string sa = Coding.GetString(buff111);
-                                        string sb = Coding.GetString(buff222);
-
 
                                         string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2 };
                                         ListViewItem itm = new ListViewItem(row);
@@ -276,18 +266,12 @@ namespace thermograph
                                         || Convert.ToDouble(TStrCH2) > IntSetMax || Convert.ToDouble(TStrCH2) < IntSetMin)
                                     {
                                         StrResult = "설정초과";
-                                        string sa = Coding.GetString(buff111);
-                                        string sb = Coding.GetString(buff222);
-
                                         string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2, StrResult };
                                         ListViewItem itm = new ListViewItem(row);
                                         Lv_AnalData.Items.Add(itm);
                                     }
                                     else
                                     {
-                                        string sa = Coding.GetString(buff111);
-                                        string sb = Coding.GetString(buff222);
-
                                         string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2 };
                                         ListViewItem itm = new ListViewItem(row);
                                         Lv_AnalData.Items.Add(itm);
@@ -435,8 +419,6 @@ namespace thermograph
 
         private void SetInfLoading()
         {
-            Encoding Coding = Encoding.Default;
-
             String Filepath = Application.StartupPath;
             Filepath = Filepath + "\\Config.G3C";
 
@@ -461,15 +443,13 @@ namespace thermograph
                     int INT1 = Convert.ToInt32(bt[0x01]);//최고온도
                     int INT2 = Convert.ToInt32(bt[0x03]);//최저온도
 
-                    string SIGN = "";
-
                     // The config file stores each limit as a sign byte ('-' is 0x2D, anything else
                     // counts as '+') and a whole-degree magnitude byte from 0 to 255. Bytes 2D 14
                     // give -20.
-                    if (bt[0x00] == 0x2d) { max *= -1; SIGN = "-"; }
-                    else { max = 1; SIGN = "+"; }
-                    if (bt[0x02] == 0x2d) { min *= -1; SIGN += "-"; }
-                    else { min = 1; SIGN += "+"; }
+                    if (bt[0x00] == 0x2d) { max *= -1; }
+                    else { max = 1; }
+                    if (bt[0x02] == 0x2d) { min *= -1; }
+                    else { min = 1; }
 
 
                     IntSetMax = INT1 * max;
