@@ -102,24 +102,24 @@ namespace thermograph
 
             for (int i = 0; i < StrFindFile.Length; i++)
             {
-                string[] BProcess;
-                BProcess = StrFindFile[i].Split('\\');  //파일 명만 빼오기 
+                string[] TStrPathParts;
+                TStrPathParts = StrFindFile[i].Split('\\');  //파일 명만 빼오기 
 
 
-                string TStrBouceName = BProcess[BProcess.Length - 1].ToString();
+                string TStrFileName = TStrPathParts[TStrPathParts.Length - 1];
                 // Names shorter than 8 characters cannot hold a yyyyMMdd prefix, so Substring(0,
                 // 8) would throw.
-                if (TStrBouceName.Length < 8)
+                if (TStrFileName.Length < 8)
                 {
                     continue;
                 }
-                if (_strDate == TStrBouceName.Substring(0, 8))  //검색 날짜 체크 
+                if (_strDate == TStrFileName.Substring(0, 8))  //검색 날짜 체크 
                 {
                     // The last 4 characters are dropped on the assumption they are ".GTT";
                     // double-click adds ".GTT" back to find the file.
-                    TStrBouceName = TStrBouceName.Substring(0, TStrBouceName.Length - 4);
+                    TStrFileName = TStrFileName.Substring(0, TStrFileName.Length - 4);
 
-                    string[] row ={ TStrBouceName };
+                    string[] row ={ TStrFileName };
                     ListViewItem itm = new ListViewItem(row);
                     Lv_List.Items.Add(itm);
                 }
@@ -191,8 +191,8 @@ namespace thermograph
                             // Each reading is a 16-bit big-endian value in tenths of a degree: the
                             // byte at n is the high byte. Bytes 01 2C give 0x012C = 300, shown as
                             // "+030.0".
-                            byte[] buff111 = new byte[2] { bt[n], bt[n + 1] };
-                            String d1 = BitConverter.ToString(buff111).Replace("-", "");
+                            byte[] ch1Bytes = new byte[2] { bt[n], bt[n + 1] };
+                            String d1 = BitConverter.ToString(ch1Bytes).Replace("-", "");
                             double dd1 = int.Parse(d1, System.Globalization.NumberStyles.HexNumber);
 
 
@@ -210,8 +210,8 @@ namespace thermograph
 
                             // Channel 2 slots start 2896 bytes after channel 1, so minute i is at 2912
                             // + 2i and the last ends at byte 5791.
-                            byte[] buff222 = new byte[2] { bt[n + 2896], bt[n + 2897] };
-                            d1 = BitConverter.ToString(buff222).Replace("-", "");
+                            byte[] ch2Bytes = new byte[2] { bt[n + 2896], bt[n + 2897] };
+                            d1 = BitConverter.ToString(ch2Bytes).Replace("-", "");
                             dd1 = int.Parse(d1, System.Globalization.NumberStyles.HexNumber);
 
                             if (dd1 > 32767)
@@ -226,7 +226,7 @@ namespace thermograph
 
                             // FF FF in the channel 1 slot marks a minute with no recording. That
                             // minute gets no row at all, even if channel 2 has data.
-                            if (buff111[0] == 255 && buff111[1] == 255)
+                            if (ch1Bytes[0] == 255 && ch1Bytes[1] == 255)
                             {
                             }
                             else
@@ -297,7 +297,7 @@ namespace thermograph
 
         private void button1_Click(object sender, EventArgs e)
         {
-            BusExcelExport();
+            ExcelExport();
         }
 
         private void Btn_ClipboardCopy_Click(object sender, EventArgs e)
@@ -327,7 +327,7 @@ namespace thermograph
             }
         }
 
-        private void BusExcelExport()
+        private void ExcelExport()
         {
             string StrFileName = string.Empty;
             string StrSavePath = string.Empty;
@@ -422,8 +422,8 @@ namespace thermograph
             String Filepath = Application.StartupPath;
             Filepath = Filepath + "\\Config.G3C";
 
-            int max = 1;
-            int min = 1;
+            int maxSign = 1;
+            int minSign = 1;
 
             // Any failure, including a missing or short config file, is swallowed and leaves
             // IntSetMax and IntSetMin at 0.
@@ -440,20 +440,20 @@ namespace thermograph
                     MemoryStream mstream = new MemoryStream(bt, 0, 1024);
                     BinaryReader mbinary = new BinaryReader(mstream);
 
-                    int INT1 = Convert.ToInt32(bt[0x01]);//최고온도
-                    int INT2 = Convert.ToInt32(bt[0x03]);//최저온도
+                    int maxDegrees = Convert.ToInt32(bt[0x01]);//최고온도
+                    int minDegrees = Convert.ToInt32(bt[0x03]);//최저온도
 
                     // The config file stores each limit as a sign byte ('-' is 0x2D, anything else
                     // counts as '+') and a whole-degree magnitude byte from 0 to 255. Bytes 2D 14
                     // give -20.
-                    if (bt[0x00] == 0x2d) { max *= -1; }
-                    else { max = 1; }
-                    if (bt[0x02] == 0x2d) { min *= -1; }
-                    else { min = 1; }
+                    if (bt[0x00] == 0x2d) { maxSign *= -1; }
+                    else { maxSign = 1; }
+                    if (bt[0x02] == 0x2d) { minSign *= -1; }
+                    else { minSign = 1; }
 
 
-                    IntSetMax = INT1 * max;
-                    IntSetMin = INT2 * min;
+                    IntSetMax = maxDegrees * maxSign;
+                    IntSetMin = minDegrees * minSign;
 
                     
                     TBinaryReader.Close();
@@ -467,20 +467,17 @@ namespace thermograph
 
         private void SetCheck(string _str1chdata, string _str2chdata)
         {
-            string temStr = _str1chdata;
-            string temStr2 = _str2chdata;
-            
             int SetCount = 0;
 
             try
             {
                 // A parse failure jumps to the catch, so only channels checked before it count.
-                int teminte = Convert.ToInt32(temStr);
-                int teminte1 = Convert.ToInt32(temStr2);
+                int ch1Value = Convert.ToInt32(_str1chdata);
+                int ch2Value = Convert.ToInt32(_str2chdata);
 
                 // Both limits are inclusive: a value equal to IntSetMax or IntSetMin is within
                 // range.
-                if (IntSetMax >= teminte && IntSetMin <= teminte) //1채널 기준 max min 값 비교)
+                if (IntSetMax >= ch1Value && IntSetMin <= ch1Value) //1채널 기준 max min 값 비교)
                 {
 
                 }
@@ -490,7 +487,7 @@ namespace thermograph
                 }
 
 
-                if (IntSetMax >= teminte1 && IntSetMin <= teminte1)   //2채널 기준 max min 값 비교)
+                if (IntSetMax >= ch2Value && IntSetMin <= ch2Value)   //2채널 기준 max min 값 비교)
                 {
 
                 }
