@@ -205,14 +205,12 @@ namespace thermograph
         /// Maps a zero-based index to a single column letter, 0 to "A" through 25 to "Z". Any other
         /// index throws IndexOutOfRangeException.
         /// </summary>
-        private string CntAlphaBatDivis(int cnt)
+        private string ColumnLetter(int cnt)
         {
-            string[] aryCntAlpah = { "A", "B", "C", "D", "E","F","G","H","I","J","K",
+            string[] aryLetters = { "A", "B", "C", "D", "E","F","G","H","I","J","K",
             "L","M","N","O","P","Q","R","S","T","U","V","W","X","Y","Z"};
 
-            string strCntAlpah = aryCntAlpah[cnt];
-
-            return strCntAlpah;
+            return aryLetters[cnt];
         }
         #endregion
 
@@ -230,7 +228,7 @@ namespace thermograph
             // Lets label3 repaint with the combo text before the blocking file work.
             Application.DoEvents();
             #region 파일 생성
-            string strSetDate;
+            string strSavePath;
             #region 엑셀에  컬럼 갯수 별로 자르기
             int count = LV_Grid.Columns.Count;
             #endregion
@@ -259,7 +257,7 @@ namespace thermograph
             #region 화면 데이터 get
             DateTime date_from = dtStartDt.Value.Date;
             DateTime date_to = dtEndDt.Value.Date;
-            string items = cbVehicleRegNO.Text;
+            string strVehicle = cbVehicleRegNO.Text;
             
             string strDateF = date_from.ToShortDateString();
             string strDateT = date_to.ToShortDateString();
@@ -306,15 +304,15 @@ namespace thermograph
                 }              
             }
 
-            checkint = items.ToString().Length;
+            checkint = strVehicle.Length;
 
             // Export continues for an empty combo, "전체" or a name longer than four characters.
             // Anything else returns before the template is copied, with no message.
-            if (items.ToString() == "")
+            if (strVehicle == "")
             {
                 strFileName += "-전체-보고서"; 
             }
-            else if (items.ToString() == "전체")
+            else if (strVehicle == "전체")
             {
                 strFileName += "-전체-보고서";        
             }
@@ -327,14 +325,14 @@ namespace thermograph
                 return;
             }
 
-            strSetDate = desktop.ToString() + @"\" + strFileName.ToString();
+            strSavePath = desktop.ToString() + @"\" + strFileName.ToString();
 
             //원본 파일을 복사해 바탕화면으로 옮기고 원본파일 복사본(바탕화면)을 수정한다.
             FileInfo fi = new FileInfo(strFilePath);
 
             // An existing desktop file with the same name is never overwritten; the export stops
             // instead.
-            if (!File.Exists(strSetDate + ".xls"))
+            if (!File.Exists(strSavePath + ".xls"))
             {
                 fi.CopyTo(desktop.ToString() + @"\" + strFileName.ToString() + ".xls");
             }
@@ -348,7 +346,7 @@ namespace thermograph
 
 
             //엑셀 조작을 위한 설정
-            string strcon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strSetDate + ".xls" + ";Extended Properties='Excel 8.0;HDR=No'";
+            string strcon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strSavePath + ".xls" + ";Extended Properties='Excel 8.0;HDR=No'";
                         
             System.Data.OleDb.OleDbConnection objcon = new System.Data.OleDb.OleDbConnection(strcon);
             objcon.Open();
@@ -373,8 +371,8 @@ namespace thermograph
                 {
                     columnname = LV_Grid.Columns[i].Text;
                     // The range end letter comes from index count+1, e.g. 14 columns give "P" and 10
-                    // give "L". CntAlphaBatDivis throws past index 25, so at most 24 columns fit.
-                    objCom = new System.Data.OleDb.OleDbCommand("UPDATE [Sheet1$A4:"+ CntAlphaBatDivis(count+1).ToString() +"4] SET F" + Convert.ToString(i + 1) + "=?", objcon);
+                    // give "L". ColumnLetter throws past index 25, so at most 24 columns fit.
+                    objCom = new System.Data.OleDb.OleDbCommand("UPDATE [Sheet1$A4:"+ ColumnLetter(count+1) +"4] SET F" + Convert.ToString(i + 1) + "=?", objcon);
                     objCom.Parameters.AddWithValue("F" + Convert.ToString(i + 1), columnname.ToString());
                     objCom.ExecuteNonQuery(); // 엑셀파일 sheet 제목 삽입
                 }
