@@ -65,7 +65,7 @@ namespace thermograph
         /// Ten-column layout for the summed view. Header order must match the field order of the
         /// records built in AddListViewerData. Width is split evenly.
         /// </summary>
-        private void LVTotalCulomResize()
+        private void LVTotalColumnResize()
         {
             LV_Clear();
             LV_Grid.Items.Clear();
@@ -486,11 +486,9 @@ namespace thermograph
             // from starting mid-scan. AddListViewerData enables it again.
             btnSearch.Enabled = false;
 
-            bool _blchk = false; 
-
             #region 날짜 가져오기
-            string strStartTime = Application.StartupPath;
-            strStartTime += @"\..\LOG";
+            string strLogPath = Application.StartupPath;
+            strLogPath += @"\..\LOG";
             #endregion
 
             int cnt = 0;
@@ -520,7 +518,7 @@ namespace thermograph
                 maxday = fromday;
             }
 
-            DirectoryInfo Loop_dir = new DirectoryInfo(strStartTime);
+            DirectoryInfo Loop_dir = new DirectoryInfo(strLogPath);
             DirectoryInfo[] Loop_subdir = Loop_dir.GetDirectories();
             
             Pg_Bar_Sum.Maximum = Loop_subdir.Length;
@@ -557,17 +555,16 @@ namespace thermograph
             #endregion
 
             #region 리스트 초기화
-            LVTotalCulomResize();
+            LVTotalColumnResize();
             #endregion
 
-            _blchk = true;
             // true lets AddListViewerData fill the combo. The "전체" re-display passes false so
             // entries are not added twice.
-            AddListViewerData(cnt, _blchk);
+            AddListViewerData(cnt, true);
 
         }
 
-        private void AddListViewerData(int cnt, bool _blchk)
+        private void AddListViewerData(int cnt, bool fillCombo)
         {
 
             double geoLength = 0.0;
@@ -586,7 +583,7 @@ namespace thermograph
             string[] strData = new string[500000];
 
             string strSetData ="";
-            string strDateTotal = string.Empty;
+            string strDriverNo = string.Empty;
             bool isAdd = false;
             #region 자료 출력
             if (ItAryDataCnt > 0)
@@ -595,15 +592,15 @@ namespace thermograph
                 {
                     #region 입력 데이터 셋팅
 
-                    strDateTotal = AryData[i][1];
+                    strDriverNo = AryData[i][1];
 
-                    if(strDateTotal.Length >7)
-                        strDateTotal = strDateTotal.Substring(strDateTotal.Length-7, 7);
+                    if(strDriverNo.Length >7)
+                        strDriverNo = strDriverNo.Substring(strDriverNo.Length-7, 7);
 
                     // Summary record layout is vehicle | last 7 chars of field 1 | distance | trip
                     // count starting at 1 | four event counts | idle count | idle time | 0 |.
-                    // Fields 0–9 line up with the ten columns set by LVTotalCulomResize.
-                    strSetData = AryData[i][0] + "|" + strDateTotal + "|" + AryData[i][7] + "|1|";
+                    // Fields 0–9 line up with the ten columns set by LVTotalColumnResize.
+                    strSetData = AryData[i][0] + "|" + strDriverNo + "|" + AryData[i][7] + "|1|";
                     strSetData += AryData[i][8] + "|" + AryData[i][9] + "|" + AryData[i][10] + "|" + AryData[i][11] + "|" + AryData[i][12] + "|" + AryData[i][13] + "|0|";
                     #endregion
                         if (cntinput > 0)
@@ -615,7 +612,7 @@ namespace thermograph
                                 // A source row merges into a stored record when its field 0 and its
                                 // 7-char driver copy equal the record's first two fields. Distance
                                 // and counts are added, and the trip count goes up by one.
-                                if ((AryData[i][0] == strSearchData[0]) && (strDateTotal == strSearchData[1]))
+                                if ((AryData[i][0] == strSearchData[0]) && (strDriverNo == strSearchData[1]))
                                 {
                                     isAdd = true;
 
@@ -702,7 +699,7 @@ namespace thermograph
                                     #region 리스트뷰 배열 작성
                                     // The rewritten record replaces slot l in place rather than
                                     // being appended.
-                                    strSetData = strSearchData[0] + "|" + strDateTotal + "|" + Convert.ToString(geoLength) + "|" + Convert.ToString(geoTrip) + "|" + Convert.ToString(geoOverSpeedCnt) + "|";
+                                    strSetData = strSearchData[0] + "|" + strDriverNo + "|" + Convert.ToString(geoLength) + "|" + Convert.ToString(geoTrip) + "|" + Convert.ToString(geoOverSpeedCnt) + "|";
                                     strSetData += Convert.ToString(geoRapidAccelCnt) + "|" + Convert.ToString(geoRapidDecelCnt) + "|" + Convert.ToString(geoLongOverSpeedCnt) + "|" + Convert.ToString(geoNoneWork) + "|" + strGeoWorkTime + "|";
 
                                     strData[l] = strSetData.ToString(); 
@@ -738,7 +735,7 @@ namespace thermograph
                 for (int l = 0; l < cntinput; l++)
                 {
                     string[] stroutput = strData[l].ToString().Split('|');
-                    if (_blchk)
+                    if (fillCombo)
                         cbVehicleRegNO.Items.Add(stroutput[0].ToString());
 
                     #region 리스트뷰에 파생변수계산
@@ -803,29 +800,27 @@ namespace thermograph
         {
             string strRtnValue = string.Empty;
             #region
-            string strdirectory = strFilePath.ToString(); //파일경로
-
-            string strpath2 = System.Windows.Forms.Application.StartupPath;
-            strpath2 += @"\..\DATA";
+            string strDataPath = System.Windows.Forms.Application.StartupPath;
+            strDataPath += @"\..\DATA";
             
-            FileInfo[] strRst = null;
+            FileInfo[] logFiles = null;
 
-            DirectoryInfo di = new DirectoryInfo(strdirectory.ToString());
+            DirectoryInfo di = new DirectoryInfo(strFilePath);
             // Scans all subfolders for *.LOG files. A file is analysed only when its first eight
             // name characters parse as a number inside the range. Shorter or non-numeric names,
             // and any failure during analysis, fall into the empty catch and are skipped.
-            strRst = di.GetFiles("*.LOG", SearchOption.AllDirectories); // 모든 서브폴더
+            logFiles = di.GetFiles("*.LOG", SearchOption.AllDirectories); // 모든 서브폴더
 
-            AnalysisUENC bc = new AnalysisUENC();
+            AnalysisUENC analysis = new AnalysisUENC();
 
-            for (int i = 0; i < strRst.Length; i++)
+            for (int i = 0; i < logFiles.Length; i++)
             {
                 try
                 {
-                    int chknum = Convert.ToInt32(strRst[i].Name.Substring(0, 8).ToString());
+                    int chknum = Convert.ToInt32(logFiles[i].Name.Substring(0, 8));
                     if (inMin <= chknum && chknum <= inMax)
                     {
-                        strRtnValue = bc.LoadDataInf(strRst[i].FullName.ToString(), strRst[i].Name.ToString(), strpath2);
+                        strRtnValue = analysis.LoadDataInf(logFiles[i].FullName, logFiles[i].Name, strDataPath);
 
                         // The analysis result is split on '|' into one AryData row.
                         AryData[ItAryDataCnt] = strRtnValue.Split('|');
@@ -872,7 +867,7 @@ namespace thermograph
             System.Windows.Forms.Application.DoEvents();
             if (strRegNo == "전체")
             {
-                LVTotalCulomResize();
+                LVTotalColumnResize();
                 // A cnt of 1 keeps the "no files" message from appearing again.
                 AddListViewerData(1, false);
             }
