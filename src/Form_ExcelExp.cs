@@ -903,19 +903,19 @@ namespace thermograph
         #region 리스트뷰 정렬
         private void LV_Grid_ColumnClick(object sender, ColumnClickEventArgs e)
         {
-            // click toggles on every header click, whichever column is clicked, so the direction
+            // sortedAsc toggles on every header click, whichever column is clicked, so the direction
             // alternates between ascending and descending.
-            if (!click)
+            if (!sortedAsc)
             {
                 LV_Grid.ListViewItemSorter = new ListViewItemComparerASC(e.Column);
                 LV_Grid.Sort();
-                click = true;
+                sortedAsc = true;
             }
             else
             {
                 LV_Grid.ListViewItemSorter = new ListViewItemComparerDESC(e.Column);
                 LV_Grid.Sort();
-                click = false;
+                sortedAsc = false;
             }
         }
         #endregion
@@ -1323,7 +1323,7 @@ namespace thermograph
         }
         #endregion
 
-        private bool click;
+        private bool sortedAsc;
         private TableLayoutPanel tableLayoutPanel1;
         private Panel panel2;
         private Label label5;
