@@ -90,7 +90,7 @@ namespace thermograph
             {
                 for (int i = 0; i < string_arr.Length; i++)
                 {
-                    LV_Grid.Columns.Add(string_arr[i].ToString(), Convert.ToInt32(w), HorizontalAlignment.Center);
+                    LV_Grid.Columns.Add(string_arr[i], w, HorizontalAlignment.Center);
                 }  
             }
             catch { }
@@ -120,7 +120,7 @@ namespace thermograph
             string[] string_arr = h_string.Split(';');
             for (int i = 0, count = 14; i < count; i++)
             {
-                LV_Grid.Columns.Add(string_arr[i].ToString(), Convert.ToInt32(w), HorizontalAlignment.Center);
+                LV_Grid.Columns.Add(string_arr[i], w, HorizontalAlignment.Center);
             }
             #endregion
         }
@@ -527,7 +527,7 @@ namespace thermograph
             {
                 Pg_Bar_Sum.Value = p;
                 // For example, folder 3 of 12 shows 25%.
-                lb_pgroglessum.Text = "진행률 : " + ((int)((double)p / (double)Loop_subdir.Length*100)).ToString() + "%";
+                lb_pgroglessum.Text = "진행률 : " + ((int)((double)p / Loop_subdir.Length*100)).ToString() + "%";
                 System.Threading.Thread.Sleep(10);
                 Application.DoEvents();
                 // Folder names are read as yyyyMMdd. Only names that pass CheckIsNum are parsed,
@@ -691,9 +691,9 @@ namespace thermograph
                                     }
 
 
-                                    strGeoWorkTime = Convert.ToString(a.ToString().PadLeft(2,'0')) + ":";
-                                    strGeoWorkTime += Convert.ToString(b.ToString().PadLeft(2, '0')) + ":";
-                                    strGeoWorkTime += Convert.ToString(c.ToString().PadLeft(2, '0'));
+                                    strGeoWorkTime = a.ToString().PadLeft(2,'0') + ":";
+                                    strGeoWorkTime += b.ToString().PadLeft(2, '0') + ":";
+                                    strGeoWorkTime += c.ToString().PadLeft(2, '0');
                                     #endregion                    
 
                                     #region 리스트뷰 배열 작성
