@@ -105,7 +105,7 @@ namespace thermograph
         /// <param name="e"></param>
         private void bWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            bWork_DataExportWoks(bWorker);
+            bWork_DataExportWorks(bWorker);
         }
 
         /// <summary>
@@ -156,8 +156,8 @@ namespace thermograph
         /// <summary>
         /// 데이터 변환 프로세스
         /// </summary>
-        /// <param name="bAWoker"></param>
-        private void bWork_DataExportWoks(BackgroundWorker bAWoker)
+        /// <param name="worker"></param>
+        private void bWork_DataExportWorks(BackgroundWorker worker)
         {
             int i = 0;
             string zStrData = string.Empty;
@@ -347,7 +347,7 @@ namespace thermograph
 
                     // Must run before the checks below, which read _StrOdometer and the other
                     // fields it fills. Its return value is not used.
-                    DataPashingProcess(zStrFileReadType);
+                    DataParsingProcess(zStrFileReadType);
 
                     // 시작위치 조정 (DB에서 최초 값이랑 비교할 값이 달라.... 비교 시 참조해야함.)
                     if (!Time_chk)
@@ -421,7 +421,7 @@ namespace thermograph
             return zStrSavePathEnd + zStrRFileName;
         }
 
-        private string DataPashingProcess(String _tmp)
+        private string DataParsingProcess(String _tmp)
         {
             string zGetStrData = _tmp;
 
