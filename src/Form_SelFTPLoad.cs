@@ -148,7 +148,7 @@ namespace thermograph
             Pg_Bar_Sum.Value = 100;
             label5.Text = "";
 
-            MessageBox.Show(StrGetMsg.ToString(), "Msg", MessageBoxButtons.OK, MessageBoxIcon.None);
+            MessageBox.Show(StrGetMsg, "Msg", MessageBoxButtons.OK, MessageBoxIcon.None);
         }
         #endregion
 
@@ -160,12 +160,10 @@ namespace thermograph
         private void bWork_DataExportWorks(BackgroundWorker worker)
         {
             int i = 0;
-            string zStrData = string.Empty;
             //저장위치 
             _StrSavePath = edFilePath.Text;
             DateTime zSelStDt = dtStartDt.Value;
             DateTime zSelEnDt = dtEndDt.Value;
-            TimeSpan zSpanDt = zSelStDt - zSelEnDt;
 
             string zStartDt = zSelStDt.ToString("yyyyMMdd");
             string zEndDt   = zSelEnDt.ToString("yyyyMMdd");
@@ -218,7 +216,7 @@ namespace thermograph
                                 //TXT 파일만 찾기
                                 if (fi.Name.Substring((fi.Name.Length - 3), 3) == "TXT")
                                 {
-                                    zStrData = TalrimexFileExport(fi.FullName, fi.Name);
+                                    TalrimexFileExport(fi.FullName, fi.Name);
                                     DBCnt += 1;
                                 }
                             }
@@ -286,7 +284,6 @@ namespace thermograph
             _InTCntSaveTiming = 1;
             string zStrRFileName = _strFileName.Replace(".TXT", "") + "-S-" ;
 
-            String zStrPathFileName   = _strPathName.ToString();
             String zStrFileHeader     = string.Empty;
             String zStrFileReadType   = string.Empty;
             String zStrSavePathEnd    = _StrSavePath + "\\Export\\";
@@ -296,7 +293,7 @@ namespace thermograph
 
             Boolean Time_chk = false;
 
-            System.IO.StreamReader sr = new System.IO.StreamReader(zStrPathFileName.ToString(), Encoding.Default);
+            System.IO.StreamReader sr = new System.IO.StreamReader(_strPathName, Encoding.Default);
             sr.BaseStream.Seek(0, SeekOrigin.Begin);
 
             string strDeviceType = string.Empty;
@@ -490,8 +487,6 @@ namespace thermograph
         /// </summary>
         private void TXTFileSavingProcess(int cnt, string _StrSavePathFst, String _StrSavePathRst, String _StrSavePathDrv)
         {
-            int zGetStrSum = cnt;
-
             // The folder taken when the export started, not the box, which the desktop option can clear meanwhile.
             string zStrPathFile = _StrSavePath;
             zStrPathFile = zStrPathFile + "\\Export\\";
@@ -504,17 +499,15 @@ namespace thermograph
             {
                 try
                 {
-                    string strSavePath = string.Empty;//
-
                     System.IO.Directory.CreateDirectory(zStrPathFile);
 
                     using (System.IO.FileStream fs = new System.IO.FileStream(zStrPathFile + _StrSavePathFst.ToString() + _StrSavePathRst + _StrSavePathDrv, System.IO.FileMode.Create, System.IO.FileAccess.Write))
                     {
-                        using (System.IO.StreamWriter sw = new System.IO.StreamWriter((Stream)fs, Encoding.Default))
+                        using (System.IO.StreamWriter sw = new System.IO.StreamWriter(fs, Encoding.Default))
                         {
                             sw.WriteLine(_StrFileHeader.ToString());
 
-                            for (int StrData_Save = 0; StrData_Save < zGetStrSum; StrData_Save++)
+                            for (int StrData_Save = 0; StrData_Save < cnt; StrData_Save++)
                             {
                                 sw.WriteLine(_ArySaveData[StrData_Save].ToString());
                             }
