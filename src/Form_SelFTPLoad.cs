@@ -32,7 +32,7 @@ namespace thermograph
         private string _StrFileHeader = string.Empty;
 
         private string _StrSavePath = string.Empty;
-        private int _InTCntSaveTiming = 0;
+        private int _InTSegmentNo = 0;
 
         /// <summary>
         /// Sized for one row per second of a day; segments are indexed from 0 by the local DBCnt.
@@ -281,7 +281,7 @@ namespace thermograph
             // The segment number starts at 1 for each input file and is raised only after a file
             // is written. It is capped at 99 so PadLeft keeps it at two digits; the third segment
             // gives "03-".
-            _InTCntSaveTiming = 1;
+            _InTSegmentNo = 1;
             string zStrRFileName = _strFileName.Replace(".TXT", "") + "-S-" ;
 
             String zStrFileHeader     = string.Empty;
@@ -389,12 +389,12 @@ namespace thermograph
                     else
                     {
                         //txt 저장처리(Data만)
-                        if (_InTCntSaveTiming > 99) _InTCntSaveTiming = 99;
+                        if (_InTSegmentNo > 99) _InTSegmentNo = 99;
                         // The file name is the input name without ".TXT", then "-S-", the
                         // two-digit segment number, "-", the last 7 characters of the header and
                         // ".TXT".
                         TXTFileSavingProcess(DBCnt, zStrRFileName,
-                                                    Convert.ToString(_InTCntSaveTiming).PadLeft(2, '0') + "-",
+                                                    Convert.ToString(_InTSegmentNo).PadLeft(2, '0') + "-",
                                                     zStrFileHeader.Substring(zStrFileHeader.Length - 7, 7) + ".TXT");
                         DBCnt = 0;
                     }
@@ -407,13 +407,13 @@ namespace thermograph
             //남은 데이터 저장처리
             if (DBCnt > 0 && zStrFileHeader.Length >= 7)
             {
-                if (_InTCntSaveTiming > 99) _InTCntSaveTiming = 99;
+                if (_InTSegmentNo > 99) _InTSegmentNo = 99;
                 TXTFileSavingProcess(DBCnt, zStrRFileName,
-                                            Convert.ToString(_InTCntSaveTiming).PadLeft(2, '0') + "-",
+                                            Convert.ToString(_InTSegmentNo).PadLeft(2, '0') + "-",
                                             zStrFileHeader.Substring(zStrFileHeader.Length - 7, 7) + ".TXT");
             }
             sr.Close();
-            _InTCntSaveTiming = 1;
+            _InTSegmentNo = 1;
 
             return zStrSavePathEnd + zStrRFileName;
         }
@@ -514,7 +514,7 @@ namespace thermograph
 
                             sw.Close();
                         }
-                        _InTCntSaveTiming++;
+                        _InTSegmentNo++;
                     }
                 }
 
