@@ -20,9 +20,9 @@ namespace thermograph
         /// The maximum length kept by tb_SearchTxt_TextChanged: 4 for the vehicle number, 6 for
         /// yyyyMM, and 0 while the box is disabled.
         /// </summary>
-        private int intFileLeg = 0;      //글자수 제한
+        private int intMaxLength = 0;      //글자수 제한
         private string _StrTxTBox = string.Empty;
-        AnalysisDaily _rt2003 = new AnalysisDaily();
+        AnalysisDaily _analysisDaily = new AnalysisDaily();
 
 
 
@@ -122,7 +122,7 @@ namespace thermograph
         private void rb_CarSel_CheckedChanged(object sender, EventArgs e)
         {
             tb_SearchTxt.Enabled = true;
-            intFileLeg = 4;
+            intMaxLength = 4;
             lb_Msg.Text = "※ 설명 : 차량번호 뒷 4자리 \r\n             숫자를 입력하세요.";
             tb_SearchTxt.Text = "";
             EnableOffLVClear();
@@ -134,7 +134,7 @@ namespace thermograph
         private void rb_DaySel_CheckedChanged(object sender, EventArgs e)
         {
             tb_SearchTxt.Enabled = true;
-            intFileLeg = 6;
+            intMaxLength = 6;
             lb_Msg.Text = "※ 설명 : 년월을 입력하세요.\r\n             예)201404";
             tb_SearchTxt.Text = "";
             EnableOffLVClear();
@@ -146,7 +146,7 @@ namespace thermograph
         private void rb_MonAll_CheckedChanged(object sender, EventArgs e)
         {
             tb_SearchTxt.Enabled = false;
-            intFileLeg = 0;
+            intMaxLength = 0;
             lb_Msg.Text = "※ 설명 : ";
             EnableOffLVClear();
         }
@@ -203,9 +203,9 @@ namespace thermograph
 
             // Cuts the text to the current limit. AppendText leaves the caret at the end. The
             // second TextChanged this raises finds the length within the limit and stops.
-            if (tb_SearchTxt.Text.Length > intFileLeg)
+            if (tb_SearchTxt.Text.Length > intMaxLength)
             {
-                retVal = tb_SearchTxt.Text.Substring(0, intFileLeg);
+                retVal = tb_SearchTxt.Text.Substring(0, intMaxLength);
                 tb_SearchTxt.Text = "";
                 tb_SearchTxt.AppendText(retVal);
             }
@@ -245,9 +245,9 @@ namespace thermograph
         /// </summary>
         private void BKReaderChk()
         {
-            string strtest = Application.StartupPath;
+            string strDataPath = Application.StartupPath;
             // DATA is a sibling of the application folder, not a child of it.
-            strtest = strtest + @"\..\DATA";
+            strDataPath = strDataPath + @"\..\DATA";
 
             string fileext = "*.TXT";
 
@@ -257,11 +257,11 @@ namespace thermograph
             if (rb_DaySel.Checked || rb_MonAll.Checked)
                 fileext = "*.TXT";
 
-            DirectoryInfo dirinfo = new DirectoryInfo(strtest);
+            DirectoryInfo dirinfo = new DirectoryInfo(strDataPath);
             FileInfo[] fi = null;
 
             //가져온 폴더가 있는지
-            FileAttributes attr = File.GetAttributes(strtest);
+            FileAttributes attr = File.GetAttributes(strDataPath);
             
             if ((attr & FileAttributes.Directory) != FileAttributes.Directory)
                 btWorker.ReportProgress(0, "분석실패");
@@ -272,10 +272,10 @@ namespace thermograph
                 fi = dirinfo.GetFiles(fileext.ToString(), SearchOption.AllDirectories); //경로로부터 가져온다.
                 String[] getSubString;
                 int iData = 0;
-                DateTime subToday = DateTime.Today;
+                DateTime cutoffDate = DateTime.Today;
                 // The cutoff is 90 days before today's midnight, not three calendar months. A file
                 // is listed only when its date is strictly earlier.
-                subToday = subToday.AddDays(-90);
+                cutoffDate = cutoffDate.AddDays(-90);
 
                 if (rb_CarSel.Checked)          //차량번호로 검색 선택시
                 {
@@ -332,7 +332,7 @@ namespace thermograph
                                 Convert.ToInt32(getSubString[0].Substring(4, 2)),
                                 Convert.ToInt32(getSubString[0].Substring(6, 2)));
                            
-                            if (subToday > subFileDate)
+                            if (cutoffDate > subFileDate)
                             {
                                 btWorker.ReportProgress((int)((double)k / (double)fi.Length * 100), fi[k].Name.ToString());
                                 System.Threading.Thread.Sleep(10);
@@ -395,7 +395,7 @@ namespace thermograph
             lb_Msg.Text = "※ 설명 : 데이터 삭제중....";
             Application.DoEvents();
 
-            int deletbit = 0;
+            int deleteCount = 0;
             string startFolder = Application.StartupPath;
             string Logpath = startFolder;
             string Dailypath = startFolder;
@@ -412,7 +412,7 @@ namespace thermograph
                     try
                     {
                         //삭제함.
-                        deletbit++;
+                        deleteCount++;
                         
                         // Rebuilds each path from the two list columns as
                         // DATA\{date}\{date}-{vehicle}.TXT, with the same layout under LOG using
@@ -445,14 +445,14 @@ namespace thermograph
 
             // Runs after the file deletes so that date folders emptied above are found and
             // removed.
-            FolderDeleteApi();     
+            DeleteEmptyFolders();     
 
-            if (deletbit > 0)
+            if (deleteCount > 0)
             {
                 // The statistics rebuild starts before the message box, so it runs while the
                 // dialog is open.
                 bDWorker.RunWorkerAsync();
-                MessageBox.Show(Convert.ToString(deletbit) + "개의 파일이 삭제되었습니다.", "정보", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Convert.ToString(deleteCount) + "개의 파일이 삭제되었습니다.", "정보", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
@@ -466,7 +466,7 @@ namespace thermograph
         /// <summary>
         /// 삭제된 파일이 있는 폴더까지 삭제(데이터 폴더, 로그 폴더)
         /// </summary>
-        private void FolderDeleteApi()
+        private void DeleteEmptyFolders()
         {
             // 데이터 폴더의 파일 삭제              
             string startFolderDATA = Application.StartupPath;
@@ -531,17 +531,16 @@ namespace thermograph
         /// </summary>
         private void bDWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            bDWorker_Preoces(bDWorker);
+            bDWorker_Process(bDWorker);
         }
 
         /// <summary>
         /// SPSS 분석 DB 데이터 생성 및 데이터 축적
         /// </summary>
-        private void bDWorker_Preoces(BackgroundWorker bDTWorker)
+        private void bDWorker_Process(BackgroundWorker bDTWorker)
         {
-            string strtest = Application.StartupPath;
-            string fpath = strtest;
-            string DADATAA = string.Empty;
+            string strStartPath = Application.StartupPath;
+            string fpath = strStartPath;
             fpath += @"\..\LOG";
 
 
@@ -557,7 +556,7 @@ namespace thermograph
                     {                      
                         // Called once per LOG subfolder, by its folder name, with the startup path
                         // as the base.
-                        if (_rt2003.DailyResearchSpss(strtest, parent[j].Name.ToString()))
+                        if (_analysisDaily.DailyResearchSpss(strStartPath, parent[j].Name.ToString()))
                             bDWorker.ReportProgress((int)((double)j / (double)parent.Length * 100), parent[j].Name.ToString());
                     }
                 }
@@ -583,13 +582,12 @@ namespace thermograph
         }
 
         /// <summary>
-        /// Does the same walk as bDWorker_Preoces but with no mode check, on the UI thread.
+        /// Does the same walk as bDWorker_Process but with no mode check, on the UI thread.
         /// </summary>
         private void btn_TEst_Click(object sender, EventArgs e)
         {
-            string strtest = Application.StartupPath;
-            string fpath = strtest;
-            string DADATAA = string.Empty;
+            string strStartPath = Application.StartupPath;
+            string fpath = strStartPath;
             fpath += @"\..\LOG";
 
 
@@ -600,7 +598,7 @@ namespace thermograph
             {
                 try
                 {
-                    if (_rt2003.DailyResearchSpss(strtest, parent[j].Name.ToString()))
+                    if (_analysisDaily.DailyResearchSpss(strStartPath, parent[j].Name.ToString()))
                         bDWorker.ReportProgress((int)((double)j / (double)parent.Length * 100), parent[j].Name.ToString());
                 }
                 catch { }
