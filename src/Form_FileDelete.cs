@@ -286,7 +286,7 @@ namespace thermograph
                             // The percentage is k/Length*100 and always stays between 0 and 99.
                             // For example, k = 50 of 200 reports 25. The 10 ms sleep paces the
                             // reports so the UI thread can add each row.
-                            btWorker.ReportProgress((int)((double)k / (double)fi.Length * 100), fi[k].Name.ToString());
+                            btWorker.ReportProgress((int)((double)k / fi.Length * 100), fi[k].Name);
                             System.Threading.Thread.Sleep(10);
                         }
                     }
@@ -308,7 +308,7 @@ namespace thermograph
                             // earlier, but not 201404 itself.
                             if (iData > Convert.ToInt32(getSubString[0].Substring(0, 6).ToString()))
                             {
-                                btWorker.ReportProgress((int)((double)k / (double)fi.Length * 100), fi[k].Name.ToString());
+                                btWorker.ReportProgress((int)((double)k / fi.Length * 100), fi[k].Name);
                                 System.Threading.Thread.Sleep(10);
                             }
                         }
@@ -334,7 +334,7 @@ namespace thermograph
                            
                             if (cutoffDate > subFileDate)
                             {
-                                btWorker.ReportProgress((int)((double)k / (double)fi.Length * 100), fi[k].Name.ToString());
+                                btWorker.ReportProgress((int)((double)k / fi.Length * 100), fi[k].Name);
                                 System.Threading.Thread.Sleep(10);
                             }
                         }
@@ -425,7 +425,7 @@ namespace thermograph
                         ncount++;
                         // Progress is measured against all rows, checked or not. It reaches 100
                         // only when every row is checked.
-                        progressBarFiles.Value = (int)((double)ncount / (double)Lv_List.Items.Count * 100);
+                        progressBarFiles.Value = (int)((double)ncount / Lv_List.Items.Count * 100);
                         lb_status.Text = item.SubItems[0].Text;
                         Application.DoEvents();
                     }
@@ -557,7 +557,7 @@ namespace thermograph
                         // Called once per LOG subfolder, by its folder name, with the startup path
                         // as the base.
                         if (_analysisDaily.DailyResearchSpss(strStartPath, parent[j].Name.ToString()))
-                            bDWorker.ReportProgress((int)((double)j / (double)parent.Length * 100), parent[j].Name.ToString());
+                            bDWorker.ReportProgress((int)((double)j / parent.Length * 100), parent[j].Name);
                     }
                 }
                 catch { }
@@ -599,7 +599,7 @@ namespace thermograph
                 try
                 {
                     if (_analysisDaily.DailyResearchSpss(strStartPath, parent[j].Name.ToString()))
-                        bDWorker.ReportProgress((int)((double)j / (double)parent.Length * 100), parent[j].Name.ToString());
+                        bDWorker.ReportProgress((int)((double)j / parent.Length * 100), parent[j].Name);
                 }
                 catch { }
             }
