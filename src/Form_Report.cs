@@ -40,9 +40,8 @@ namespace thermograph
             Directory.CreateDirectory(TStrPath + "\\..\\DATA");
             Lv_List.Items.Clear();
 
-            string TStrDate = dtStartDt.Value.ToShortDateString();
-            TStrDate = dtStartDt.Value.ToString("yyyyMMdd");
-            DataLoad_Loding(Convert.ToString(TStrDate));
+            string TStrDate = dtStartDt.Value.ToString("yyyyMMdd");
+            DataLoad_Loding(TStrDate);
         }
 
         private void LV_Resource()
@@ -62,7 +61,7 @@ namespace thermograph
 
             for (int i = 0; i <= 4; i++)
             {
-                Lv_AnalData.Columns.Add(TLst_Title[i].ToString(), WidthOffset / 5, HorizontalAlignment.Center);
+                Lv_AnalData.Columns.Add(TLst_Title[i], WidthOffset / 5, HorizontalAlignment.Center);
             }
         }
 
@@ -86,9 +85,8 @@ namespace thermograph
             Directory.CreateDirectory(TStrPath + "\\..\\DATA");
             Lv_List.Items.Clear();
 
-            string TStrDate = dtStartDt.Value.ToShortDateString();
-            TStrDate = dtStartDt.Value.ToString("yyyyMMdd");
-            DataLoad_Loding(Convert.ToString(TStrDate));
+            string TStrDate = dtStartDt.Value.ToString("yyyyMMdd");
+            DataLoad_Loding(TStrDate);
         }
 
         private void DataLoad_Loding(string _strDate)
@@ -96,7 +94,7 @@ namespace thermograph
             String Filepath = Application.StartupPath;
             Filepath += "\\..\\DATA\\";
             // Only the top level of DATA is listed, while double-click searches subfolders too.
-            string[] StrFindFile = Directory.GetFiles(Filepath.ToString());
+            string[] StrFindFile = Directory.GetFiles(Filepath);
 
             Lv_List.Items.Clear();
 
@@ -148,8 +146,7 @@ namespace thermograph
             string TStrCH2 = string.Empty;
 
             String Filepath = Application.StartupPath;
-            DirectoryInfo DInfo = new DirectoryInfo(Filepath.ToString() + "\\..\\DATA");
-            FileInfo FInfoFile;
+            DirectoryInfo DInfo = new DirectoryInfo(Filepath + "\\..\\DATA");
 
             // Every matching file is decoded and its rows are appended, so a same-named file in a
             // subfolder adds a second day's rows.
@@ -157,13 +154,10 @@ namespace thermograph
 
             foreach (FileInfo TFileInfo in file)
             {
-                if (TFileInfo.Name.ToString() == (TStrName + ".GTT"))
+                if (TFileInfo.Name == (TStrName + ".GTT"))
                 {
-                    FInfoFile = null;
-                    FInfoFile = new FileInfo(TFileInfo.FullName.ToString());
-
                     /* ----------------- 파일을 불러 오는 방식 ----------- */
-                    FileStream TFileStream = new FileStream(FInfoFile.FullName, FileMode.Open, FileAccess.Read);
+                    FileStream TFileStream = new FileStream(TFileInfo.FullName, FileMode.Open, FileAccess.Read);
                     BinaryReader TBinaryReader = new BinaryReader(TFileStream);
                     byte[] bt = TBinaryReader.ReadBytes(8656);
                     // A file shorter than 8656 bytes throws in the loop; the finally still closes it.
@@ -244,7 +238,7 @@ namespace thermograph
                                         TStrCH2 = "";
                                         StrResult = "설정초과";
 
-                                        string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2, StrResult };
+                                        string[] row ={ hhhmm, TStrCH1, TStrCH2, StrResult };
                                         ListViewItem itm = new ListViewItem(row);
                                         Lv_AnalData.Items.Add(itm);
                                     }
@@ -255,7 +249,7 @@ namespace thermograph
                                         // its value was decoded.
                                         TStrCH2 = "";
 
-                                        string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2 };
+                                        string[] row ={ hhhmm, TStrCH1, TStrCH2 };
                                         ListViewItem itm = new ListViewItem(row);
                                         Lv_AnalData.Items.Add(itm);
                                     }
@@ -266,13 +260,13 @@ namespace thermograph
                                         || Convert.ToDouble(TStrCH2) > IntSetMax || Convert.ToDouble(TStrCH2) < IntSetMin)
                                     {
                                         StrResult = "설정초과";
-                                        string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2, StrResult };
+                                        string[] row ={ hhhmm, TStrCH1, TStrCH2, StrResult };
                                         ListViewItem itm = new ListViewItem(row);
                                         Lv_AnalData.Items.Add(itm);
                                     }
                                     else
                                     {
-                                        string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2 };
+                                        string[] row ={ hhhmm, TStrCH1, TStrCH2 };
                                         ListViewItem itm = new ListViewItem(row);
                                         Lv_AnalData.Items.Add(itm);
                                     }
@@ -364,7 +358,7 @@ namespace thermograph
 
             // With HDR=No, Jet names the sheet columns F1, F2 and so on. The Jet 4.0 provider
             // exists only for 32-bit processes.
-            string StrConnect = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + TargetfilePath.ToString()
+            string StrConnect = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + TargetfilePath
                              + ";Extended Properties='Excel 8.0;HDR=No'";
             OleDbConnection TOleDb = new OleDbConnection(StrConnect);
 
@@ -385,7 +379,7 @@ namespace thermograph
                 {
                     // Writes the titles into row 4 cells A to G one column at a time, as F1 to F7.
                     TOleDbCommand = new System.Data.OleDb.OleDbCommand("UPDATE [Sheet1$A4:G4] SET F" + Convert.ToString(i + 1) + "=?", TOleDb);
-                    TOleDbCommand.Parameters.AddWithValue("?", TStrTextOutTitle[i].ToString());
+                    TOleDbCommand.Parameters.AddWithValue("?", TStrTextOutTitle[i]);
                     TOleDbCommand.ExecuteNonQuery();
                 }
 
@@ -404,9 +398,9 @@ namespace thermograph
                         // Jet fills OLE DB "?" parameters by position, so the AddWithValue order must
                         // match F1, F2, F3. Rows are appended after the sheet's last used row.
                         TOleDbCommand = new OleDbCommand("INSERT INTO [Sheet1$](F1,F2,F3) VALUES (?,?,?)", TOleDb);
-                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[0].ToString());
-                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[1].ToString());
-                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[2].ToString());
+                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[0]);
+                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[1]);
+                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[2]);
                         TOleDbCommand.ExecuteNonQuery();
                     }
                 }
