@@ -285,7 +285,7 @@ namespace thermograph
             string zStrRFileName = _strFileName.Replace(".TXT", "") + "-S-" ;
 
             String zStrFileHeader     = string.Empty;
-            String zStrFileReadType   = string.Empty;
+            String zStrLine           = string.Empty;
             String zStrSavePathEnd    = _StrSavePath + "\\Export\\";
             String zStrSaveFile       = string.Empty;
 
@@ -299,13 +299,13 @@ namespace thermograph
             string strDeviceType = string.Empty;
 
             // An empty file has no header line: it is read as an empty header and writes nothing.
-            zStrFileReadType = sr.ReadLine() ?? "";
+            zStrLine = sr.ReadLine() ?? "";
             // Only headers of 76 or 78 characters are rewritten. Their first 20 characters are
             // replaced by a device label chosen from the last three characters of that prefix; if
             // none of the three suffixes match, those 20 characters are kept.
-            if (zStrFileReadType.Length == 76 || zStrFileReadType.Length == 78)
+            if (zStrLine.Length == 76 || zStrLine.Length == 78)
             {
-                strDeviceType = zStrFileReadType.Substring(0, 20);
+                strDeviceType = zStrLine.Substring(0, 20);
                 if (strDeviceType.Substring(strDeviceType.Length - 3, 3) == "000")
                     strDeviceType = "#############GR-1000";
                 else if (strDeviceType.Substring(strDeviceType.Length - 3, 3) == "150")
@@ -313,12 +313,12 @@ namespace thermograph
                 else if (strDeviceType.Substring(strDeviceType.Length - 3, 3) == "DS1")
                     strDeviceType = "#########BRILERA-DS1";
 
-                zStrFileReadType = strDeviceType + zStrFileReadType.Substring(20, (zStrFileReadType.Length - 20));
+                zStrLine = strDeviceType + zStrLine.Substring(20, (zStrLine.Length - 20));
             }
 
             // Kept in the field because TXTFileSavingProcess writes it as the first line of every
             // segment file.
-            _StrFileHeader = zStrFileHeader = zStrFileReadType;
+            _StrFileHeader = zStrFileHeader = zStrLine;
 
             // This local count of rows in the current segment hides the field DBCnt, which counts
             // processed files.
@@ -331,12 +331,12 @@ namespace thermograph
             {
                 try
                 {
-                    zStrFileReadType = sr.ReadLine();
+                    zStrLine = sr.ReadLine();
 
-                    Int32 _tmpHour = Convert.ToInt32(zStrFileReadType.Substring(6, 2));
-                    Int32 _tmpMin = Convert.ToInt32(zStrFileReadType.Substring(8, 2));
+                    Int32 _tmpHour = Convert.ToInt32(zStrLine.Substring(6, 2));
+                    Int32 _tmpMin = Convert.ToInt32(zStrLine.Substring(8, 2));
 
-                    _ForTime = Convert.ToInt32(zStrFileReadType.Substring(10, 2));
+                    _ForTime = Convert.ToInt32(zStrLine.Substring(10, 2));
                     // Seconds since midnight from the HHMMSS digits at positions 6 to 11; for
                     // example "123045" gives 12*3600 + 30*60 + 45 = 45045.
                     _ForTime = _ForTime + (_tmpMin * 60);
@@ -344,7 +344,7 @@ namespace thermograph
 
                     // Must run before the checks below, which read _StrOdometer and the other
                     // fields it fills. Its return value is not used.
-                    DataParsingProcess(zStrFileReadType);
+                    DataParsingProcess(zStrLine);
 
                     // 시작위치 조정 (DB에서 최초 값이랑 비교할 값이 달라.... 비교 시 참조해야함.)
                     if (!Time_chk)
@@ -362,8 +362,8 @@ namespace thermograph
                     if ((Time_Old - _ForTime) == -1)
                     {
                         //데이터 값 체크 (GPS 위치 확인 - 위치값이 없으면 생성하지 않음)
-                        Double dblCoY = Convert.ToDouble(zStrFileReadType.Substring(37, 9));
-                        Double dblCoX = Convert.ToDouble(zStrFileReadType.Substring(46, 9));
+                        Double dblCoY = Convert.ToDouble(zStrLine.Substring(37, 9));
+                        Double dblCoX = Convert.ToDouble(zStrLine.Substring(46, 9));
 
                         if ((dblCoY <= 0) || (dblCoX <= 0))
                         {
