@@ -65,7 +65,7 @@ namespace thermograph
         /// Ten-column layout for the summed view. Header order must match the field order of the
         /// records built in AddListViewerData. Width is split evenly.
         /// </summary>
-        private void LVTotalCulomResize()
+        private void LVTotalColumnResize()
         {
             LV_Clear();
             LV_Grid.Items.Clear();
@@ -90,7 +90,7 @@ namespace thermograph
             {
                 for (int i = 0; i < string_arr.Length; i++)
                 {
-                    LV_Grid.Columns.Add(string_arr[i].ToString(), Convert.ToInt32(w), HorizontalAlignment.Center);
+                    LV_Grid.Columns.Add(string_arr[i], w, HorizontalAlignment.Center);
                 }  
             }
             catch { }
@@ -120,7 +120,7 @@ namespace thermograph
             string[] string_arr = h_string.Split(';');
             for (int i = 0, count = 14; i < count; i++)
             {
-                LV_Grid.Columns.Add(string_arr[i].ToString(), Convert.ToInt32(w), HorizontalAlignment.Center);
+                LV_Grid.Columns.Add(string_arr[i], w, HorizontalAlignment.Center);
             }
             #endregion
         }
@@ -205,14 +205,12 @@ namespace thermograph
         /// Maps a zero-based index to a single column letter, 0 to "A" through 25 to "Z". Any other
         /// index throws IndexOutOfRangeException.
         /// </summary>
-        private string CntAlphaBatDivis(int cnt)
+        private string ColumnLetter(int cnt)
         {
-            string[] aryCntAlpah = { "A", "B", "C", "D", "E","F","G","H","I","J","K",
+            string[] aryLetters = { "A", "B", "C", "D", "E","F","G","H","I","J","K",
             "L","M","N","O","P","Q","R","S","T","U","V","W","X","Y","Z"};
 
-            string strCntAlpah = aryCntAlpah[cnt];
-
-            return strCntAlpah;
+            return aryLetters[cnt];
         }
         #endregion
 
@@ -230,7 +228,7 @@ namespace thermograph
             // Lets label3 repaint with the combo text before the blocking file work.
             Application.DoEvents();
             #region 파일 생성
-            string strSetDate;
+            string strSavePath;
             #region 엑셀에  컬럼 갯수 별로 자르기
             int count = LV_Grid.Columns.Count;
             #endregion
@@ -259,7 +257,7 @@ namespace thermograph
             #region 화면 데이터 get
             DateTime date_from = dtStartDt.Value.Date;
             DateTime date_to = dtEndDt.Value.Date;
-            string items = cbVehicleRegNO.Text;
+            string strVehicle = cbVehicleRegNO.Text;
             
             string strDateF = date_from.ToShortDateString();
             string strDateT = date_to.ToShortDateString();
@@ -306,15 +304,15 @@ namespace thermograph
                 }              
             }
 
-            checkint = items.ToString().Length;
+            checkint = strVehicle.Length;
 
             // Export continues for an empty combo, "전체" or a name longer than four characters.
             // Anything else returns before the template is copied, with no message.
-            if (items.ToString() == "")
+            if (strVehicle == "")
             {
                 strFileName += "-전체-보고서"; 
             }
-            else if (items.ToString() == "전체")
+            else if (strVehicle == "전체")
             {
                 strFileName += "-전체-보고서";        
             }
@@ -327,14 +325,14 @@ namespace thermograph
                 return;
             }
 
-            strSetDate = desktop.ToString() + @"\" + strFileName.ToString();
+            strSavePath = desktop.ToString() + @"\" + strFileName.ToString();
 
             //원본 파일을 복사해 바탕화면으로 옮기고 원본파일 복사본(바탕화면)을 수정한다.
             FileInfo fi = new FileInfo(strFilePath);
 
             // An existing desktop file with the same name is never overwritten; the export stops
             // instead.
-            if (!File.Exists(strSetDate + ".xls"))
+            if (!File.Exists(strSavePath + ".xls"))
             {
                 fi.CopyTo(desktop.ToString() + @"\" + strFileName.ToString() + ".xls");
             }
@@ -348,7 +346,7 @@ namespace thermograph
 
 
             //엑셀 조작을 위한 설정
-            string strcon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strSetDate + ".xls" + ";Extended Properties='Excel 8.0;HDR=No'";
+            string strcon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strSavePath + ".xls" + ";Extended Properties='Excel 8.0;HDR=No'";
                         
             System.Data.OleDb.OleDbConnection objcon = new System.Data.OleDb.OleDbConnection(strcon);
             objcon.Open();
@@ -373,8 +371,8 @@ namespace thermograph
                 {
                     columnname = LV_Grid.Columns[i].Text;
                     // The range end letter comes from index count+1, e.g. 14 columns give "P" and 10
-                    // give "L". CntAlphaBatDivis throws past index 25, so at most 24 columns fit.
-                    objCom = new System.Data.OleDb.OleDbCommand("UPDATE [Sheet1$A4:"+ CntAlphaBatDivis(count+1).ToString() +"4] SET F" + Convert.ToString(i + 1) + "=?", objcon);
+                    // give "L". ColumnLetter throws past index 25, so at most 24 columns fit.
+                    objCom = new System.Data.OleDb.OleDbCommand("UPDATE [Sheet1$A4:"+ ColumnLetter(count+1) +"4] SET F" + Convert.ToString(i + 1) + "=?", objcon);
                     objCom.Parameters.AddWithValue("F" + Convert.ToString(i + 1), columnname.ToString());
                     objCom.ExecuteNonQuery(); // 엑셀파일 sheet 제목 삽입
                 }
@@ -488,11 +486,9 @@ namespace thermograph
             // from starting mid-scan. AddListViewerData enables it again.
             btnSearch.Enabled = false;
 
-            bool _blchk = false; 
-
             #region 날짜 가져오기
-            string strStartTime = Application.StartupPath;
-            strStartTime += @"\..\LOG";
+            string strLogPath = Application.StartupPath;
+            strLogPath += @"\..\LOG";
             #endregion
 
             int cnt = 0;
@@ -522,7 +518,7 @@ namespace thermograph
                 maxday = fromday;
             }
 
-            DirectoryInfo Loop_dir = new DirectoryInfo(strStartTime);
+            DirectoryInfo Loop_dir = new DirectoryInfo(strLogPath);
             DirectoryInfo[] Loop_subdir = Loop_dir.GetDirectories();
             
             Pg_Bar_Sum.Maximum = Loop_subdir.Length;
@@ -531,7 +527,7 @@ namespace thermograph
             {
                 Pg_Bar_Sum.Value = p;
                 // For example, folder 3 of 12 shows 25%.
-                lb_pgroglessum.Text = "진행률 : " + ((int)((double)p / (double)Loop_subdir.Length*100)).ToString() + "%";
+                lb_pgroglessum.Text = "진행률 : " + ((int)((double)p / Loop_subdir.Length*100)).ToString() + "%";
                 System.Threading.Thread.Sleep(10);
                 Application.DoEvents();
                 // Folder names are read as yyyyMMdd. Only names that pass CheckIsNum are parsed,
@@ -559,17 +555,16 @@ namespace thermograph
             #endregion
 
             #region 리스트 초기화
-            LVTotalCulomResize();
+            LVTotalColumnResize();
             #endregion
 
-            _blchk = true;
             // true lets AddListViewerData fill the combo. The "전체" re-display passes false so
             // entries are not added twice.
-            AddListViewerData(cnt, _blchk);
+            AddListViewerData(cnt, true);
 
         }
 
-        private void AddListViewerData(int cnt, bool _blchk)
+        private void AddListViewerData(int cnt, bool fillCombo)
         {
 
             double geoLength = 0.0;
@@ -588,7 +583,7 @@ namespace thermograph
             string[] strData = new string[500000];
 
             string strSetData ="";
-            string strDateTotal = string.Empty;
+            string strDriverNo = string.Empty;
             bool isAdd = false;
             #region 자료 출력
             if (ItAryDataCnt > 0)
@@ -597,15 +592,15 @@ namespace thermograph
                 {
                     #region 입력 데이터 셋팅
 
-                    strDateTotal = AryData[i][1];
+                    strDriverNo = AryData[i][1];
 
-                    if(strDateTotal.Length >7)
-                        strDateTotal = strDateTotal.Substring(strDateTotal.Length-7, 7);
+                    if(strDriverNo.Length >7)
+                        strDriverNo = strDriverNo.Substring(strDriverNo.Length-7, 7);
 
                     // Summary record layout is vehicle | last 7 chars of field 1 | distance | trip
                     // count starting at 1 | four event counts | idle count | idle time | 0 |.
-                    // Fields 0–9 line up with the ten columns set by LVTotalCulomResize.
-                    strSetData = AryData[i][0] + "|" + strDateTotal + "|" + AryData[i][7] + "|1|";
+                    // Fields 0–9 line up with the ten columns set by LVTotalColumnResize.
+                    strSetData = AryData[i][0] + "|" + strDriverNo + "|" + AryData[i][7] + "|1|";
                     strSetData += AryData[i][8] + "|" + AryData[i][9] + "|" + AryData[i][10] + "|" + AryData[i][11] + "|" + AryData[i][12] + "|" + AryData[i][13] + "|0|";
                     #endregion
                         if (cntinput > 0)
@@ -617,7 +612,7 @@ namespace thermograph
                                 // A source row merges into a stored record when its field 0 and its
                                 // 7-char driver copy equal the record's first two fields. Distance
                                 // and counts are added, and the trip count goes up by one.
-                                if ((AryData[i][0] == strSearchData[0]) && (strDateTotal == strSearchData[1]))
+                                if ((AryData[i][0] == strSearchData[0]) && (strDriverNo == strSearchData[1]))
                                 {
                                     isAdd = true;
 
@@ -696,15 +691,15 @@ namespace thermograph
                                     }
 
 
-                                    strGeoWorkTime = Convert.ToString(a.ToString().PadLeft(2,'0')) + ":";
-                                    strGeoWorkTime += Convert.ToString(b.ToString().PadLeft(2, '0')) + ":";
-                                    strGeoWorkTime += Convert.ToString(c.ToString().PadLeft(2, '0'));
+                                    strGeoWorkTime = a.ToString().PadLeft(2,'0') + ":";
+                                    strGeoWorkTime += b.ToString().PadLeft(2, '0') + ":";
+                                    strGeoWorkTime += c.ToString().PadLeft(2, '0');
                                     #endregion                    
 
                                     #region 리스트뷰 배열 작성
                                     // The rewritten record replaces slot l in place rather than
                                     // being appended.
-                                    strSetData = strSearchData[0] + "|" + strDateTotal + "|" + Convert.ToString(geoLength) + "|" + Convert.ToString(geoTrip) + "|" + Convert.ToString(geoOverSpeedCnt) + "|";
+                                    strSetData = strSearchData[0] + "|" + strDriverNo + "|" + Convert.ToString(geoLength) + "|" + Convert.ToString(geoTrip) + "|" + Convert.ToString(geoOverSpeedCnt) + "|";
                                     strSetData += Convert.ToString(geoRapidAccelCnt) + "|" + Convert.ToString(geoRapidDecelCnt) + "|" + Convert.ToString(geoLongOverSpeedCnt) + "|" + Convert.ToString(geoNoneWork) + "|" + strGeoWorkTime + "|";
 
                                     strData[l] = strSetData.ToString(); 
@@ -740,7 +735,7 @@ namespace thermograph
                 for (int l = 0; l < cntinput; l++)
                 {
                     string[] stroutput = strData[l].ToString().Split('|');
-                    if (_blchk)
+                    if (fillCombo)
                         cbVehicleRegNO.Items.Add(stroutput[0].ToString());
 
                     #region 리스트뷰에 파생변수계산
@@ -805,29 +800,27 @@ namespace thermograph
         {
             string strRtnValue = string.Empty;
             #region
-            string strdirectory = strFilePath.ToString(); //파일경로
-
-            string strpath2 = System.Windows.Forms.Application.StartupPath;
-            strpath2 += @"\..\DATA";
+            string strDataPath = System.Windows.Forms.Application.StartupPath;
+            strDataPath += @"\..\DATA";
             
-            FileInfo[] strRst = null;
+            FileInfo[] logFiles = null;
 
-            DirectoryInfo di = new DirectoryInfo(strdirectory.ToString());
+            DirectoryInfo di = new DirectoryInfo(strFilePath);
             // Scans all subfolders for *.LOG files. A file is analysed only when its first eight
             // name characters parse as a number inside the range. Shorter or non-numeric names,
             // and any failure during analysis, fall into the empty catch and are skipped.
-            strRst = di.GetFiles("*.LOG", SearchOption.AllDirectories); // 모든 서브폴더
+            logFiles = di.GetFiles("*.LOG", SearchOption.AllDirectories); // 모든 서브폴더
 
-            AnalysisUENC bc = new AnalysisUENC();
+            AnalysisUENC analysis = new AnalysisUENC();
 
-            for (int i = 0; i < strRst.Length; i++)
+            for (int i = 0; i < logFiles.Length; i++)
             {
                 try
                 {
-                    int chknum = Convert.ToInt32(strRst[i].Name.Substring(0, 8).ToString());
+                    int chknum = Convert.ToInt32(logFiles[i].Name.Substring(0, 8));
                     if (inMin <= chknum && chknum <= inMax)
                     {
-                        strRtnValue = bc.LoadDataInf(strRst[i].FullName.ToString(), strRst[i].Name.ToString(), strpath2);
+                        strRtnValue = analysis.LoadDataInf(logFiles[i].FullName, logFiles[i].Name, strDataPath);
 
                         // The analysis result is split on '|' into one AryData row.
                         AryData[ItAryDataCnt] = strRtnValue.Split('|');
@@ -874,7 +867,7 @@ namespace thermograph
             System.Windows.Forms.Application.DoEvents();
             if (strRegNo == "전체")
             {
-                LVTotalCulomResize();
+                LVTotalColumnResize();
                 // A cnt of 1 keeps the "no files" message from appearing again.
                 AddListViewerData(1, false);
             }
@@ -910,19 +903,19 @@ namespace thermograph
         #region 리스트뷰 정렬
         private void LV_Grid_ColumnClick(object sender, ColumnClickEventArgs e)
         {
-            // click toggles on every header click, whichever column is clicked, so the direction
+            // sortedAsc toggles on every header click, whichever column is clicked, so the direction
             // alternates between ascending and descending.
-            if (!click)
+            if (!sortedAsc)
             {
                 LV_Grid.ListViewItemSorter = new ListViewItemComparerASC(e.Column);
                 LV_Grid.Sort();
-                click = true;
+                sortedAsc = true;
             }
             else
             {
                 LV_Grid.ListViewItemSorter = new ListViewItemComparerDESC(e.Column);
                 LV_Grid.Sort();
-                click = false;
+                sortedAsc = false;
             }
         }
         #endregion
@@ -1330,7 +1323,7 @@ namespace thermograph
         }
         #endregion
 
-        private bool click;
+        private bool sortedAsc;
         private TableLayoutPanel tableLayoutPanel1;
         private Panel panel2;
         private Label label5;

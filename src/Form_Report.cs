@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -41,9 +40,8 @@ namespace thermograph
             Directory.CreateDirectory(TStrPath + "\\..\\DATA");
             Lv_List.Items.Clear();
 
-            string TStrDate = dtStartDt.Value.ToShortDateString();
-            TStrDate = dtStartDt.Value.ToString("yyyyMMdd");
-            DataLoad_Loding(Convert.ToString(TStrDate));
+            string TStrDate = dtStartDt.Value.ToString("yyyyMMdd");
+            DataLoad_Loding(TStrDate);
         }
 
         private void LV_Resource()
@@ -63,7 +61,7 @@ namespace thermograph
 
             for (int i = 0; i <= 4; i++)
             {
-                Lv_AnalData.Columns.Add(TLst_Title[i].ToString(), WidthOffset / 5, HorizontalAlignment.Center);
+                Lv_AnalData.Columns.Add(TLst_Title[i], WidthOffset / 5, HorizontalAlignment.Center);
             }
         }
 
@@ -87,9 +85,8 @@ namespace thermograph
             Directory.CreateDirectory(TStrPath + "\\..\\DATA");
             Lv_List.Items.Clear();
 
-            string TStrDate = dtStartDt.Value.ToShortDateString();
-            TStrDate = dtStartDt.Value.ToString("yyyyMMdd");
-            DataLoad_Loding(Convert.ToString(TStrDate));
+            string TStrDate = dtStartDt.Value.ToString("yyyyMMdd");
+            DataLoad_Loding(TStrDate);
         }
 
         private void DataLoad_Loding(string _strDate)
@@ -97,30 +94,30 @@ namespace thermograph
             String Filepath = Application.StartupPath;
             Filepath += "\\..\\DATA\\";
             // Only the top level of DATA is listed, while double-click searches subfolders too.
-            string[] StrFindFile = Directory.GetFiles(Filepath.ToString());
+            string[] StrFindFile = Directory.GetFiles(Filepath);
 
             Lv_List.Items.Clear();
 
             for (int i = 0; i < StrFindFile.Length; i++)
             {
-                string[] BProcess;
-                BProcess = StrFindFile[i].Split('\\');  //파일 명만 빼오기 
+                string[] TStrPathParts;
+                TStrPathParts = StrFindFile[i].Split('\\');  //파일 명만 빼오기 
 
 
-                string TStrBouceName = BProcess[BProcess.Length - 1].ToString();
+                string TStrFileName = TStrPathParts[TStrPathParts.Length - 1];
                 // Names shorter than 8 characters cannot hold a yyyyMMdd prefix, so Substring(0,
                 // 8) would throw.
-                if (TStrBouceName.Length < 8)
+                if (TStrFileName.Length < 8)
                 {
                     continue;
                 }
-                if (_strDate == TStrBouceName.Substring(0, 8))  //검색 날짜 체크 
+                if (_strDate == TStrFileName.Substring(0, 8))  //검색 날짜 체크 
                 {
                     // The last 4 characters are dropped on the assumption they are ".GTT";
                     // double-click adds ".GTT" back to find the file.
-                    TStrBouceName = TStrBouceName.Substring(0, TStrBouceName.Length - 4);
+                    TStrFileName = TStrFileName.Substring(0, TStrFileName.Length - 4);
 
-                    string[] row ={ TStrBouceName };
+                    string[] row ={ TStrFileName };
                     ListViewItem itm = new ListViewItem(row);
                     Lv_List.Items.Add(itm);
                 }
@@ -136,7 +133,6 @@ namespace thermograph
         {
             Lv_AnalData.Items.Clear();
 
-            Encoding Coding = Encoding.Default;
             string TStrName = string.Empty;
 
             // With several rows selected, the last one wins. With none, the name stays empty and
@@ -150,8 +146,7 @@ namespace thermograph
             string TStrCH2 = string.Empty;
 
             String Filepath = Application.StartupPath;
-            DirectoryInfo DInfo = new DirectoryInfo(Filepath.ToString() + "\\..\\DATA");
-            FileInfo FInfoFile;
+            DirectoryInfo DInfo = new DirectoryInfo(Filepath + "\\..\\DATA");
 
             // Every matching file is decoded and its rows are appended, so a same-named file in a
             // subfolder adds a second day's rows.
@@ -159,13 +154,10 @@ namespace thermograph
 
             foreach (FileInfo TFileInfo in file)
             {
-                if (TFileInfo.Name.ToString() == (TStrName + ".GTT"))
+                if (TFileInfo.Name == (TStrName + ".GTT"))
                 {
-                    FInfoFile = null;
-                    FInfoFile = new FileInfo(TFileInfo.FullName.ToString());
-
                     /* ----------------- 파일을 불러 오는 방식 ----------- */
-                    FileStream TFileStream = new FileStream(FInfoFile.FullName, FileMode.Open, FileAccess.Read);
+                    FileStream TFileStream = new FileStream(TFileInfo.FullName, FileMode.Open, FileAccess.Read);
                     BinaryReader TBinaryReader = new BinaryReader(TFileStream);
                     byte[] bt = TBinaryReader.ReadBytes(8656);
                     // A file shorter than 8656 bytes throws in the loop; the finally still closes it.
@@ -193,8 +185,8 @@ namespace thermograph
                             // Each reading is a 16-bit big-endian value in tenths of a degree: the
                             // byte at n is the high byte. Bytes 01 2C give 0x012C = 300, shown as
                             // "+030.0".
-                            byte[] buff111 = new byte[2] { bt[n], bt[n + 1] };
-                            String d1 = BitConverter.ToString(buff111).Replace("-", "");
+                            byte[] ch1Bytes = new byte[2] { bt[n], bt[n + 1] };
+                            String d1 = BitConverter.ToString(ch1Bytes).Replace("-", "");
                             double dd1 = int.Parse(d1, System.Globalization.NumberStyles.HexNumber);
 
 
@@ -212,8 +204,8 @@ namespace thermograph
 
                             // Channel 2 slots start 2896 bytes after channel 1, so minute i is at 2912
                             // + 2i and the last ends at byte 5791.
-                            byte[] buff222 = new byte[2] { bt[n + 2896], bt[n + 2897] };
-                            d1 = BitConverter.ToString(buff222).Replace("-", "");
+                            byte[] ch2Bytes = new byte[2] { bt[n + 2896], bt[n + 2897] };
+                            d1 = BitConverter.ToString(ch2Bytes).Replace("-", "");
                             dd1 = int.Parse(d1, System.Globalization.NumberStyles.HexNumber);
 
                             if (dd1 > 32767)
@@ -228,7 +220,7 @@ namespace thermograph
 
                             // FF FF in the channel 1 slot marks a minute with no recording. That
                             // minute gets no row at all, even if channel 2 has data.
-                            if (buff111[0] == 255 && buff111[1] == 255)
+                            if (ch1Bytes[0] == 255 && ch1Bytes[1] == 255)
                             {
                             }
                             else
@@ -246,11 +238,7 @@ namespace thermograph
                                         TStrCH2 = "";
                                         StrResult = "설정초과";
 
-                                        string sa = Coding.GetString(buff111);
-                                        string sb = Coding.GetString(buff222);
-
-
-                                        string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2, StrResult };
+                                        string[] row ={ hhhmm, TStrCH1, TStrCH2, StrResult };
                                         ListViewItem itm = new ListViewItem(row);
                                         Lv_AnalData.Items.Add(itm);
                                     }
@@ -261,11 +249,7 @@ namespace thermograph
                                         // its value was decoded.
                                         TStrCH2 = "";
 
-                                        string sa = Coding.GetString(buff111);
-                                        string sb = Coding.GetString(buff222);
-
-
-                                        string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2 };
+                                        string[] row ={ hhhmm, TStrCH1, TStrCH2 };
                                         ListViewItem itm = new ListViewItem(row);
                                         Lv_AnalData.Items.Add(itm);
                                     }
@@ -276,19 +260,13 @@ namespace thermograph
                                         || Convert.ToDouble(TStrCH2) > IntSetMax || Convert.ToDouble(TStrCH2) < IntSetMin)
                                     {
                                         StrResult = "설정초과";
-                                        string sa = Coding.GetString(buff111);
-                                        string sb = Coding.GetString(buff222);
-
-                                        string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2, StrResult };
+                                        string[] row ={ hhhmm, TStrCH1, TStrCH2, StrResult };
                                         ListViewItem itm = new ListViewItem(row);
                                         Lv_AnalData.Items.Add(itm);
                                     }
                                     else
                                     {
-                                        string sa = Coding.GetString(buff111);
-                                        string sb = Coding.GetString(buff222);
-
-                                        string[] row ={ hhhmm.ToString(), TStrCH1, TStrCH2 };
+                                        string[] row ={ hhhmm, TStrCH1, TStrCH2 };
                                         ListViewItem itm = new ListViewItem(row);
                                         Lv_AnalData.Items.Add(itm);
                                     }
@@ -313,7 +291,7 @@ namespace thermograph
 
         private void button1_Click(object sender, EventArgs e)
         {
-            BusExcelExport();
+            ExcelExport();
         }
 
         private void Btn_ClipboardCopy_Click(object sender, EventArgs e)
@@ -343,7 +321,7 @@ namespace thermograph
             }
         }
 
-        private void BusExcelExport()
+        private void ExcelExport()
         {
             string StrFileName = string.Empty;
             string StrSavePath = string.Empty;
@@ -380,7 +358,7 @@ namespace thermograph
 
             // With HDR=No, Jet names the sheet columns F1, F2 and so on. The Jet 4.0 provider
             // exists only for 32-bit processes.
-            string StrConnect = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + TargetfilePath.ToString()
+            string StrConnect = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + TargetfilePath
                              + ";Extended Properties='Excel 8.0;HDR=No'";
             OleDbConnection TOleDb = new OleDbConnection(StrConnect);
 
@@ -401,7 +379,7 @@ namespace thermograph
                 {
                     // Writes the titles into row 4 cells A to G one column at a time, as F1 to F7.
                     TOleDbCommand = new System.Data.OleDb.OleDbCommand("UPDATE [Sheet1$A4:G4] SET F" + Convert.ToString(i + 1) + "=?", TOleDb);
-                    TOleDbCommand.Parameters.AddWithValue("?", TStrTextOutTitle[i].ToString());
+                    TOleDbCommand.Parameters.AddWithValue("?", TStrTextOutTitle[i]);
                     TOleDbCommand.ExecuteNonQuery();
                 }
 
@@ -420,9 +398,9 @@ namespace thermograph
                         // Jet fills OLE DB "?" parameters by position, so the AddWithValue order must
                         // match F1, F2, F3. Rows are appended after the sheet's last used row.
                         TOleDbCommand = new OleDbCommand("INSERT INTO [Sheet1$](F1,F2,F3) VALUES (?,?,?)", TOleDb);
-                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[0].ToString());
-                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[1].ToString());
-                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[2].ToString());
+                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[0]);
+                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[1]);
+                        TOleDbCommand.Parameters.AddWithValue("?", TStrDatas[2]);
                         TOleDbCommand.ExecuteNonQuery();
                     }
                 }
@@ -435,13 +413,11 @@ namespace thermograph
 
         private void SetInfLoading()
         {
-            Encoding Coding = Encoding.Default;
-
             String Filepath = Application.StartupPath;
             Filepath = Filepath + "\\Config.G3C";
 
-            int max = 1;
-            int min = 1;
+            int maxSign = 1;
+            int minSign = 1;
 
             // Any failure, including a missing or short config file, is swallowed and leaves
             // IntSetMax and IntSetMin at 0.
@@ -458,22 +434,20 @@ namespace thermograph
                     MemoryStream mstream = new MemoryStream(bt, 0, 1024);
                     BinaryReader mbinary = new BinaryReader(mstream);
 
-                    int INT1 = Convert.ToInt32(bt[0x01]);//최고온도
-                    int INT2 = Convert.ToInt32(bt[0x03]);//최저온도
-
-                    string SIGN = "";
+                    int maxDegrees = Convert.ToInt32(bt[0x01]);//최고온도
+                    int minDegrees = Convert.ToInt32(bt[0x03]);//최저온도
 
                     // The config file stores each limit as a sign byte ('-' is 0x2D, anything else
                     // counts as '+') and a whole-degree magnitude byte from 0 to 255. Bytes 2D 14
                     // give -20.
-                    if (bt[0x00] == 0x2d) { max *= -1; SIGN = "-"; }
-                    else { max = 1; SIGN = "+"; }
-                    if (bt[0x02] == 0x2d) { min *= -1; SIGN += "-"; }
-                    else { min = 1; SIGN += "+"; }
+                    if (bt[0x00] == 0x2d) { maxSign *= -1; }
+                    else { maxSign = 1; }
+                    if (bt[0x02] == 0x2d) { minSign *= -1; }
+                    else { minSign = 1; }
 
 
-                    IntSetMax = INT1 * max;
-                    IntSetMin = INT2 * min;
+                    IntSetMax = maxDegrees * maxSign;
+                    IntSetMin = minDegrees * minSign;
 
                     
                     TBinaryReader.Close();
@@ -487,20 +461,17 @@ namespace thermograph
 
         private void SetCheck(string _str1chdata, string _str2chdata)
         {
-            string temStr = _str1chdata;
-            string temStr2 = _str2chdata;
-            
             int SetCount = 0;
 
             try
             {
                 // A parse failure jumps to the catch, so only channels checked before it count.
-                int teminte = Convert.ToInt32(temStr);
-                int teminte1 = Convert.ToInt32(temStr2);
+                int ch1Value = Convert.ToInt32(_str1chdata);
+                int ch2Value = Convert.ToInt32(_str2chdata);
 
                 // Both limits are inclusive: a value equal to IntSetMax or IntSetMin is within
                 // range.
-                if (IntSetMax >= teminte && IntSetMin <= teminte) //1채널 기준 max min 값 비교)
+                if (IntSetMax >= ch1Value && IntSetMin <= ch1Value) //1채널 기준 max min 값 비교)
                 {
 
                 }
@@ -510,7 +481,7 @@ namespace thermograph
                 }
 
 
-                if (IntSetMax >= teminte1 && IntSetMin <= teminte1)   //2채널 기준 max min 값 비교)
+                if (IntSetMax >= ch2Value && IntSetMin <= ch2Value)   //2채널 기준 max min 값 비교)
                 {
 
                 }

@@ -32,7 +32,7 @@ namespace thermograph
         private string _StrFileHeader = string.Empty;
 
         private string _StrSavePath = string.Empty;
-        private int _InTCntSaveTiming = 0;
+        private int _InTSegmentNo = 0;
 
         /// <summary>
         /// Sized for one row per second of a day; segments are indexed from 0 by the local DBCnt.
@@ -105,7 +105,7 @@ namespace thermograph
         /// <param name="e"></param>
         private void bWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            bWork_DataExportWoks(bWorker);
+            bWork_DataExportWorks(bWorker);
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace thermograph
             Pg_Bar_Sum.Value = 100;
             label5.Text = "";
 
-            MessageBox.Show(StrGetMsg.ToString(), "Msg", MessageBoxButtons.OK, MessageBoxIcon.None);
+            MessageBox.Show(StrGetMsg, "Msg", MessageBoxButtons.OK, MessageBoxIcon.None);
         }
         #endregion
 
@@ -156,16 +156,14 @@ namespace thermograph
         /// <summary>
         /// 데이터 변환 프로세스
         /// </summary>
-        /// <param name="bAWoker"></param>
-        private void bWork_DataExportWoks(BackgroundWorker bAWoker)
+        /// <param name="worker"></param>
+        private void bWork_DataExportWorks(BackgroundWorker worker)
         {
             int i = 0;
-            string zStrData = string.Empty;
             //저장위치 
             _StrSavePath = edFilePath.Text;
             DateTime zSelStDt = dtStartDt.Value;
             DateTime zSelEnDt = dtEndDt.Value;
-            TimeSpan zSpanDt = zSelStDt - zSelEnDt;
 
             string zStartDt = zSelStDt.ToString("yyyyMMdd");
             string zEndDt   = zSelEnDt.ToString("yyyyMMdd");
@@ -218,7 +216,7 @@ namespace thermograph
                                 //TXT 파일만 찾기
                                 if (fi.Name.Substring((fi.Name.Length - 3), 3) == "TXT")
                                 {
-                                    zStrData = TalrimexFileExport(fi.FullName, fi.Name);
+                                    TalrimexFileExport(fi.FullName, fi.Name);
                                     DBCnt += 1;
                                 }
                             }
@@ -283,12 +281,11 @@ namespace thermograph
             // The segment number starts at 1 for each input file and is raised only after a file
             // is written. It is capped at 99 so PadLeft keeps it at two digits; the third segment
             // gives "03-".
-            _InTCntSaveTiming = 1;
+            _InTSegmentNo = 1;
             string zStrRFileName = _strFileName.Replace(".TXT", "") + "-S-" ;
 
-            String zStrPathFileName   = _strPathName.ToString();
             String zStrFileHeader     = string.Empty;
-            String zStrFileReadType   = string.Empty;
+            String zStrLine           = string.Empty;
             String zStrSavePathEnd    = _StrSavePath + "\\Export\\";
             String zStrSaveFile       = string.Empty;
 
@@ -296,19 +293,19 @@ namespace thermograph
 
             Boolean Time_chk = false;
 
-            System.IO.StreamReader sr = new System.IO.StreamReader(zStrPathFileName.ToString(), Encoding.Default);
+            System.IO.StreamReader sr = new System.IO.StreamReader(_strPathName, Encoding.Default);
             sr.BaseStream.Seek(0, SeekOrigin.Begin);
 
             string strDeviceType = string.Empty;
 
             // An empty file has no header line: it is read as an empty header and writes nothing.
-            zStrFileReadType = sr.ReadLine() ?? "";
+            zStrLine = sr.ReadLine() ?? "";
             // Only headers of 76 or 78 characters are rewritten. Their first 20 characters are
             // replaced by a device label chosen from the last three characters of that prefix; if
             // none of the three suffixes match, those 20 characters are kept.
-            if (zStrFileReadType.Length == 76 || zStrFileReadType.Length == 78)
+            if (zStrLine.Length == 76 || zStrLine.Length == 78)
             {
-                strDeviceType = zStrFileReadType.Substring(0, 20);
+                strDeviceType = zStrLine.Substring(0, 20);
                 if (strDeviceType.Substring(strDeviceType.Length - 3, 3) == "000")
                     strDeviceType = "#############GR-1000";
                 else if (strDeviceType.Substring(strDeviceType.Length - 3, 3) == "150")
@@ -316,12 +313,12 @@ namespace thermograph
                 else if (strDeviceType.Substring(strDeviceType.Length - 3, 3) == "DS1")
                     strDeviceType = "#########BRILERA-DS1";
 
-                zStrFileReadType = strDeviceType + zStrFileReadType.Substring(20, (zStrFileReadType.Length - 20));
+                zStrLine = strDeviceType + zStrLine.Substring(20, (zStrLine.Length - 20));
             }
 
             // Kept in the field because TXTFileSavingProcess writes it as the first line of every
             // segment file.
-            _StrFileHeader = zStrFileHeader = zStrFileReadType;
+            _StrFileHeader = zStrFileHeader = zStrLine;
 
             // This local count of rows in the current segment hides the field DBCnt, which counts
             // processed files.
@@ -334,12 +331,12 @@ namespace thermograph
             {
                 try
                 {
-                    zStrFileReadType = sr.ReadLine();
+                    zStrLine = sr.ReadLine();
 
-                    Int32 _tmpHour = Convert.ToInt32(zStrFileReadType.Substring(6, 2));
-                    Int32 _tmpMin = Convert.ToInt32(zStrFileReadType.Substring(8, 2));
+                    Int32 _tmpHour = Convert.ToInt32(zStrLine.Substring(6, 2));
+                    Int32 _tmpMin = Convert.ToInt32(zStrLine.Substring(8, 2));
 
-                    _ForTime = Convert.ToInt32(zStrFileReadType.Substring(10, 2));
+                    _ForTime = Convert.ToInt32(zStrLine.Substring(10, 2));
                     // Seconds since midnight from the HHMMSS digits at positions 6 to 11; for
                     // example "123045" gives 12*3600 + 30*60 + 45 = 45045.
                     _ForTime = _ForTime + (_tmpMin * 60);
@@ -347,7 +344,7 @@ namespace thermograph
 
                     // Must run before the checks below, which read _StrOdometer and the other
                     // fields it fills. Its return value is not used.
-                    DataPashingProcess(zStrFileReadType);
+                    DataParsingProcess(zStrLine);
 
                     // 시작위치 조정 (DB에서 최초 값이랑 비교할 값이 달라.... 비교 시 참조해야함.)
                     if (!Time_chk)
@@ -365,8 +362,8 @@ namespace thermograph
                     if ((Time_Old - _ForTime) == -1)
                     {
                         //데이터 값 체크 (GPS 위치 확인 - 위치값이 없으면 생성하지 않음)
-                        Double dblCoY = Convert.ToDouble(zStrFileReadType.Substring(37, 9));
-                        Double dblCoX = Convert.ToDouble(zStrFileReadType.Substring(46, 9));
+                        Double dblCoY = Convert.ToDouble(zStrLine.Substring(37, 9));
+                        Double dblCoX = Convert.ToDouble(zStrLine.Substring(46, 9));
 
                         if ((dblCoY <= 0) || (dblCoX <= 0))
                         {
@@ -392,12 +389,12 @@ namespace thermograph
                     else
                     {
                         //txt 저장처리(Data만)
-                        if (_InTCntSaveTiming > 99) _InTCntSaveTiming = 99;
+                        if (_InTSegmentNo > 99) _InTSegmentNo = 99;
                         // The file name is the input name without ".TXT", then "-S-", the
                         // two-digit segment number, "-", the last 7 characters of the header and
                         // ".TXT".
                         TXTFileSavingProcess(DBCnt, zStrRFileName,
-                                                    Convert.ToString(_InTCntSaveTiming).PadLeft(2, '0') + "-",
+                                                    Convert.ToString(_InTSegmentNo).PadLeft(2, '0') + "-",
                                                     zStrFileHeader.Substring(zStrFileHeader.Length - 7, 7) + ".TXT");
                         DBCnt = 0;
                     }
@@ -410,18 +407,18 @@ namespace thermograph
             //남은 데이터 저장처리
             if (DBCnt > 0 && zStrFileHeader.Length >= 7)
             {
-                if (_InTCntSaveTiming > 99) _InTCntSaveTiming = 99;
+                if (_InTSegmentNo > 99) _InTSegmentNo = 99;
                 TXTFileSavingProcess(DBCnt, zStrRFileName,
-                                            Convert.ToString(_InTCntSaveTiming).PadLeft(2, '0') + "-",
+                                            Convert.ToString(_InTSegmentNo).PadLeft(2, '0') + "-",
                                             zStrFileHeader.Substring(zStrFileHeader.Length - 7, 7) + ".TXT");
             }
             sr.Close();
-            _InTCntSaveTiming = 1;
+            _InTSegmentNo = 1;
 
             return zStrSavePathEnd + zStrRFileName;
         }
 
-        private string DataPashingProcess(String _tmp)
+        private string DataParsingProcess(String _tmp)
         {
             string zGetStrData = _tmp;
 
@@ -490,8 +487,6 @@ namespace thermograph
         /// </summary>
         private void TXTFileSavingProcess(int cnt, string _StrSavePathFst, String _StrSavePathRst, String _StrSavePathDrv)
         {
-            int zGetStrSum = cnt;
-
             // The folder taken when the export started, not the box, which the desktop option can clear meanwhile.
             string zStrPathFile = _StrSavePath;
             zStrPathFile = zStrPathFile + "\\Export\\";
@@ -504,24 +499,22 @@ namespace thermograph
             {
                 try
                 {
-                    string strSavePath = string.Empty;//
-
                     System.IO.Directory.CreateDirectory(zStrPathFile);
 
                     using (System.IO.FileStream fs = new System.IO.FileStream(zStrPathFile + _StrSavePathFst.ToString() + _StrSavePathRst + _StrSavePathDrv, System.IO.FileMode.Create, System.IO.FileAccess.Write))
                     {
-                        using (System.IO.StreamWriter sw = new System.IO.StreamWriter((Stream)fs, Encoding.Default))
+                        using (System.IO.StreamWriter sw = new System.IO.StreamWriter(fs, Encoding.Default))
                         {
                             sw.WriteLine(_StrFileHeader.ToString());
 
-                            for (int StrData_Save = 0; StrData_Save < zGetStrSum; StrData_Save++)
+                            for (int StrData_Save = 0; StrData_Save < cnt; StrData_Save++)
                             {
                                 sw.WriteLine(_ArySaveData[StrData_Save].ToString());
                             }
 
                             sw.Close();
                         }
-                        _InTCntSaveTiming++;
+                        _InTSegmentNo++;
                     }
                 }
 
