@@ -12,7 +12,7 @@ namespace thermograph
     {
         System.Text.Encoding en11 = System.Text.Encoding.Default;
         #region Member variables
-        AnalysisUENC _AnalysisUENC = new AnalysisUENC();
+        AnalysisUENC _analysisUENC = new AnalysisUENC();
         #endregion
         /// <summary>
         /// 하루의 데이터를 ARRY 에 담아주기 위해 사용
@@ -43,7 +43,7 @@ namespace thermograph
             _IntCnt = 0;
             foreach (FileInfo file in files)
             {
-                _ArySpss[_IntCnt] = _AnalysisUENC.LoadDataInf(file.FullName.ToString(), file.Name.ToString(), strFolderLog);
+                _ArySpss[_IntCnt] = _analysisUENC.LoadDataInf(file.FullName.ToString(), file.Name.ToString(), strFolderLog);
                 _IntCnt++;
 
             }

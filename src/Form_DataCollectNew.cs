@@ -16,9 +16,9 @@ namespace thermograph
         int tickCnt = 0;
         int bannerIdx = 0;
         bool blAnalysed = false;
-        AnalysisUENC _AnalysisUENC = new AnalysisUENC();
-        AnalysisG3T _AnalysisG3T = new AnalysisG3T();
-        AnalysisDRV _AnalysisDRV = new AnalysisDRV();
+        AnalysisUENC _analysisUENC = new AnalysisUENC();
+        AnalysisG3T _analysisG3T = new AnalysisG3T();
+        AnalysisDRV _analysisDRV = new AnalysisDRV();
 
         public Form_DataCollectNew()
         {
@@ -232,7 +232,7 @@ namespace thermograph
                 string _modiFilePath = edFilePath.Text.ToString();
                 string _strLoadPath = Application.StartupPath; //경로
                 // This one result is handed to every converter and to the .TXT pass.
-                string _strSetInfData = _AnalysisUENC.SetInfLoading(_strLoadPath);
+                string _strSetInfData = _analysisUENC.SetInfLoading(_strLoadPath);
                 bkReader.ReportProgress(30, "변환중");
                 string strBin = "bin";
                 DirectoryInfo di = new DirectoryInfo(_modiFilePath);
@@ -251,7 +251,7 @@ namespace thermograph
                     {
                         for (int i_uen = 0; i_uen < rgFiles.Length; i_uen++)
                         {
-                            if (_AnalysisUENC.TalrimexFiledivisionFTPiece(rgFiles[i_uen].FullName.ToString(), _strLoadPath, strBin, _strSetInfData, true))
+                            if (_analysisUENC.TalrimexFiledivisionFTPiece(rgFiles[i_uen].FullName.ToString(), _strLoadPath, strBin, _strSetInfData, true))
                             {
                                 // The percentage is index / count × 100 and is taken before the
                                 // file counts as done. With 4 files it reports 0, 25, 50 and 75,
@@ -277,7 +277,7 @@ namespace thermograph
                         // suffix check keeps only names ending in "G3T".
                         if (rgFiles[k].Name.Substring(rgFiles[k].Name.Length - 3, 3) == "G3T")
                         {
-                            if (_AnalysisG3T.G3TFileProcess(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _strSetInfData, true))
+                            if (_analysisG3T.G3TFileProcess(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _strSetInfData, true))
                             {
                                 if (bAWoker != null) bAWoker.ReportProgress((int)((double)k / (double)rgFiles.Length * 100), "분석중");
                                 blAnalysed = true;
@@ -295,7 +295,7 @@ namespace thermograph
                         {
                             // This call gets the whole folder, not one file. It runs once when at
                             // least one .DRV file exists.
-                            if (_AnalysisDRV.TalrimexFiledDRV(_modiFilePath, _strLoadPath, strBin, _strSetInfData, true))
+                            if (_analysisDRV.TalrimexFiledDRV(_modiFilePath, _strLoadPath, strBin, _strSetInfData, true))
                             {
 
                             }
@@ -322,7 +322,7 @@ namespace thermograph
                         rgFiles = di.GetFiles("*.TXT", System.IO.SearchOption.AllDirectories);
                         for (int k = 0; k < rgFiles.Length; k++)
                         {
-                            if (_AnalysisG3T.DATA_TXT_FILE(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _strSetInfData, true, rgFiles[k].Name.ToString()))
+                            if (_analysisG3T.DATA_TXT_FILE(rgFiles[k].FullName.ToString(), _strLoadPath, strBin, _strSetInfData, true, rgFiles[k].Name.ToString()))
                             {
                             }
                             else

@@ -988,7 +988,7 @@ GetResponseStream());
 
                             // Counted as soon as a local file is opened, before any bytes have
                             // arrived.
-                            cntLoadatachk++;
+                            _downloadedFileCount++;
                             int length = 2048;
                             byte[] buffer = new byte[length];
                             int bytesRead = ftpStream.Read(buffer, 0, length);

@@ -266,7 +266,7 @@ namespace thermograph
         private string strGPSPath = string.Empty;
         private string _strHeaderInfo = string.Empty;
         private bool blTestServer = false;
-        private int cntLoadatachk = 0;
+        private int _downloadedFileCount = 0;
         private System.ComponentModel.IContainer components = null;
 
 

@@ -31,7 +31,7 @@ namespace thermograph
         private Button btnCollect;
         private BackgroundWorker btaWork;
         private Button Btn_Download;
-        private bool blqatChk = false;
+        private bool blTestServer = false;
         private Encoding en = Encoding.Default;
         private ImageList imageList1;
         private Label lb_Date;
@@ -533,7 +533,7 @@ namespace thermograph
                 if (this.StrSVAddress == "203.0.113.20")
                 {
                     remotePath = dataType + @"/" + this.StrSVPath;
-                    this.blqatChk = true;
+                    this.blTestServer = true;
                     // The address is replaced only after remotePath has been built in this
                     // address's layout. Later requests in this call go to the replacement.
                     // FileLoadIP rereads the config at the start of every run, which restores the
