@@ -582,7 +582,7 @@ namespace thermograph
         }
 
         /// <summary>
-        /// Does the same walk as bDWorker_Process but with no mode check, on the UI thread.
+        /// Does the same walk as bDWorker_Process, on the UI thread.
         /// </summary>
         private void btn_TEst_Click(object sender, EventArgs e)
         {
