@@ -552,13 +552,10 @@ namespace thermograph
                 try
                 {
                     // The daily statistics are rebuilt in every search mode: the delete removed
-                    // each touched day's DAILY file, other vehicles' lines included.
-                    {                      
-                        // Called once per LOG subfolder, by its folder name, with the startup path
-                        // as the base.
-                        if (_analysisDaily.DailyResearchSpss(strStartPath, parent[j].Name.ToString()))
-                            bDWorker.ReportProgress((int)((double)j / parent.Length * 100), parent[j].Name);
-                    }
+                    // each touched day's DAILY file, other vehicles' lines included. Called once
+                    // per LOG subfolder, by its folder name, with the startup path as the base.
+                    if (_analysisDaily.DailyResearchSpss(strStartPath, parent[j].Name.ToString()))
+                        bDWorker.ReportProgress((int)((double)j / parent.Length * 100), parent[j].Name);
                 }
                 catch { }
             }
